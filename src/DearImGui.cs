@@ -352,13 +352,16 @@ namespace DearImGui
             }
         }
 
-        public void BuildRanges(ImVector<ushort> out_ranges)
+        public void BuildRanges(ref ImVector<ushort> out_ranges)
         {
-            var __arg0 = new System.IntPtr(Unsafe.AsPointer(ref out_ranges));
-            if (Environment.Is64BitProcess)
-                __Internal64.BuildRanges(__Instance, __arg0);
-            else
-                __Internal32.BuildRanges(__Instance, __arg0);
+            fixed (ImVector<ushort>* __out_ranges0 = &out_ranges)
+            {
+                var __arg0 = new System.IntPtr(__out_ranges0);
+                if (Environment.Is64BitProcess)
+                    __Internal64.BuildRanges(__Instance, __arg0);
+                else
+                    __Internal32.BuildRanges(__Instance, __arg0);
+            }
         }
     }
 

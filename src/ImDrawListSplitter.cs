@@ -267,42 +267,54 @@ namespace DearImGui
         }
 
         /// <summary>
-        /// A null draw_list is passed on as a zero pointer without a check. Dear ImGui does not
+        /// Dear ImGui does not
         /// support nested splitting on one splitter; use a separate instance for an inner split.
         /// </summary>
-        public void Split(global::DearImGui.ImDrawList draw_list, int count)
+        public void Split(ref global::DearImGui.ImDrawList draw_list, int count)
         {
-            var __arg0 = ReferenceEquals(draw_list, null) ? IntPtr.Zero : draw_list.__Instance;
-            if (Environment.Is64BitProcess)
-                __Internal64.Split(__Instance, __arg0, count);
-            else
-                __Internal32.Split(__Instance, __arg0, count);
+            // The draw list's fields are its first member, so its address is the native this.
+            fixed (global::DearImGui.ImDrawList* __draw_list0 = &draw_list)
+            {
+                var __arg0 = new IntPtr(__draw_list0);
+                if (Environment.Is64BitProcess)
+                    __Internal64.Split(__Instance, __arg0, count);
+                else
+                    __Internal32.Split(__Instance, __arg0, count);
+            }
         }
 
         /// <summary>
         /// Channels are appended to draw_list in index order, so channel 0 ends up beneath channel
         /// 1. Pass the same draw list that was given to Split.
         /// </summary>
-        public void Merge(global::DearImGui.ImDrawList draw_list)
+        public void Merge(ref global::DearImGui.ImDrawList draw_list)
         {
-            var __arg0 = ReferenceEquals(draw_list, null) ? IntPtr.Zero : draw_list.__Instance;
-            if (Environment.Is64BitProcess)
-                __Internal64.Merge(__Instance, __arg0);
-            else
-                __Internal32.Merge(__Instance, __arg0);
+            // The draw list's fields are its first member, so its address is the native this.
+            fixed (global::DearImGui.ImDrawList* __draw_list0 = &draw_list)
+            {
+                var __arg0 = new IntPtr(__draw_list0);
+                if (Environment.Is64BitProcess)
+                    __Internal64.Merge(__Instance, __arg0);
+                else
+                    __Internal32.Merge(__Instance, __arg0);
+            }
         }
 
         /// <summary>
         /// channel_idx must lie in [0, count) for the count passed to Split. With count 3, valid
         /// indices are 0, 1 and 2.
         /// </summary>
-        public void SetCurrentChannel(global::DearImGui.ImDrawList draw_list, int channel_idx)
+        public void SetCurrentChannel(ref global::DearImGui.ImDrawList draw_list, int channel_idx)
         {
-            var __arg0 = ReferenceEquals(draw_list, null) ? IntPtr.Zero : draw_list.__Instance;
-            if (Environment.Is64BitProcess)
-                __Internal64.SetCurrentChannel(__Instance, __arg0, channel_idx);
-            else
-                __Internal32.SetCurrentChannel(__Instance, __arg0, channel_idx);
+            // The draw list's fields are its first member, so its address is the native this.
+            fixed (global::DearImGui.ImDrawList* __draw_list0 = &draw_list)
+            {
+                var __arg0 = new IntPtr(__draw_list0);
+                if (Environment.Is64BitProcess)
+                    __Internal64.SetCurrentChannel(__Instance, __arg0, channel_idx);
+                else
+                    __Internal32.SetCurrentChannel(__Instance, __arg0, channel_idx);
+            }
         }
     }
 }

@@ -91,6 +91,14 @@ namespace DearImGui
             return $"{nameof(FontSize)}: {FontSize}, {nameof(Scale)}: {Scale}";
         }
 
+        public ImFontConfig ConfigData => ImFontConfig.__GetOrCreateInstance(((__Internal*) __Instance)->ConfigData, false, false);
+
+        public ImFontAtlas ContainerAtlas => ImFontAtlas.__GetOrCreateInstance(((__Internal*) __Instance)->ContainerAtlas, false, false);
+
+        public float FontSize => ((__Internal*) __Instance)->FontSize;
+
+        public float Scale => ((__Internal*) __Instance)->Scale;
+
         /// <summary>
         /// Field order and types mirror the native layout; sizeof this struct sizes every
         /// allocation, so reordering or resizing a field corrupts native memory.
@@ -273,34 +281,38 @@ namespace DearImGui
             return CppSharp.Runtime.MarshalUtil.GetString(System.Text.Encoding.UTF8, __ret);
         }
 
-        public void RenderChar(ImDrawList draw_list, float size, Vector2 pos, uint col, ushort c)
+        public void RenderChar(ref ImDrawList draw_list, float size, Vector2 pos, uint col, ushort c)
         {
-            // The native side takes a draw list pointer, so the address of a local holding the
-            // pointer is passed.
-            var ___draw_list_arg = draw_list.__Instance;
-            var __draw_list_arg = new IntPtr(&___draw_list_arg);
-            // pos is a by-value copy on the stack, so its address stays fixed for the call.
-            var __pos_arg = new IntPtr(&pos);
-            if (Environment.Is64BitProcess)
-                ImFont.__Internal64.RenderChar(__Instance, __draw_list_arg, size, __pos_arg, col, c);
-            else
-                ImFont.__Internal32.RenderChar(__Instance, __draw_list_arg, size, __pos_arg, col, c);
+            // The native side writes into the draw list, so the address of the caller's draw list
+            // fields is passed, pinned for the call.
+            fixed (ImDrawList* ___draw_list_arg = &draw_list)
+            {
+                var __draw_list_arg = new IntPtr(___draw_list_arg);
+                // pos is a by-value copy on the stack, so its address stays fixed for the call.
+                var __pos_arg = new IntPtr(&pos);
+                if (Environment.Is64BitProcess)
+                    ImFont.__Internal64.RenderChar(__Instance, __draw_list_arg, size, __pos_arg, col, c);
+                else
+                    ImFont.__Internal32.RenderChar(__Instance, __draw_list_arg, size, __pos_arg, col, c);
+            }
         }
 
         /// <summary>
         /// clip_rect is passed by address like pos; wrap_width 0 and cpu_fine_clip false are the
         /// defaults.
         /// </summary>
-        public void RenderText(ImDrawList draw_list, float size, Vector2 pos, uint col, Vector4 clip_rect, string text_begin, string text_end, float wrap_width = 0f, bool cpu_fine_clip = false)
+        public void RenderText(ref ImDrawList draw_list, float size, Vector2 pos, uint col, Vector4 clip_rect, string text_begin, string text_end, float wrap_width = 0f, bool cpu_fine_clip = false)
         {
-            var ___draw_list_arg = draw_list.__Instance;
-            var __draw_list_arg = new IntPtr(&___draw_list_arg);
-            var __pos_arg = new IntPtr(&pos);
-            var __clip_rect_arg = new IntPtr(&clip_rect);
-            if (Environment.Is64BitProcess)
-                ImFont.__Internal64.RenderText(__Instance, __draw_list_arg, size, __pos_arg, col, __clip_rect_arg, text_begin, text_end, wrap_width, cpu_fine_clip);
-            else
-                ImFont.__Internal32.RenderText(__Instance, __draw_list_arg, size, __pos_arg, col, __clip_rect_arg, text_begin, text_end, wrap_width, cpu_fine_clip);
+            fixed (ImDrawList* ___draw_list_arg = &draw_list)
+            {
+                var __draw_list_arg = new IntPtr(___draw_list_arg);
+                var __pos_arg = new IntPtr(&pos);
+                var __clip_rect_arg = new IntPtr(&clip_rect);
+                if (Environment.Is64BitProcess)
+                    ImFont.__Internal64.RenderText(__Instance, __draw_list_arg, size, __pos_arg, col, __clip_rect_arg, text_begin, text_end, wrap_width, cpu_fine_clip);
+                else
+                    ImFont.__Internal32.RenderText(__Instance, __draw_list_arg, size, __pos_arg, col, __clip_rect_arg, text_begin, text_end, wrap_width, cpu_fine_clip);
+            }
         }
 
         /// <summary>

@@ -15,5 +15,15 @@ namespace DearImGui
         {
             TexID = (IntPtr) id;
         }
+
+        public ImVector<IntPtr> Fonts => new ImVector<IntPtr>(System.Runtime.CompilerServices.Unsafe.As<ImVector.__Internal, ImVector<IntPtr>.__Internal>(ref ((__Internal*) __Instance)->Fonts));
+
+        public bool TexReady => ((__Internal*) __Instance)->TexReady != 0;
+
+        public IntPtr TexID
+        {
+            get => ((__Internal*) __Instance)->TexID;
+            set => ((__Internal*) __Instance)->TexID = value;
+        }
     }
 }

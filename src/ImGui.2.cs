@@ -566,6 +566,292 @@ namespace DearImGui
             return DockSpace(id, size, global::DearImGui.ImGuiDockNodeFlags.None, (global::DearImGui.ImGuiWindowClass)null);
         }
 
+        #region Windows, widgets and frame
+
+        public static void ShowDemoWindow(ref bool p_open)
+        {
+            // p_open is pinned for the call: the native side writes false into it when the
+            // window's close button is clicked.
+            fixed (bool* __arg0 = &p_open)
+            {
+                if (global::System.Environment.Is64BitProcess)
+                    __Internal64.ShowDemoWindow(__arg0);
+                else
+                    __Internal32.ShowDemoWindow(__arg0);
+            }
+        }
+
+        public static void ShowMetricsWindow(ref bool p_open)
+        {
+            fixed (bool* __arg0 = &p_open)
+            {
+                if (global::System.Environment.Is64BitProcess)
+                    __Internal64.ShowMetricsWindow(__arg0);
+                else
+                    __Internal32.ShowMetricsWindow(__arg0);
+            }
+        }
+
+        public static void ShowDebugLogWindow(ref bool p_open)
+        {
+            fixed (bool* __arg0 = &p_open)
+            {
+                if (global::System.Environment.Is64BitProcess)
+                    __Internal64.ShowDebugLogWindow(__arg0);
+                else
+                    __Internal32.ShowDebugLogWindow(__arg0);
+            }
+        }
+
+        public static void ShowStackToolWindow(ref bool p_open)
+        {
+            fixed (bool* __arg0 = &p_open)
+            {
+                if (global::System.Environment.Is64BitProcess)
+                    __Internal64.ShowStackToolWindow(__arg0);
+                else
+                    __Internal32.ShowStackToolWindow(__arg0);
+            }
+        }
+
+        public static void ShowAboutWindow(ref bool p_open)
+        {
+            fixed (bool* __arg0 = &p_open)
+            {
+                if (global::System.Environment.Is64BitProcess)
+                    __Internal64.ShowAboutWindow(__arg0);
+                else
+                    __Internal32.ShowAboutWindow(__arg0);
+            }
+        }
+
+        /// <summary>
+        /// End must be called after every Begin, whatever it returned.
+        /// </summary>
+        public static bool Begin(string name, ref bool p_open, global::DearImGui.ImGuiWindowFlags flags = global::DearImGui.ImGuiWindowFlags.None)
+        {
+            fixed (bool* __arg1 = &p_open)
+            {
+                var __ret = global::System.Environment.Is64BitProcess ? __Internal64.Begin(name, __arg1, flags) : __Internal32.Begin(name, __arg1, flags);
+                return __ret;
+            }
+        }
+
+        public static void End()
+        {
+            if (global::System.Environment.Is64BitProcess)
+                __Internal64.End();
+            else
+                __Internal32.End();
+        }
+
+        /// <summary>
+        /// EndChild must be called after every BeginChild, whatever it returned.
+        /// </summary>
+        public static bool BeginChild(string str_id, global::System.Numerics.Vector2 size, bool border = false, global::DearImGui.ImGuiWindowFlags flags = global::DearImGui.ImGuiWindowFlags.None)
+        {
+            // size is this method's own copy, so its address needs no pinning and lives for the
+            // call only.
+            var __arg1 = new global::System.IntPtr(&size);
+            var __ret = global::System.Environment.Is64BitProcess ? __Internal64.BeginChild(str_id, __arg1, border, flags) : __Internal32.BeginChild(str_id, __arg1, border, flags);
+            return __ret;
+        }
+
+        public static bool BeginChild(uint id, global::System.Numerics.Vector2 size, bool border = false, global::DearImGui.ImGuiWindowFlags flags = global::DearImGui.ImGuiWindowFlags.None)
+        {
+            var __arg1 = new global::System.IntPtr(&size);
+            var __ret = global::System.Environment.Is64BitProcess ? __Internal64.BeginChild_1(id, __arg1, border, flags) : __Internal32.BeginChild_1(id, __arg1, border, flags);
+            return __ret;
+        }
+
+        public static void EndChild()
+        {
+            if (global::System.Environment.Is64BitProcess)
+                __Internal64.EndChild();
+            else
+                __Internal32.EndChild();
+        }
+
+        public static void SetNextWindowPos(global::System.Numerics.Vector2 pos, global::DearImGui.ImGuiCond cond, global::System.Numerics.Vector2 pivot)
+        {
+            var __arg0 = new global::System.IntPtr(&pos);
+            var __arg2 = new global::System.IntPtr(&pivot);
+            if (global::System.Environment.Is64BitProcess)
+                __Internal64.SetNextWindowPos(__arg0, cond, __arg2);
+            else
+                __Internal32.SetNextWindowPos(__arg0, cond, __arg2);
+        }
+
+        public static bool Button(string label, global::System.Numerics.Vector2 size)
+        {
+            var __arg1 = new global::System.IntPtr(&size);
+            var __ret = global::System.Environment.Is64BitProcess ? __Internal64.Button(label, __arg1) : __Internal32.Button(label, __arg1);
+            return __ret;
+        }
+
+        public static void Image(IntPtr user_texture_id, global::System.Numerics.Vector2 size, global::System.Numerics.Vector2 uv0, global::System.Numerics.Vector2 uv1, global::System.Numerics.Vector4 tint_col, global::System.Numerics.Vector4 border_col)
+        {
+            var __arg1 = new global::System.IntPtr(&size);
+            var __arg2 = new global::System.IntPtr(&uv0);
+            var __arg3 = new global::System.IntPtr(&uv1);
+            var __arg4 = new global::System.IntPtr(&tint_col);
+            var __arg5 = new global::System.IntPtr(&border_col);
+            if (global::System.Environment.Is64BitProcess)
+                __Internal64.Image(user_texture_id, __arg1, __arg2, __arg3, __arg4, __arg5);
+            else
+                __Internal32.Image(user_texture_id, __arg1, __arg2, __arg3, __arg4, __arg5);
+        }
+
+        public static bool ImageButton(IntPtr user_texture_id, global::System.Numerics.Vector2 size, global::System.Numerics.Vector2 uv0, global::System.Numerics.Vector2 uv1, int frame_padding, global::System.Numerics.Vector4 bg_col, global::System.Numerics.Vector4 tint_col)
+        {
+            var __arg1 = new global::System.IntPtr(&size);
+            var __arg2 = new global::System.IntPtr(&uv0);
+            var __arg3 = new global::System.IntPtr(&uv1);
+            var __arg5 = new global::System.IntPtr(&bg_col);
+            var __arg6 = new global::System.IntPtr(&tint_col);
+            var __ret = global::System.Environment.Is64BitProcess ? __Internal64.ImageButton(user_texture_id, __arg1, __arg2, __arg3, frame_padding, __arg5, __arg6) : __Internal32.ImageButton(user_texture_id, __arg1, __arg2, __arg3, frame_padding, __arg5, __arg6);
+            return __ret;
+        }
+
+        public static void ProgressBar(float fraction, global::System.Numerics.Vector2 size_arg, string overlay = null)
+        {
+            var __arg1 = new global::System.IntPtr(&size_arg);
+            if (global::System.Environment.Is64BitProcess)
+                __Internal64.ProgressBar(fraction, __arg1, overlay);
+            else
+                __Internal32.ProgressBar(fraction, __arg1, overlay);
+        }
+
+        /// <summary>
+        /// EndTable must be called only when this returned true.
+        /// </summary>
+        public static bool BeginTable(string str_id, int column, global::DearImGui.ImGuiTableFlags flags, global::System.Numerics.Vector2 outer_size, float inner_width = 0f)
+        {
+            var __arg3 = new global::System.IntPtr(&outer_size);
+            var __ret = global::System.Environment.Is64BitProcess ? __Internal64.BeginTable(str_id, column, flags, __arg3, inner_width) : __Internal32.BeginTable(str_id, column, flags, __arg3, inner_width);
+            return __ret;
+        }
+
+        public static void EndTable()
+        {
+            if (global::System.Environment.Is64BitProcess)
+                __Internal64.EndTable();
+            else
+                __Internal32.EndTable();
+        }
+
+        /// <summary>
+        /// flags takes ImGuiTabBarFlags values as a plain int. EndTabBar must be called only when
+        /// this returned true.
+        /// </summary>
+        public static bool BeginTabBar(string str_id, int flags = 0)
+        {
+            var __ret = global::System.Environment.Is64BitProcess ? __Internal64.BeginTabBar(str_id, flags) : __Internal32.BeginTabBar(str_id, flags);
+            return __ret;
+        }
+
+        public static void EndTabBar()
+        {
+            if (global::System.Environment.Is64BitProcess)
+                __Internal64.EndTabBar();
+            else
+                __Internal32.EndTabBar();
+        }
+
+        /// <summary>
+        /// Called inside a tab bar. p_open is pinned so the native side can clear it when the
+        /// tab's close button is clicked. EndTabItem must be called only when this returned true.
+        /// </summary>
+        public static bool BeginTabItem(string label, ref bool p_open, global::DearImGui.ImGuiTabItemFlags flags = global::DearImGui.ImGuiTabItemFlags.None)
+        {
+            fixed (bool* __arg1 = &p_open)
+            {
+                var __ret = global::System.Environment.Is64BitProcess ? __Internal64.BeginTabItem(label, __arg1, flags) : __Internal32.BeginTabItem(label, __arg1, flags);
+                return __ret;
+            }
+        }
+
+        public static void EndTabItem()
+        {
+            if (global::System.Environment.Is64BitProcess)
+                __Internal64.EndTabItem();
+            else
+                __Internal32.EndTabItem();
+        }
+
+        public static uint DockSpace(uint id, global::System.Numerics.Vector2 size, global::DearImGui.ImGuiDockNodeFlags flags = global::DearImGui.ImGuiDockNodeFlags.None, global::DearImGui.ImGuiWindowClass window_class = null)
+        {
+            var __arg1 = new global::System.IntPtr(&size);
+            // A null window class goes down as a null pointer, which the native side reads as
+            // "no class".
+            var __arg3 = window_class is null ? global::System.IntPtr.Zero : window_class.__Instance;
+            var __ret = global::System.Environment.Is64BitProcess ? __Internal64.DockSpace(id, __arg1, flags, __arg3) : __Internal32.DockSpace(id, __arg1, flags, __arg3);
+            return __ret;
+        }
+
+        #endregion
+
+        #region Context and frame
+
+        /// <summary>
+        /// Returns the native context. A null atlas lets the context create and own its own.
+        /// </summary>
+        public static IntPtr CreateContext(global::DearImGui.ImFontAtlas shared_font_atlas = null)
+        {
+            var __arg0 = shared_font_atlas is null ? global::System.IntPtr.Zero : shared_font_atlas.__Instance;
+            var __ret = global::System.Environment.Is64BitProcess ? __Internal64.CreateContext(__arg0) : __Internal32.CreateContext(__arg0);
+            return __ret;
+        }
+
+        /// <summary>
+        /// A zero ctx destroys the current context.
+        /// </summary>
+        public static void DestroyContext(IntPtr ctx = default(IntPtr))
+        {
+            if (global::System.Environment.Is64BitProcess)
+                __Internal64.DestroyContext(ctx);
+            else
+                __Internal32.DestroyContext(ctx);
+        }
+
+        /// <summary>
+        /// The returned wrapper does not own the native ImGuiIO, which lives as long as the
+        /// current context.
+        /// </summary>
+        public static global::DearImGui.ImGuiIO GetIO()
+        {
+            var __ret = global::System.Environment.Is64BitProcess ? __Internal64.GetIO() : __Internal32.GetIO();
+            var ___ret = global::DearImGui.ImGuiIO.__GetOrCreateInstance(__ret, false, false);
+
+            return ___ret;
+        }
+
+        public static void NewFrame()
+        {
+            if (global::System.Environment.Is64BitProcess)
+                __Internal64.NewFrame();
+            else
+                __Internal32.NewFrame();
+        }
+
+        public static void Render()
+        {
+            if (global::System.Environment.Is64BitProcess)
+                __Internal64.Render();
+            else
+                __Internal32.Render();
+        }
+
+        public static global::DearImGui.ImDrawListSharedData GetDrawListSharedData()
+        {
+            var __ret = global::System.Environment.Is64BitProcess ? __Internal64.GetDrawListSharedData() : __Internal32.GetDrawListSharedData();
+            var ___ret = global::DearImGui.ImDrawListSharedData.__GetOrCreateInstance(__ret, false, false);
+
+            return ___ret;
+        }
+
+        #endregion
+
         /// <summary>
         /// Convenience overload that discards the size reported by the native side and returns only
         /// the text.

@@ -6,6 +6,23 @@ namespace DearImGui
 
     public unsafe partial class ImDrawListSharedData
     {
+        [StructLayout(LayoutKind.Sequential)]
+        internal struct __Internal
+        {
+            internal System.Numerics.Vector2 TexUvWhitePixel;
+            internal IntPtr Font;
+            internal float FontSize;
+            internal float CurveTessellationTol;
+            internal float CircleSegmentMaxError;
+            internal System.Numerics.Vector4 ClipRectFullscreen;
+            internal ImDrawListFlags InitialFlags;
+            /// <summary>48 ImVec2 sample points of a unit circle.</summary>
+            internal fixed float ArcFastVtx[96];
+            internal float ArcFastRadiusCutoff;
+            internal fixed byte CircleSegmentCounts[64];
+            internal IntPtr TexUvLines;
+        }
+
         /// <summary>
         /// Holds weak references so this map never keeps a wrapper alive. An entry can outlive its
         /// wrapper, and lookups then miss.
@@ -90,6 +107,12 @@ namespace DearImGui
 
     public unsafe partial class ImFontBuilderIO
     {
+        [StructLayout(LayoutKind.Sequential)]
+        internal struct __Internal
+        {
+            internal IntPtr FontBuilder_Build;
+        }
+
         internal static readonly System.Collections.Concurrent.ConcurrentDictionary<IntPtr, System.WeakReference<ImFontBuilderIO>> NativeToManagedMap = new System.Collections.Concurrent.ConcurrentDictionary<IntPtr, System.WeakReference<ImFontBuilderIO>>();
 
         internal IntPtr __Instance { get; set; }

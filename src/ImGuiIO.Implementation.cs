@@ -160,7 +160,7 @@ namespace DearImGui
         /// </summary>
         ~ImGuiIO()
         {
-            Dispose(disposing: false, doNotDelete: __ownsNativeInstance);
+            Dispose(disposing: false, callNativeDtor: __ownsNativeInstance);
         }
 
         /// <summary>
@@ -169,8 +169,25 @@ namespace DearImGui
         /// </summary>
         public void Dispose()
         {
-            Dispose(disposing: true, doNotDelete: __ownsNativeInstance);
+            Dispose(disposing: true, callNativeDtor: __ownsNativeInstance);
             System.GC.SuppressFinalize(this);
+        }
+
+        private protected virtual void Dispose(bool disposing, bool callNativeDtor)
+        {
+            if (__Instance == IntPtr.Zero)
+                return;
+            NativeToManagedMap.TryRemove(__Instance, out _);
+            if (callNativeDtor)
+            {
+                if (global::System.Environment.Is64BitProcess)
+                    global::DearImGui.ImGuiIO.__Internal64.dtor(__Instance);
+                else
+                    global::DearImGui.ImGuiIO.__Internal32.dtor(__Instance);
+            }
+            if (__ownsNativeInstance)
+                Marshal.FreeHGlobal(__Instance);
+            __Instance = IntPtr.Zero;
         }
 
         #endregion

@@ -235,16 +235,29 @@ namespace DearImGui
                 GC.SuppressFinalize(this);
             }
 
-            public void Split(char separator, global::DearImGui.ImVector<global::DearImGui.ImGuiTextFilter.ImGuiTextRange> @out)
+            private protected virtual void Dispose(bool disposing, bool callNativeDtor)
+            {
+                if (__Instance == global::System.IntPtr.Zero)
+                    return;
+                NativeToManagedMap.TryRemove(__Instance, out _);
+                if (__ownsNativeInstance)
+                    Marshal.FreeHGlobal(__Instance);
+                __Instance = global::System.IntPtr.Zero;
+            }
+
+            public void Split(char separator, ref global::DearImGui.ImVector<global::DearImGui.ImGuiTextFilter.ImGuiTextRange> @out)
             {
                 // Convert.ToSByte throws OverflowException for any char above 127, so the
                 // separator must be a 7-bit ASCII character such as ','.
                 var __arg0 = Convert.ToSByte(separator);
-                var __arg1 = new global::System.IntPtr(Unsafe.AsPointer(ref @out));
-                if (Environment.Is64BitProcess)
-                    __Internal64.Split(__Instance, __arg0, __arg1);
-                else
-                    __Internal32.Split(__Instance, __arg0, __arg1);
+                fixed (global::DearImGui.ImVector<global::DearImGui.ImGuiTextFilter.ImGuiTextRange>* __out1 = &@out)
+                {
+                    var __arg1 = new global::System.IntPtr(__out1);
+                    if (Environment.Is64BitProcess)
+                        __Internal64.Split(__Instance, __arg0, __arg1);
+                    else
+                        __Internal32.Split(__Instance, __arg0, __arg1);
+                }
             }
 
             /// <summary>
