@@ -507,6 +507,15 @@ struct ImGuiWindow
     // -- windows and widgets (issue 8) --
 };
 
+// An open popup: kept by the popup calls (issue 8), read by GetMousePosOnOpeningCurrentPopup (issue 4).
+struct ImGuiPopupData
+{
+    ImGuiID PopupId;
+    ImGuiWindow* Window;
+    int OpenFrameCount;
+    ImVec2 OpenMousePos;
+};
+
 struct ImGuiContext
 {
     ImGuiIO IO;
@@ -520,7 +529,15 @@ struct ImGuiContext
     ImDrawListSharedData DrawListSharedData;
     ImVector<ImGuiWindow*> Windows;
     ImVector<ImGuiWindow*> WindowStack;
+    ImVector<ImGuiPopupData> OpenPopupStack;  // popups opened, outermost first
+    ImVector<ImGuiPopupData> BeginPopupStack; // popups being begun this frame, innermost last
     // -- input events and utilities (issue 4) --
+
+    // -- text and data helpers (issue 5) --
+
+    // -- draw lists (issue 6) --
+
+    // -- fonts (issue 7) --
 
     // -- windows and widgets (issue 8) --
 
@@ -532,6 +549,13 @@ extern ImGuiContext* GImGui;
 ImFontAtlas* ImFontAtlas_ctor(ImFontAtlas* atlas) IMGUI_EXPORT("??0ImFontAtlas@@QEAA@XZ");
 void ImFontAtlas_dtor(ImFontAtlas* atlas) IMGUI_EXPORT("??1ImFontAtlas@@QEAA@XZ");
 
+// Draw-list exports that the font part calls (the draw-list part defines them). Convention of the
+// stand-in's parameters: a `const ImVec2&`/`const ImVec4&` where the binding passes an IntPtr to a
+// vector, a pointer where the native side writes a result.
+void ImDrawList_PrimReserve(ImDrawList* dl, int idx_count, int vtx_count) IMGUI_EXPORT("?PrimReserve@ImDrawList@@QEAAXHH@Z");
+void ImDrawList_PrimUnreserve(ImDrawList* dl, int idx_count, int vtx_count) IMGUI_EXPORT("?PrimUnreserve@ImDrawList@@QEAAXHH@Z");
+void ImDrawList_PrimRectUV(ImDrawList* dl, const ImVec2& a, const ImVec2& c, const ImVec2& uv_a, const ImVec2& uv_c, unsigned int col) IMGUI_EXPORT("?PrimRectUV@ImDrawList@@QEAAXAEBUImVec2@@000I@Z");
+
 // Per-frame and shutdown work of each part, called by NewFrame and DestroyContext.
 void io_new_frame(ImGuiContext& g);
 void io_shutdown(ImGuiContext& g);
@@ -542,3 +566,13 @@ void widgets_shutdown(ImGuiContext& g);
 ImGuiID im_hash_str(const char* s, ImGuiID seed);
 ImGuiWindow* find_window(const char* name);
 ImGuiWindow* find_or_create_window(const char* name);
+
+// -- cross-part declarations (issue 4) --
+
+// -- cross-part declarations (issue 5) --
+
+// -- cross-part declarations (issue 6) --
+
+// -- cross-part declarations (issue 7) --
+
+// -- cross-part declarations (issue 8) --
