@@ -1110,14 +1110,16 @@ namespace DearImGui
 
         /// <summary>
         /// A null font passes a null pointer. wrap_width 0 turns wrapping off, and a positive value
-        /// wraps lines at that width. cpu_fine_clip_rect is always passed as the address of its
-        /// local copy, packed like the clip stack as (min.x, min.y, max.x, max.y).
+        /// wraps lines at that width. cpu_fine_clip_rect, when given, is passed as the address of its
+        /// local copy, packed like the clip stack as (min.x, min.y, max.x, max.y); when not, a null
+        /// pointer, so the text is clipped to the current clip rect only.
         /// </summary>
-        public void AddText(DearImGui.ImFont font, float font_size, System.Numerics.Vector2 pos, uint col, string text_begin, string text_end = null, float wrap_width = (float)0, System.Numerics.Vector4 cpu_fine_clip_rect = new System.Numerics.Vector4())
+        public void AddText(DearImGui.ImFont font, float font_size, System.Numerics.Vector2 pos, uint col, string text_begin, string text_end = null, float wrap_width = (float)0, System.Numerics.Vector4? cpu_fine_clip_rect = null)
         {
             var __arg0 = ReferenceEquals(font, null) ? global::System.IntPtr.Zero : font.__Instance;
             var __arg2 = new System.IntPtr(&pos);
-            var __arg7 = new System.IntPtr(&cpu_fine_clip_rect);
+            var __clip = cpu_fine_clip_rect.GetValueOrDefault();
+            var __arg7 = cpu_fine_clip_rect.HasValue ? new System.IntPtr(&__clip) : global::System.IntPtr.Zero;
             fixed (__Internal* __instancePtr = &__instance) {
                 if (global::System.Environment.Is64BitProcess)
                     __Internal64.AddText(new global::System.IntPtr(__instancePtr), __arg0, font_size, __arg2, col, text_begin, text_end, wrap_width, __arg7);

@@ -260,9 +260,8 @@ namespace DearImGui
         public Vector2 CalcTextSizeA(float size, float max_width, float wrap_width, string text_begin, string text_end = null, char** remaining = null)
         {
             var __ret = default(Vector2);
-            // Passes the address of the local parameter, so the native side writes into this copy
-            // of the pointer and not into the caller's variable.
-            var remainingArg = (sbyte**) (&remaining);
+            // The caller's pointer variable is passed on, so the native side writes into it.
+            var remainingArg = (sbyte**) remaining;
             if (Environment.Is64BitProcess)
                 ImFont.__Internal64.CalcTextSizeA(__Instance, new IntPtr(&__ret), size, max_width, wrap_width, text_begin, text_end, remainingArg);
             else

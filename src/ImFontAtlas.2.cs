@@ -640,12 +640,11 @@ namespace DearImGui
         }
 
         /// <summary>
-        /// Passes a pointer to a local zero value as the glyph ranges.
+        /// Passes no glyph ranges (a null pointer), so the config's ranges or the default ones apply.
         /// </summary>
         public ImFont AddFontFromFileTTF(string filename, float size_pixels, global::DearImGui.ImFontConfig font_cfg = default(global::DearImGui.ImFontConfig))
         {
-            ushort glyph_ranges = default(ushort);
-            return AddFontFromFileTTF(filename, size_pixels, font_cfg, ref glyph_ranges);
+            return AddFontFromFileTTF(filename, size_pixels, font_cfg, ref Unsafe.NullRef<ushort>());
         }
 
         /// <summary>
@@ -665,12 +664,11 @@ namespace DearImGui
         }
 
         /// <summary>
-        /// Same local zero value for glyph ranges as the file overload.
+        /// No glyph ranges (a null pointer), as in the file overload.
         /// </summary>
         public ImFont AddFontFromMemoryTTF(IntPtr font_data, int font_size, float size_pixels, global::DearImGui.ImFontConfig font_cfg = default(global::DearImGui.ImFontConfig))
         {
-            ushort glyph_ranges = default(ushort);
-            return AddFontFromMemoryTTF(font_data, font_size, size_pixels, font_cfg, ref glyph_ranges);
+            return AddFontFromMemoryTTF(font_data, font_size, size_pixels, font_cfg, ref Unsafe.NullRef<ushort>());
         }
 
         /// <summary>
@@ -691,8 +689,7 @@ namespace DearImGui
 
         public ImFont AddFontFromMemoryCompressedTTF(IntPtr compressed_font_data, int compressed_font_size, float size_pixels, global::DearImGui.ImFontConfig font_cfg = default(global::DearImGui.ImFontConfig))
         {
-            ushort glyph_ranges = default(ushort);
-            return AddFontFromMemoryCompressedTTF(compressed_font_data, compressed_font_size, size_pixels, font_cfg, ref glyph_ranges);
+            return AddFontFromMemoryCompressedTTF(compressed_font_data, compressed_font_size, size_pixels, font_cfg, ref Unsafe.NullRef<ushort>());
         }
 
         /// <summary>
@@ -712,8 +709,7 @@ namespace DearImGui
 
         public ImFont AddFontFromMemoryCompressedBase85TTF(string compressed_font_data_base85, float size_pixels, global::DearImGui.ImFontConfig font_cfg = default(global::DearImGui.ImFontConfig))
         {
-            ushort glyph_ranges = default(ushort);
-            return AddFontFromMemoryCompressedBase85TTF(compressed_font_data_base85, size_pixels, font_cfg, ref glyph_ranges);
+            return AddFontFromMemoryCompressedBase85TTF(compressed_font_data_base85, size_pixels, font_cfg, ref Unsafe.NullRef<ushort>());
         }
 
         /// <summary>
@@ -878,54 +874,53 @@ namespace DearImGui
         }
 
         /// <summary>
-        /// The uv arguments are passed by address of local copies, so the native writes land in
-        /// those copies.
+        /// The uv arguments are pinned and passed by address, so the native side writes the caller's
+        /// variables.
         /// </summary>
-        public void CalcCustomRectUV(ImFontAtlasCustomRect rect, global::System.Numerics.Vector2 out_uv_min, global::System.Numerics.Vector2 out_uv_max)
+        public void CalcCustomRectUV(ImFontAtlasCustomRect rect, ref global::System.Numerics.Vector2 out_uv_min, ref global::System.Numerics.Vector2 out_uv_max)
         {
             var __arg0 = ReferenceEquals(rect, null) ? global::System.IntPtr.Zero : rect.__Instance;
-            var __arg1 = new IntPtr(&out_uv_min);
-            var __arg2 = new IntPtr(&out_uv_max);
-            if (Environment.Is64BitProcess)
-                __Internal64.CalcCustomRectUV(__Instance, __arg0, __arg1, __arg2);
-            else
-                __Internal32.CalcCustomRectUV(__Instance, __arg0, __arg1, __arg2);
+            fixed (global::System.Numerics.Vector2* __pg_out_uv_min0 = &out_uv_min)
+            {
+                var __arg1 = new IntPtr(__pg_out_uv_min0);
+                fixed (global::System.Numerics.Vector2* __pg_out_uv_max1 = &out_uv_max)
+                {
+                    var __arg2 = new IntPtr(__pg_out_uv_max1);
+                    if (Environment.Is64BitProcess)
+                        __Internal64.CalcCustomRectUV(__Instance, __arg0, __arg1, __arg2);
+                    else
+                        __Internal32.CalcCustomRectUV(__Instance, __arg0, __arg1, __arg2);
+                }
+            }
         }
 
         /// <summary>
         /// Both uv spans must hold exactly two elements, and otherwise the method throws before any
-        /// native call. Each span is copied into a new array that is pinned for the call.
+        /// native call. The offset, the size and the spans' own elements are pinned for the call, so
+        /// the native side writes its results into the caller's variables and spans.
         /// </summary>
-        public bool GetMouseCursorTexData(global::DearImGui.ImGuiMouseCursor cursor, global::System.Numerics.Vector2 out_offset, global::System.Numerics.Vector2 out_size, System.Span<global::System.Numerics.Vector2> out_uv_border, System.Span<global::System.Numerics.Vector2> out_uv_fill)
+        public bool GetMouseCursorTexData(global::DearImGui.ImGuiMouseCursor cursor, ref global::System.Numerics.Vector2 out_offset, ref global::System.Numerics.Vector2 out_size, System.Span<global::System.Numerics.Vector2> out_uv_border, System.Span<global::System.Numerics.Vector2> out_uv_fill)
         {
-            var __arg1 = new IntPtr(&out_offset);
-            var __arg2 = new IntPtr(&out_size);
-            // A Span is compared with null through its implicit array conversion, so this is true
-            // for an empty span.
-            if (out_uv_border == null || !(out_uv_border.Length == 2))
-                throw new global::System.ArgumentOutOfRangeException("out_uv_border", "The dimensions of the provided array don't match the required size.");
-            global::System.Span<global::System.Numerics.Vector2> __pElementsOut_uv_border = out_uv_border == null ? null : new global::System.Numerics.Vector2[out_uv_border.Length];
-            for (var i = 0; i < __pElementsOut_uv_border.Length; i++)
+            fixed (global::System.Numerics.Vector2* __pg_out_offset0 = &out_offset)
+            fixed (global::System.Numerics.Vector2* __pg_out_size1 = &out_size)
             {
-                var element = out_uv_border[i];
-                __pElementsOut_uv_border[i] = element;
-            }
-            // Gets a reference to element 0 of the array copy so it can be pinned as a raw pointer
-            // for the native call.
-            fixed (global::System.Numerics.Vector2* __Ptrout_uv_border = &global::System.Runtime.InteropServices.MemoryMarshal.GetReference(__pElementsOut_uv_border))
-            {
-                if (out_uv_fill == null || !(out_uv_fill.Length == 2))
-                    throw new global::System.ArgumentOutOfRangeException("out_uv_fill", "The dimensions of the provided array don't match the required size.");
-                global::System.Span<global::System.Numerics.Vector2> __pElementsOut_uv_fill = out_uv_fill == null ? null : new global::System.Numerics.Vector2[out_uv_fill.Length];
-                for (var i = 0; i < __pElementsOut_uv_fill.Length; i++)
+                var __arg1 = new IntPtr(__pg_out_offset0);
+                var __arg2 = new IntPtr(__pg_out_size1);
+                // A Span is compared with null through its implicit array conversion, so this is true
+                // for an empty span.
+                if (out_uv_border == null || !(out_uv_border.Length == 2))
+                    throw new global::System.ArgumentOutOfRangeException("out_uv_border", "The dimensions of the provided array don't match the required size.");
+                // Gets a reference to element 0 of the caller's span so it can be pinned as a raw
+                // pointer for the native call.
+                fixed (global::System.Numerics.Vector2* __Ptrout_uv_border = &global::System.Runtime.InteropServices.MemoryMarshal.GetReference(out_uv_border))
                 {
-                    var element = out_uv_fill[i];
-                    __pElementsOut_uv_fill[i] = element;
-                }
-                fixed (global::System.Numerics.Vector2* __Ptrout_uv_fill = &global::System.Runtime.InteropServices.MemoryMarshal.GetReference(__pElementsOut_uv_fill))
-                {
-                    var __ret = Environment.Is64BitProcess ? __Internal64.GetMouseCursorTexData(__Instance, cursor, __arg1, __arg2, __Ptrout_uv_border, __Ptrout_uv_fill) : __Internal32.GetMouseCursorTexData(__Instance, cursor, __arg1, __arg2, __Ptrout_uv_border, __Ptrout_uv_fill);
-                    return __ret;
+                    if (out_uv_fill == null || !(out_uv_fill.Length == 2))
+                        throw new global::System.ArgumentOutOfRangeException("out_uv_fill", "The dimensions of the provided array don't match the required size.");
+                    fixed (global::System.Numerics.Vector2* __Ptrout_uv_fill = &global::System.Runtime.InteropServices.MemoryMarshal.GetReference(out_uv_fill))
+                    {
+                        var __ret = Environment.Is64BitProcess ? __Internal64.GetMouseCursorTexData(__Instance, cursor, __arg1, __arg2, __Ptrout_uv_border, __Ptrout_uv_fill) : __Internal32.GetMouseCursorTexData(__Instance, cursor, __arg1, __arg2, __Ptrout_uv_border, __Ptrout_uv_fill);
+                        return __ret;
+                    }
                 }
             }
         }
