@@ -1126,10 +1126,16 @@ namespace DearImGui
             }
         }
 
-        public void AddPolyline(System.Numerics.Vector2 points, int num_points, uint col, DearImGui.ImDrawFlags flags, float thickness)
+        /// <summary>
+        /// points is the first of num_points contiguous points (for example points[0] of an
+        /// array), all of which the native side reads.
+        /// </summary>
+        public void AddPolyline(ref System.Numerics.Vector2 points, int num_points, uint col, DearImGui.ImDrawFlags flags, float thickness)
         {
-            var __arg0 = new System.IntPtr(&points);
+            // Fixing a ref to an array element pins the whole array for the call.
+            fixed (System.Numerics.Vector2* __points = &points)
             fixed (__Internal* __instancePtr = &__instance) {
+                var __arg0 = new System.IntPtr(__points);
                 if (global::System.Environment.Is64BitProcess)
                     __Internal64.AddPolyline(new global::System.IntPtr(__instancePtr), __arg0, num_points, col, flags, thickness);
                 else
@@ -1137,10 +1143,14 @@ namespace DearImGui
             }
         }
 
-        public void AddConvexPolyFilled(System.Numerics.Vector2 points, int num_points, uint col)
+        /// <summary>
+        /// points is the first of num_points contiguous points, as in AddPolyline.
+        /// </summary>
+        public void AddConvexPolyFilled(ref System.Numerics.Vector2 points, int num_points, uint col)
         {
-            var __arg0 = new System.IntPtr(&points);
+            fixed (System.Numerics.Vector2* __points = &points)
             fixed (__Internal* __instancePtr = &__instance) {
+                var __arg0 = new System.IntPtr(__points);
                 if (global::System.Environment.Is64BitProcess)
                     __Internal64.AddConvexPolyFilled(new global::System.IntPtr(__instancePtr), __arg0, num_points, col);
                 else
