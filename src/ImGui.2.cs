@@ -222,18 +222,22 @@ namespace DearImGui
         }
 
         /// <summary>
-        /// A null delegate is sent as a zero pointer. p_user_data is passed straight through
-        /// without pinning, so it must point to memory that will not move during the call.
+        /// The native side writes the current function pointers into two locals, which come back
+        /// as delegates (the caller's own ones when it set them, else wrappers of the native
+        /// functions; a zero pointer as null). p_user_data is passed straight through without
+        /// pinning, so it must point to memory that will not move during the call.
         /// </summary>
-        public static void GetAllocatorFunctions(global::DearImGui.ImGuiMemAllocFunc p_alloc_func, global::DearImGui.ImGuiMemFreeFunc p_free_func, IntPtr* p_user_data)
+        public static void GetAllocatorFunctions(out global::DearImGui.ImGuiMemAllocFunc p_alloc_func, out global::DearImGui.ImGuiMemFreeFunc p_free_func, IntPtr* p_user_data)
         {
-            var __arg0 = p_alloc_func == null ? global::System.IntPtr.Zero : global::System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(p_alloc_func);
-            var __arg1 = p_free_func == null ? global::System.IntPtr.Zero : global::System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(p_free_func);
+            var __arg0 = global::System.IntPtr.Zero;
+            var __arg1 = global::System.IntPtr.Zero;
             var __arg2 = p_user_data;
             if (global::System.Environment.Is64BitProcess)
-                __Internal64.GetAllocatorFunctions(__arg0, __arg1, __arg2);
+                __Internal64.GetAllocatorFunctions(&__arg0, &__arg1, __arg2);
             else
-                __Internal32.GetAllocatorFunctions(__arg0, __arg1, __arg2);
+                __Internal32.GetAllocatorFunctions(&__arg0, &__arg1, __arg2);
+            p_alloc_func = __arg0 == global::System.IntPtr.Zero ? null : global::System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer<global::DearImGui.ImGuiMemAllocFunc>(__arg0);
+            p_free_func = __arg1 == global::System.IntPtr.Zero ? null : global::System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer<global::DearImGui.ImGuiMemFreeFunc>(__arg1);
         }
 
         /// <summary>

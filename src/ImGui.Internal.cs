@@ -452,7 +452,7 @@ namespace DearImGui
 
             [DllImport("imgui", EntryPoint = "?GetAllocatorFunctions@ImGui@@YAXPAP6APAXIPAX@ZPAP6AX00@ZPAPAX@Z", CallingConvention = CallingConvention.Cdecl)]
             [SuppressUnmanagedCodeSecurity]
-            internal static extern void GetAllocatorFunctions(IntPtr p_alloc_func, IntPtr p_free_func, IntPtr* p_user_data);
+            internal static extern void GetAllocatorFunctions(IntPtr* p_alloc_func, IntPtr* p_free_func, IntPtr* p_user_data);
 
             [DllImport("imgui", EntryPoint = "?MemAlloc@ImGui@@YAPAXI@Z", CallingConvention = CallingConvention.Cdecl)]
             [SuppressUnmanagedCodeSecurity]
@@ -1056,7 +1056,7 @@ namespace DearImGui
 
             [DllImport("imgui", EntryPoint = "?GetAllocatorFunctions@ImGui@@YAXPEAP6APEAX_KPEAX@ZPEAP6AX11@ZPEAPEAX@Z", CallingConvention = CallingConvention.Cdecl)]
             [SuppressUnmanagedCodeSecurity]
-            internal static extern void GetAllocatorFunctions(IntPtr p_alloc_func, IntPtr p_free_func, IntPtr* p_user_data);
+            internal static extern void GetAllocatorFunctions(IntPtr* p_alloc_func, IntPtr* p_free_func, IntPtr* p_user_data);
 
             [DllImport("imgui", EntryPoint = "?MemAlloc@ImGui@@YAPEAX_K@Z", CallingConvention = CallingConvention.Cdecl)]
             [SuppressUnmanagedCodeSecurity]

@@ -532,6 +532,15 @@ struct ImGuiContext
     ImVector<ImGuiPopupData> OpenPopupStack;  // popups opened, outermost first
     ImVector<ImGuiPopupData> BeginPopupStack; // popups being begun this frame, innermost last
     // -- input events and utilities (issue 4) --
+    struct InputEvent { int Type; int Index; float X, Y; bool Down; }; // an ImGuiIO Add* call, applied at NewFrame
+    ImVector<InputEvent> InputEventsQueue;
+    double Time;                        // io.DeltaTime summed over the frames
+    int MouseCursor;                    // SetMouseCursor; back to Arrow (0) each frame
+    bool WantCaptureMouseNextFrameSet;  // SetNextFrameWantCaptureMouse was called
+    bool WantCaptureMouseNextFrame;
+    int KeyLegacyIndex[ImGuiKey_NamedKey_COUNT]; // native_legacy_index + 1 from SetKeyEventNativeData (0: none)
+    char* ClipboardText;                // the clipboard when io has no clipboard functions
+    ImVector<char> IniText;             // the text SaveIniSettingsToMemory returns
 
     // -- text and data helpers (issue 5) --
 
