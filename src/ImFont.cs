@@ -254,8 +254,8 @@ namespace DearImGui
         }
 
         /// <summary>
-        /// When given, remaining receives where measuring stopped in the UTF-8 text the marshaller
-        /// passes, not an index into the managed string.
+        /// When given, remaining receives where measuring stopped in the UTF-8 copy of the text the
+        /// marshaller passes (freed when the call returns), not an index into the managed string.
         /// </summary>
         public Vector2 CalcTextSizeA(float size, float max_width, float wrap_width, string text_begin, string text_end = null, char** remaining = null)
         {

@@ -1,17 +1,14 @@
-// Stand-in for the native imgui library, written from the binding's calls: font atlas, fonts and
-// glyph ranges, and text into draw lists. TrueType parsing and rasterising and rectangle packing
-// hand on to Debian's libstb (stb_truetype, stb_rect_pack).
+// Stand-in for the native imgui library, written from the binding's calls: font atlas, fonts, glyph
+// ranges, text into draw lists. TrueType and packing hand on to Debian's libstb (stb_truetype, stb_rect_pack).
 #include "imgui_stub.h"
 #include <cfloat>
 #include <cmath>
 #include <cstdio>
-#include <cstdlib>
 #include <initializer_list>
 #include <stb/stb_rect_pack.h>
 #include <stb/stb_truetype.h>
 
-enum { AtlasNoPowerOfTwoHeight = 1, AtlasNoMouseCursors = 2, AtlasNoBakedLines = 4 };
-enum { LinesWidthMax = 63, CursorCount = 9, BitWords = 0x10000 / 32 };
+enum { AtlasNoPowerOfTwoHeight = 1, AtlasNoMouseCursors = 2, CursorCount = 9, BitWords = 0x10000 / 32 };
 
 // ---- Text ----
 
@@ -41,13 +38,13 @@ static const char* text_end_of(const char* begin, const char* end)
 
 // ---- Glyph-range tables: each script's Unicode blocks as (first, last) pairs, ending in 0 ----
 
-static const ImWchar RangesDefault[] = { 0x0020, 0x00FF, 0 };
-static const ImWchar RangesKorean[] = { 0x0020, 0x00FF, 0x3131, 0x3163, 0xAC00, 0xD7A3, 0xFFFD, 0xFFFD, 0 };
-static const ImWchar RangesJapanese[] = { 0x0020, 0x00FF, 0x3000, 0x30FF, 0x31F0, 0x31FF, 0xFF00, 0xFFEF, 0xFFFD, 0xFFFD, 0x4E00, 0x9FAF, 0 };
-static const ImWchar RangesChinese[] = { 0x0020, 0x00FF, 0x2000, 0x206F, 0x3000, 0x30FF, 0x31F0, 0x31FF, 0xFF00, 0xFFEF, 0xFFFD, 0xFFFD, 0x4E00, 0x9FAF, 0 };
-static const ImWchar RangesCyrillic[] = { 0x0020, 0x00FF, 0x0400, 0x052F, 0x2DE0, 0x2DFF, 0xA640, 0xA69F, 0 };
-static const ImWchar RangesThai[] = { 0x0020, 0x00FF, 0x2010, 0x205E, 0x0E00, 0x0E7F, 0 };
-static const ImWchar RangesVietnamese[] = { 0x0020, 0x00FF, 0x0102, 0x0103, 0x0110, 0x0111, 0x0128, 0x0129, 0x0168, 0x0169,
+static const ImWchar RangesDefault[] = { 0x20, 0xFF, 0 };
+static const ImWchar RangesKorean[] = { 0x20, 0xFF, 0x3131, 0x3163, 0xAC00, 0xD7A3, 0xFFFD, 0xFFFD, 0 };
+static const ImWchar RangesJapanese[] = { 0x20, 0xFF, 0x3000, 0x30FF, 0x31F0, 0x31FF, 0xFF00, 0xFFEF, 0xFFFD, 0xFFFD, 0x4E00, 0x9FAF, 0 };
+static const ImWchar RangesChinese[] = { 0x20, 0xFF, 0x2000, 0x206F, 0x3000, 0x30FF, 0x31F0, 0x31FF, 0xFF00, 0xFFEF, 0xFFFD, 0xFFFD, 0x4E00, 0x9FAF, 0 };
+static const ImWchar RangesCyrillic[] = { 0x20, 0xFF, 0x0400, 0x052F, 0x2DE0, 0x2DFF, 0xA640, 0xA69F, 0 };
+static const ImWchar RangesThai[] = { 0x20, 0xFF, 0x2010, 0x205E, 0x0E00, 0x0E7F, 0 };
+static const ImWchar RangesVietnamese[] = { 0x20, 0xFF, 0x0102, 0x0103, 0x0110, 0x0111, 0x0128, 0x0129, 0x0168, 0x0169,
                                             0x01A0, 0x01A1, 0x01AF, 0x01B0, 0x1EA0, 0x1EF9, 0 };
 
 #define RANGES_GETTER(Name, table) \
@@ -121,8 +118,7 @@ API(const ImFontGlyph*, ImFont_FindGlyphNoFallback, "?FindGlyphNoFallback@ImFont
 
 API(const ImFontGlyph*, ImFont_FindGlyph, "?FindGlyph@ImFont@@QEBAPEBUImFontGlyph@@G@Z", (const ImFont* f, ImWchar c))
 {
-    const ImFontGlyph* g = find_glyph(f, c);
-    return g ? g : f->FallbackGlyph;
+    return find_glyph(f, c) ? find_glyph(f, c) : f->FallbackGlyph;
 }
 
 API(float, ImFont_GetCharAdvance, "?GetCharAdvance@ImFont@@QEBAMG@Z", (const ImFont* f, ImWchar c)) { return char_advance(f, c); }
@@ -138,13 +134,8 @@ API(void, ImFont_AddGlyph, "?AddGlyph@ImFont@@QEAAXPEBUImFontConfig@@GMMMMMMMMM@
 {
     if (cfg) // the advance within the config's limits, snapped when asked, plus the extra spacing
         advance_x = fminf(fmaxf(advance_x, cfg->GlyphMinAdvanceX), cfg->GlyphMaxAdvanceX), advance_x = (cfg->PixelSnapH ? roundf(advance_x) : advance_x) + cfg->GlyphExtraSpacing.x;
-    ImFontGlyph g;
-    g.Colored = 0, g.Visible = x0 != x1 && y0 != y1, g.Codepoint = c;
-    g.AdvanceX = advance_x;
-    g.X0 = x0, g.Y0 = y0, g.X1 = x1, g.Y1 = y1, g.U0 = u0, g.V0 = v0, g.U1 = u1, g.V1 = v1;
-    f->Glyphs.push_back(g);
-    if (ImFontAtlas* atlas = f->ContainerAtlas)
-        f->MetricsTotalSurface += (int)(ceilf((u1 - u0) * atlas->TexWidth) * ceilf((v1 - v0) * atlas->TexHeight));
+    f->Glyphs.push_back({ 0, x0 != x1 && y0 != y1, c, advance_x, x0, y0, x1, y1, u0, v0, u1, v1 });
+    if (f->ContainerAtlas) f->MetricsTotalSurface += (int)((u1 - u0) * f->ContainerAtlas->TexWidth * (v1 - v0) * f->ContainerAtlas->TexHeight);
     f->DirtyLookupTables = true;
 }
 
@@ -165,8 +156,7 @@ API(void, ImFont_BuildLookupTable, "?BuildLookupTable@ImFont@@QEAAXXZ", (ImFont*
     unsigned int max_c = 0;
     for (const ImFontGlyph& g : f->Glyphs) max_c = g.Codepoint > max_c ? g.Codepoint : max_c;
     f->IndexAdvanceX.clear(), f->IndexLookup.clear();
-    f->Used4kPagesMap[0] = f->Used4kPagesMap[1] = 0;
-    f->DirtyLookupTables = false;
+    f->Used4kPagesMap[0] = f->Used4kPagesMap[1] = f->DirtyLookupTables = 0;
     ImFont_GrowIndex(f, (int)max_c + 1);
     for (int i = 0; i < f->Glyphs.Size; i++)
     {
@@ -175,16 +165,20 @@ API(void, ImFont_BuildLookupTable, "?BuildLookupTable@ImFont@@QEAAXXZ", (ImFont*
         f->IndexLookup[c] = (ImWchar)i;
         f->Used4kPagesMap[c >> 15] |= (unsigned char)(1 << ((c >> 12) & 7));
     }
-    // Blanks draw nothing.
-    ImFont_SetGlyphVisible(f, ' ', false);
-    ImFont_SetGlyphVisible(f, '\t', false);
+    if (!find_glyph(f, '\t') && find_glyph(f, ' ')) // a tab: four spaces
+    {
+        ImFontGlyph tab = *find_glyph(f, ' ');
+        tab.Codepoint = '\t', tab.AdvanceX *= 4;
+        f->Glyphs.push_back(tab), f->IndexAdvanceX['\t'] = tab.AdvanceX, f->IndexLookup['\t'] = (ImWchar)(f->Glyphs.Size - 1);
+    }
+    ImFont_SetGlyphVisible(f, ' ', false), ImFont_SetGlyphVisible(f, '\t', false);
     // The fallback: the first present of the font's fallback char, U+FFFD, '?' and ' '.
     f->FallbackChar = first_present(f, { f->FallbackChar, 0xFFFD, '?', ' ' });
     f->FallbackGlyph = find_glyph(f, f->FallbackChar);
     f->FallbackAdvanceX = f->FallbackGlyph ? f->FallbackGlyph->AdvanceX : 0.0f;
     for (float& advance : f->IndexAdvanceX)
         if (advance < 0.0f) advance = f->FallbackAdvanceX;
-    f->EllipsisChar = first_present(f, { f->EllipsisChar, 0x2026, 0x0085 });
+    f->EllipsisChar = first_present(f, { f->ConfigData ? f->ConfigData->EllipsisChar : (ImWchar)-1, 0x2026, 0x85 });
     f->DotChar = first_present(f, { '.', 0xFF0E });
 }
 
@@ -231,9 +225,9 @@ API(const char*, ImFont_CalcWordWrapPositionA, "?CalcWordWrapPositionA@ImFont@@Q
     return wrap_position(f, scale, text, text_end_of(text, text_end), wrap_width);
 }
 
-// Lays the text out at size px, giving each character's pen position (from the top left) to
-// visit(c, x, y), which may stop it; stops before a character that makes a line reach max_width.
-// Returns where it stopped, and in *extent the widest line and the height.
+// Lays the text out at size px, each character's pen position (from the top left) to visit(c, x, y),
+// which may stop it; stops before a character making a line reach max_width. Returns where it
+// stopped, and in *extent the widest line and the height.
 template <typename Visit>
 static const char* walk_text(const ImFont* f, float size, float max_width, float wrap_width, const char* s, const char* end, ImVec2* extent, Visit visit)
 {
@@ -351,8 +345,7 @@ static void link_configs(ImFontAtlas* a)
 {
     for (ImFont* font : a->Fonts)
     {
-        font->ConfigData = nullptr;
-        font->ConfigDataCount = 0;
+        font->ConfigData = nullptr, font->ConfigDataCount = 0;
         for (const ImFontConfig& cfg : a->ConfigData)
             if (cfg.DstFont == font && !font->ConfigDataCount++) font->ConfigData = &cfg;
     }
@@ -372,10 +365,8 @@ API(ImFont*, ImFontAtlas_AddFont, "?AddFont@ImFontAtlas@@QEAAPEAUImFont@@PEBUImF
     cfg.DstFont = a->Fonts.back();
     if (cfg.FontData && !cfg.FontDataOwnedByAtlas) // the atlas keeps a copy of data the caller keeps
         cfg.FontData = memcpy(im_alloc((size_t)cfg.FontDataSize), cfg.FontData, (size_t)cfg.FontDataSize), cfg.FontDataOwnedByAtlas = true;
-    if (cfg.EllipsisChar != (ImWchar)-1) cfg.DstFont->EllipsisChar = cfg.EllipsisChar;
     a->ConfigData.push_back(cfg);
-    link_configs(a);
-    ImFontAtlas_ClearTexData(a);
+    link_configs(a), ImFontAtlas_ClearTexData(a);
     a->TexReady = false;
     return cfg.DstFont;
 }
@@ -383,17 +374,14 @@ API(ImFont*, ImFontAtlas_AddFont, "?AddFont@ImFontAtlas@@QEAAPEAUImFont@@PEBUImF
 static ImFontConfig config_from(const ImFontConfig* font_cfg)
 {
     ImFontConfig cfg;
-    if (font_cfg) cfg = *font_cfg;
-    else ImFontConfig_ctor(&cfg);
-    return cfg;
+    return font_cfg ? *font_cfg : *ImFontConfig_ctor(&cfg);
 }
 
 // No font data to embed: a placeholder font (a config without data), its glyphs boxes made by Build.
 API(ImFont*, ImFontAtlas_AddFontDefault, "?AddFontDefault@ImFontAtlas@@QEAAPEAUImFont@@PEBUImFontConfig@@@Z", (ImFontAtlas* a, const ImFontConfig* font_cfg))
 {
     ImFontConfig cfg = config_from(font_cfg);
-    cfg.FontData = nullptr;
-    cfg.FontDataSize = 0;
+    cfg.FontData = nullptr, cfg.FontDataSize = 0;
     if (cfg.SizePixels <= 0.0f) cfg.SizePixels = 13.0f;
     if (!cfg.Name[0]) snprintf(cfg.Name, sizeof(cfg.Name), "Placeholder boxes, %.0fpx", cfg.SizePixels);
     return ImFontAtlas_AddFont(a, &cfg);
@@ -403,9 +391,7 @@ API(ImFont*, ImFontAtlas_AddFontFromMemoryTTF, "?AddFontFromMemoryTTF@ImFontAtla
     (ImFontAtlas* a, void* font_data, int font_size, float size_pixels, const ImFontConfig* font_cfg, const ImWchar* glyph_ranges))
 {
     ImFontConfig cfg = config_from(font_cfg);
-    cfg.FontData = font_data;
-    cfg.FontDataSize = font_size;
-    cfg.SizePixels = size_pixels;
+    cfg.FontData = font_data, cfg.FontDataSize = font_size, cfg.SizePixels = size_pixels;
     if (glyph_ranges) cfg.GlyphRanges = glyph_ranges;
     return ImFontAtlas_AddFont(a, &cfg);
 }
@@ -424,8 +410,7 @@ API(ImFont*, ImFontAtlas_AddFontFromFileTTF, "?AddFontFromFileTTF@ImFontAtlas@@Q
 {
     FILE* file = fopen(filename, "rb");
     if (!file) return nullptr;
-    fseek(file, 0, SEEK_END);
-    long size = ftell(file);
+    long size = fseek(file, 0, SEEK_END) == 0 ? ftell(file) : 0;
     fseek(file, 0, SEEK_SET);
     void* data = im_alloc(size > 0 ? (size_t)size : 1);
     bool read = size > 0 && fread(data, 1, (size_t)size, file) == (size_t)size;
@@ -435,7 +420,7 @@ API(ImFont*, ImFontAtlas_AddFontFromFileTTF, "?AddFontFromFileTTF@ImFontAtlas@@Q
     return add_owned_ttf(a, data, (int)size, size_pixels, font_cfg, glyph_ranges, base ? base + 1 : filename);
 }
 
-static unsigned int read_be(const unsigned char* p, int n)
+static unsigned int be(const unsigned char* p, int n)
 {
     unsigned int v = 0;
     while (n--) v = v << 8 | *p++;
@@ -447,26 +432,26 @@ static unsigned int read_be(const unsigned char* p, int n)
 // the end 05 FA and the output's Adler-32. Returns whether the input decodes whole to out_size bytes.
 static bool stb_decompress(unsigned char* out, unsigned int out_size, const unsigned char* in, int in_size)
 {
-    if (in_size < 16 || read_be(in, 4) != 0x57BC0000u || read_be(in + 4, 4) != 0) return false;
+    if (in_size < 16 || be(in, 4) != 0x57BC0000u || be(in + 4, 4) != 0) return false;
     const unsigned char *p = in + 16, *in_end = in + in_size;
     unsigned char *o = out, *out_end = out + out_size;
     while (in_end - p >= 6)
     {
         unsigned int op = p[0], dist = 0, len = 0, lit = 0, head;
         if (op >= 0x80) dist = p[1] + 1, len = op - 0x80 + 1, head = 2;
-        else if (op >= 0x40) dist = read_be(p, 2) - 0x4000 + 1, len = p[2] + 1, head = 3;
+        else if (op >= 0x40) dist = be(p, 2) - 0x4000 + 1, len = p[2] + 1, head = 3;
         else if (op >= 0x20) lit = op - 0x20 + 1, head = 1;
-        else if (op >= 0x18) dist = read_be(p, 3) - 0x180000 + 1, len = p[3] + 1, head = 4;
-        else if (op >= 0x10) dist = read_be(p, 3) - 0x100000 + 1, len = read_be(p + 3, 2) + 1, head = 5;
-        else if (op >= 0x08) lit = read_be(p, 2) - 0x0800 + 1, head = 2;
-        else if (op == 0x07) lit = read_be(p + 1, 2) + 1, head = 3;
-        else if (op == 0x06) dist = read_be(p + 1, 3) + 1, len = p[4] + 1, head = 5;
-        else if (op == 0x04) dist = read_be(p + 1, 3) + 1, len = read_be(p + 4, 2) + 1, head = 6;
+        else if (op >= 0x18) dist = be(p, 3) - 0x180000 + 1, len = p[3] + 1, head = 4;
+        else if (op >= 0x10) dist = be(p, 3) - 0x100000 + 1, len = be(p + 3, 2) + 1, head = 5;
+        else if (op >= 0x08) lit = be(p, 2) - 0x0800 + 1, head = 2;
+        else if (op == 0x07) lit = be(p + 1, 2) + 1, head = 3;
+        else if (op == 0x06) dist = be(p + 1, 3) + 1, len = p[4] + 1, head = 5;
+        else if (op == 0x04) dist = be(p + 1, 3) + 1, len = be(p + 4, 2) + 1, head = 6;
         else if (op == 0x05 && p[1] == 0xFA)
         {
             unsigned int s1 = 1, s2 = 0;
             for (const unsigned char* q = out; q < o; q++) s1 = (s1 + *q) % 65521, s2 = (s2 + s1) % 65521;
-            return o == out_end && (s2 << 16 | s1) == read_be(p + 2, 4);
+            return o == out_end && (s2 << 16 | s1) == be(p + 2, 4);
         }
         else return false;
         if (lit > (size_t)(in_end - p - head) || len + lit > (size_t)(out_end - o) || dist > (size_t)(o - out)) return false;
@@ -481,7 +466,7 @@ API(ImFont*, ImFontAtlas_AddFontFromMemoryCompressedTTF, "?AddFontFromMemoryComp
     (ImFontAtlas* a, const void* compressed_data, int compressed_size, float size_pixels, const ImFontConfig* font_cfg, const ImWchar* glyph_ranges))
 {
     const unsigned char* in = (const unsigned char*)compressed_data;
-    unsigned int size = compressed_size >= 16 ? read_be(in + 8, 4) : 0;
+    unsigned int size = compressed_size >= 16 ? be(in + 8, 4) : 0;
     unsigned char* data = (unsigned char*)im_alloc(size ? size : 1);
     if (!stb_decompress(data, size, in, compressed_size)) return im_free(data), nullptr;
     return add_owned_ttf(a, data, (int)size, size_pixels, font_cfg, glyph_ranges, nullptr);
@@ -511,9 +496,7 @@ API(void, ImFontAtlas_ClearInputData, "?ClearInputData@ImFontAtlas@@QEAAXXZ", (I
 {
     for (ImFontConfig& cfg : a->ConfigData)
         if (cfg.FontDataOwnedByAtlas) im_free(cfg.FontData);
-    a->ConfigData.clear();
-    link_configs(a);
-    a->CustomRects.clear();
+    a->ConfigData.clear(), a->CustomRects.clear(), link_configs(a);
     a->PackIdMouseCursors = a->PackIdLines = -1;
 }
 
@@ -540,7 +523,7 @@ API(ImFontAtlas*, ImFontAtlas_ctor, "??0ImFontAtlas@@QEAA@XZ", (ImFontAtlas* a))
     return a;
 }
 
-// A copy of the settings and inputs (font sources into fonts of its own, custom rects), not built.
+// A copy of the settings and font sources (into fonts of its own, the data copied), not built.
 API(ImFontAtlas*, ImFontAtlas_copy, "??0ImFontAtlas@@QEAA@AEBU0@@Z", (ImFontAtlas* a, const ImFontAtlas* src))
 {
     ImFontAtlas_ctor(a);
@@ -552,16 +535,6 @@ API(ImFontAtlas*, ImFontAtlas_copy, "??0ImFontAtlas@@QEAA@AEBU0@@Z", (ImFontAtla
         cfg.FontDataOwnedByAtlas = false;
         ImFontAtlas_AddFont(a, &cfg);
     }
-    for (int k = 0; k < src->CustomRects.Size; k++)
-    {
-        ImFontAtlasCustomRect r = src->CustomRects[k];
-        int i = 0;
-        while (i < src->Fonts.Size && src->Fonts[i] != r.Font) i++;
-        r.Font = r.Font && i < a->Fonts.Size ? a->Fonts[i] : nullptr;
-        r.X = r.Y = 0xFFFF;
-        a->CustomRects.push_back(r);
-    }
-    a->PackIdMouseCursors = src->PackIdMouseCursors, a->PackIdLines = src->PackIdLines;
     return a;
 }
 
@@ -598,7 +571,8 @@ API(void, ImFontAtlas_CalcCustomRectUV, "?CalcCustomRectUV@ImFontAtlas@@QEBAXPEB
 
 API(bool, ImFontAtlas_IsBuilt, "?IsBuilt@ImFontAtlas@@QEBA_NXZ", (const ImFontAtlas* a)) { return a->Fonts.Size > 0 && a->TexReady; }
 
-// ---- Mouse cursors: shapes of our own, each a border image with its fill image below it ----
+// ---- Mouse cursors: our own plain shapes, a box of each cursor's size: its border image, and its
+// fill image below it ----
 
 struct CursorShape { int w, h, hot_x, hot_y; };
 static const CursorShape Cursors[CursorCount] = { { 12, 19, 1, 1 }, { 7, 16, 3, 8 }, { 23, 23, 11, 11 }, { 9, 23, 4, 11 }, { 23, 9, 11, 4 },
@@ -613,22 +587,11 @@ static int cursor_x(int cursor)
     return x;
 }
 
-// Whether pixel (x, y) of the cursor's image is in its shape (a 1-pixel edge stays clear).
-static bool cursor_fill(int cursor, int x, int y)
+// A w x h box at p: its 1-pixel edge set to edge, its inside to inside.
+static void draw_box(unsigned char* p, int stride, int w, int h, unsigned char edge, unsigned char inside)
 {
-    const CursorShape& s = Cursors[cursor];
-    int rx = x - s.w / 2, ry = y - s.h / 2, r2 = rx * rx + ry * ry;
-    if (x < 1 || y < 1 || x > s.w - 2 || y > s.h - 2) return false;
-    switch (cursor)
-    {
-    case 0: return (x - 1) * 3 <= (y - 1) * 2 && y < s.h - 2;                  // arrow: a wedge
-    case 1: return rx == 0 || y == 1 || y == s.h - 2;                          // text: a beam
-    case 2: return abs(rx) <= 1 || abs(ry) <= 1;                               // move: a cross
-    case 3: case 4: return abs(cursor == 3 ? rx : ry) <= 1;                    // resize: a bar
-    case 5: case 6: return abs(cursor == 5 ? rx + ry : rx - ry) <= 1;          // resize: a diagonal bar
-    case 7: return (abs(x - 5) <= 1 && y <= 8) || (x >= 3 && x <= 13 && y >= 7); // hand: a finger, a palm
-    default: return r2 <= 56 && (r2 >= 25 || abs(rx - ry) <= 1);               // not allowed: a struck ring
-    }
+    for (int y = 0; y < h; y++)
+        for (int x = 0; x < w; x++) p[y * stride + x] = (x == 0 || y == 0 || x == w - 1 || y == h - 1) ? edge : inside;
 }
 
 API(bool, ImFontAtlas_GetMouseCursorTexData, "?GetMouseCursorTexData@ImFontAtlas@@QEAA_NHPEAUImVec2@@0QEAU2@1@Z",
@@ -656,7 +619,6 @@ API(bool, ImFontAtlas_Build, "?Build@ImFontAtlas@@QEAA_NXZ", (ImFontAtlas* a))
     link_configs(a);
     const int pad = a->TexGlyphPadding, sources = a->ConfigData.Size, no_cursors = a->Flags & AtlasNoMouseCursors;
     if (a->PackIdMouseCursors < 0) a->PackIdMouseCursors = no_cursors ? add_rect(a, 2, 2) : add_rect(a, cursor_x(CursorCount), CursorMaxH * 2 + 1);
-    if (a->PackIdLines < 0 && !(a->Flags & AtlasNoBakedLines)) a->PackIdLines = add_rect(a, LinesWidthMax + 2, LinesWidthMax + 1);
 
     // A source gives the code points of its ranges its font has and no earlier source gave its font;
     // each custom rect and glyph gets a rect to pack, padding included.
@@ -735,27 +697,15 @@ API(bool, ImFontAtlas_Build, "?Build@ImFontAtlas@@QEAA_NXZ", (ImFontAtlas* a))
     const float su = a->TexUvScale.x, sv = a->TexUvScale.y;
     for (int i = 0; i < a->CustomRects.Size; i++) a->CustomRects[i].X = (unsigned short)rects[i].x, a->CustomRects[i].Y = (unsigned short)rects[i].y;
 
-    // The atlas's own rects get their pixels: white, the cursors, the lines.
+    // The atlas's own rect gets its pixels: white, and the cursors (no lines are baked).
     const ImFontAtlasCustomRect& cr = a->CustomRects[a->PackIdMouseCursors];
     unsigned char* at = pixels + cr.Y * width + cr.X;
     at[0] = at[1] = at[width] = at[width + 1] = 0xFF;
     a->TexUvWhitePixel = { (cr.X + 0.5f) * su, (cr.Y + 0.5f) * sv };
     for (int cursor = 0; cursor < CursorCount && !no_cursors; cursor++)
-        for (int y = 0; y < Cursors[cursor].h; y++)
-            for (int x = 0; x < Cursors[cursor].w; x++)
-            {
-                bool fill = cursor_fill(cursor, x, y), border = false;
-                for (int n = 0; n < 9 && !fill; n++) border |= cursor_fill(cursor, x + n % 3 - 1, y + n / 3 - 1);
-                at[y * width + cursor_x(cursor) + x] = border ? 0xFF : 0;
-                at[(y + CursorMaxH + 1) * width + cursor_x(cursor) + x] = fill ? 0xFF : 0;
-            }
-    for (int n = 0; a->PackIdLines >= 0 && n <= LinesWidthMax; n++)
     {
-        // Row n: a line n pixels thick, centred, with a clear pixel on each side.
-        const ImFontAtlasCustomRect& lr = a->CustomRects[a->PackIdLines];
-        int x0 = lr.X + (LinesWidthMax + 2 - n) / 2;
-        memset(pixels + (lr.Y + n) * width + x0, 0xFF, (size_t)n);
-        a->TexUvLines[n] = { (x0 - 1) * su, (lr.Y + n + 0.5f) * sv, (x0 + n + 1) * su, (lr.Y + n + 0.5f) * sv };
+        draw_box(at + cursor_x(cursor), width, Cursors[cursor].w, Cursors[cursor].h, 0xFF, 0);
+        draw_box(at + (CursorMaxH + 1) * width + cursor_x(cursor), width, Cursors[cursor].w, Cursors[cursor].h, 0, 0xFF);
     }
 
     // Glyphs: rasterised (placeholder boxes drawn) into their rects, then added to their fonts.
@@ -766,14 +716,11 @@ API(bool, ImFontAtlas_Build, "?Build@ImFontAtlas@@QEAA_NXZ", (ImFontAtlas* a))
         const stbrp_rect& r = rects[a->CustomRects.Size + i];
         float sub_x = 0, sub_y = 0;
         unsigned char* at = pixels + r.y * width + r.x;
-        if (cfg.FontData && r.w > 0 && r.h > 0)
+        if (!cfg.FontData) draw_box(at, width, r.w, r.h, 0xFF, 0);
+        else if (r.w > 0 && r.h > 0)
             stbtt_MakeGlyphBitmapSubpixelPrefilter(&infos[g.cfg], at, r.w, r.h, width, g.scale * g.oh, g.scale * g.ov, 0, 0, g.oh, g.ov, &sub_x, &sub_y, g.glyph);
-        for (int y = 0; y < r.h; y++)
-            for (int x = 0; x < r.w; x++)
-            {
-                unsigned char& p = at[y * width + x];
-                p = cfg.FontData ? (unsigned char)fminf(p * cfg.RasterizerMultiply, 255.0f) : (x == 0 || y == 0 || x == r.w - 1 || y == r.h - 1) ? 0xFF : 0;
-            }
+        for (int y = 0; y < r.h && cfg.FontData && cfg.RasterizerMultiply != 1.0f; y++)
+            for (int x = 0; x < r.w; x++) at[y * width + x] = (unsigned char)fminf(at[y * width + x] * cfg.RasterizerMultiply, 255.0f);
         float x0 = (float)g.x0 / g.oh + sub_x + cfg.GlyphOffset.x, y0 = (float)g.y0 / g.ov + sub_y + cfg.GlyphOffset.y + roundf(cfg.DstFont->Ascent);
         ImFont_AddGlyph(cfg.DstFont, &cfg, (ImWchar)g.c, x0, y0, x0 + (float)r.w / g.oh, y0 + (float)r.h / g.ov,
                         r.x * su, r.y * sv, (r.x + r.w) * su, (r.y + r.h) * sv, g.advance);
