@@ -234,22 +234,31 @@ namespace DearImGui
         public unsafe class ImGuiStoragePair : IDisposable
         {
             /// <summary>
-            /// key sits at offset 0. val_i, val_f and val_p all start at offset 4, like a native
-            /// union, so writing one of them overwrites the others.
+            /// key sits at offset 0 and the value union after it, aligned as a pointer: offset 4 and
+            /// size 8 in a 32-bit process, offset 8 and size 16 in a 64-bit one, as natively.
             /// </summary>
-            [StructLayoutAttribute(LayoutKind.Explicit, Size = 8)]
+            [StructLayoutAttribute(LayoutKind.Sequential)]
             internal struct __Internal
             {
-                [FieldOffset(0)]
                 internal uint key;
 
-                [FieldOffset(4)]
+                internal __Value val;
+            }
+
+            /// <summary>
+            /// val_i, val_f and val_p all start at offset 0, like a native union, so writing one of
+            /// them overwrites the others.
+            /// </summary>
+            [StructLayoutAttribute(LayoutKind.Explicit)]
+            internal struct __Value
+            {
+                [FieldOffset(0)]
                 internal int val_i;
 
-                [FieldOffset(4)]
+                [FieldOffset(0)]
                 internal float val_f;
 
-                [FieldOffset(4)]
+                [FieldOffset(0)]
                 internal global::System.IntPtr val_p;
             }
 
