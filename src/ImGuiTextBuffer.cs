@@ -236,7 +236,10 @@ namespace DearImGui
                 __Internal32.Appendf(__Instance, fmt);
         }
 
-        public void Appendfv(string fmt, object args)
+        /// <summary>
+        /// args is the native va_list, passed as a pointer; IntPtr.Zero when there are no arguments.
+        /// </summary>
+        public void Appendfv(string fmt, System.IntPtr args)
         {
             if (Environment.Is64BitProcess)
                 __Internal64.Appendfv(__Instance, fmt, args);
@@ -335,7 +338,7 @@ namespace DearImGui
 
             [SuppressUnmanagedCodeSecurity]
             [DllImport("imgui", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="?appendfv@ImGuiTextBuffer@@QEAAXPEBDPEAD@Z")]
-            internal static extern void Appendfv(System.IntPtr __instance, [MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(global::CppSharp.Runtime.UTF8Marshaller))] string fmt, object args);
+            internal static extern void Appendfv(System.IntPtr __instance, [MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(global::CppSharp.Runtime.UTF8Marshaller))] string fmt, System.IntPtr args);
 
             // char operator[](int i) const
             [SuppressUnmanagedCodeSecurity]
@@ -400,7 +403,7 @@ namespace DearImGui
 
             [SuppressUnmanagedCodeSecurity]
             [DllImport("imgui", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint="?appendfv@ImGuiTextBuffer@@QAEXPBDPAD@Z")]
-            internal static extern void Appendfv(System.IntPtr __instance, [MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(global::CppSharp.Runtime.UTF8Marshaller))] string fmt, object args);
+            internal static extern void Appendfv(System.IntPtr __instance, [MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(global::CppSharp.Runtime.UTF8Marshaller))] string fmt, System.IntPtr args);
 
             // char operator[](int i) const
             [SuppressUnmanagedCodeSecurity]
