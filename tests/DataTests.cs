@@ -1,0 +1,121 @@
+// Data helpers: storage and its pairs, list clipper, once-upon-a-frame, drag-and-drop payload.
+using System;
+using System.Collections.Generic;
+using DearImGui;
+using Xunit;
+
+namespace ImGuiBindings.Tests
+{
+    public unsafe class DataTests : IDisposable
+    {
+        private readonly IntPtr context = ImGui.CreateContext();
+
+        public void Dispose() => ImGui.DestroyContext(context);
+
+        private static uint[] Keys(ImGuiStorage storage)
+        {
+            var data = ((ImGuiStorage.__Internal*) storage.__Instance)->Data;
+            var pairs = (ImGuiStorage.ImGuiStoragePair.__Internal*) data.Data;
+            var keys = new uint[data.Size];
+            for (var i = 0; i < keys.Length; i++)
+                keys[i] = pairs[i].key;
+            return keys;
+        }
+
+        [Fact]
+        public void Storage()
+        {
+            using var storage = new ImGuiStorage();
+            storage.SetInt(30, 3);
+            storage.SetFloat(10, 1.5f);
+            storage.SetBool(20, true);
+            storage.SetVoidPtr(40, (IntPtr) 0x1234);
+            Assert.Equal(3, storage.GetInt(30));
+            Assert.Equal(1.5f, storage.GetFloat(10));
+            Assert.True(storage.GetBool(20));
+            Assert.Equal((IntPtr) 0x1234, storage.GetVoidPtr(40));
+            storage.SetAllInt(7);
+            Assert.Equal(7, storage.GetInt(10));
+            storage.Clear();
+            Assert.Empty(Keys(storage));
+            using var pair = new ImGuiStorage.ImGuiStoragePair(5u, (IntPtr) (-1));
+            var p = (ImGuiStorage.ImGuiStoragePair.__Internal*) pair.__Instance;
+            Assert.Equal(IntPtr.Size * 2, sizeof(ImGuiStorage.ImGuiStoragePair.__Internal));
+            Assert.Equal((5u, (IntPtr) (-1)), (p->key, p->val.val_p));
+        }
+
+        [Fact]
+        public void StorageRules()
+        {
+            using var storage = new ImGuiStorage();
+            Assert.Equal(-1, storage.GetInt(1, -1));
+            Assert.True(storage.GetBool(1, true));
+            Assert.Equal(2.5f, storage.GetFloat(1, 2.5f));
+            Assert.Equal(IntPtr.Zero, storage.GetVoidPtr(1));
+            Assert.Empty(Keys(storage));
+            *storage.GetIntRef(9, 4) += 1;
+            Assert.Equal(0.5f, *storage.GetFloatRef(3, 0.5f));
+            Assert.Equal(5, *storage.GetIntRef(9, 100));
+            storage.SetInt(6, 0);
+            Assert.Equal(new uint[] { 3, 6, 9 }, Keys(storage));
+            var pairs = (ImGuiStorage.ImGuiStoragePair.__Internal*) ((ImGuiStorage.__Internal*) storage.__Instance)->Data.Data;
+            (pairs[0], pairs[2]) = (pairs[2], pairs[0]);
+            storage.BuildSortByKey();
+            Assert.Equal(new uint[] { 3, 6, 9 }, Keys(storage));
+            Assert.Equal(5, storage.GetInt(9));
+        }
+
+        [Fact]
+        public void ListClipper()
+        {
+            using var clipper = new ImGuiListClipper();
+            var c = (ImGuiListClipper.__Internal*) clipper.__Instance;
+            var shown = new List<(int, int)>();
+            clipper.Begin(100);
+            while (clipper.Step)
+                shown.Add((c->DisplayStart, c->DisplayEnd));
+            Assert.Equal(new[] { (0, 100) }, shown);
+            shown.Clear();
+            clipper.Begin(100, 20f);
+            clipper.ForceDisplayRangeByIndices(50, 60);
+            clipper.ForceDisplayRangeByIndices(10, 20);
+            clipper.ForceDisplayRangeByIndices(15, 30);
+            clipper.ForceDisplayRangeByIndices(95, 120);
+            while (clipper.Step)
+                shown.Add((c->DisplayStart, c->DisplayEnd));
+            Assert.Equal(new[] { (10, 30), (50, 60), (95, 100) }, shown);
+            Assert.Equal(-1, c->ItemsCount);
+        }
+
+        [Fact]
+        public void OnceUponAFrame()
+        {
+            using var once = new ImGuiOnceUponAFrame();
+            ImGui.NewFrame();
+            Assert.True(once);
+            Assert.False(once);
+            ImGui.Render();
+            ImGui.NewFrame();
+            Assert.True(once);
+            ImGui.Render();
+        }
+
+        [Fact]
+        public void Payload()
+        {
+            using var payload = new ImGuiPayload();
+            var p = (ImGuiPayload.__Internal*) payload.__Instance;
+            Assert.False(payload.IsDataType(""));
+            "COLOR\0"u8.CopyTo(new Span<byte>(&p->DataType, 33));
+            p->DataFrameCount = 1;
+            p->Preview = 1;
+            Assert.True(payload.IsDataType("COLOR"));
+            Assert.False(payload.IsDataType("TEXT"));
+            Assert.True(payload.IsPreview);
+            Assert.False(payload.IsDelivery);
+            payload.Clear();
+            Assert.False(payload.IsDataType("COLOR"));
+            Assert.False(payload.IsPreview);
+        }
+    }
+}
