@@ -320,8 +320,9 @@ namespace DearImGui
         }
 
         /// <summary>
-        /// The Show*Window, Begin, BeginPopupModal and BeginTabItem shorthands each pass a local
-        /// p_open set to false. Any value written back to it is dropped.
+        /// The Show*Window and Begin shorthands each pass a local p_open set to false. Any value
+        /// written back to it is dropped. The BeginPopupModal and BeginTabItem shorthands pass no
+        /// p_open at all (see them below).
         /// </summary>
         public static void ShowDemoWindow()
         {
@@ -474,10 +475,14 @@ namespace DearImGui
 
         public static bool ColorPicker4(string label, Span<float> col, global::DearImGui.ImGuiColorEditFlags flags = global::DearImGui.ImGuiColorEditFlags.None)
         {
-            // ref_col is a local that is discarded after the call, so nothing written to it
-            // reaches the caller.
-            var ref_col = 0f;
-            return ColorPicker4(label, col, flags, ref ref_col);
+            // No reference colour: ref_col goes down as a null pointer, which the native side
+            // reads as "none" (it reads four floats from any other).
+            if (col == null || col.Length != 4) throw new System.ArgumentOutOfRangeException("col", "The dimensions of the provided array don't match the required size.");
+            fixed (float* __arg1 = &col.GetPinnableReference())
+            {
+                var __ret = Environment.Is64BitProcess ? __Internal64.ColorPicker4(label, __arg1, flags, null) : __Internal32.ColorPicker4(label, __arg1, flags, null);
+                return __ret;
+            }
         }
 
         public static bool ColorButton(string desc_id, global::System.Numerics.Vector4 col, global::DearImGui.ImGuiColorEditFlags flags = global::DearImGui.ImGuiColorEditFlags.None)
@@ -541,8 +546,10 @@ namespace DearImGui
 
         public static bool BeginPopupModal(string name)
         {
-            var p_open = false;
-            return BeginPopupModal(name, ref p_open, ImGuiWindowFlags.None);
+            // A null p_open: the modal has no close button, and nothing closes it but the popup
+            // calls. (A p_open that is false would tell the library that it is closed.)
+            var __ret = Environment.Is64BitProcess ? __Internal64.BeginPopupModal(name, null, ImGuiWindowFlags.None) : __Internal32.BeginPopupModal(name, null, ImGuiWindowFlags.None);
+            return __ret;
         }
 
         public static bool BeginTable(string str_id, int column, ImGuiTableFlags flags = ImGuiTableFlags.None)
@@ -554,8 +561,10 @@ namespace DearImGui
 
         public static bool BeginTabItem(string label)
         {
-            var p_open = false;
-            return BeginTabItem(label, ref p_open, ImGuiTabItemFlags.None);
+            // A null p_open: the tab has no close button and is never closed. (A p_open that is
+            // false would tell the library that the tab is closed.)
+            var __ret = Environment.Is64BitProcess ? __Internal64.BeginTabItem(label, null, ImGuiTabItemFlags.None) : __Internal32.BeginTabItem(label, null, ImGuiTabItemFlags.None);
+            return __ret;
         }
 
         public static uint DockSpace(uint id)

@@ -298,13 +298,13 @@ namespace DearImGui
             return __ret;
         }
 
-        public static bool TreeNodeV(string str_id, string fmt, object args)
+        public static bool TreeNodeV(string str_id, string fmt, IntPtr args)
         {
             var __ret = Environment.Is64BitProcess ? __Internal64.TreeNodeV(str_id, fmt, args) : __Internal32.TreeNodeV(str_id, fmt, args);
             return __ret;
         }
 
-        public static bool TreeNodeV(IntPtr ptr_id, string fmt, object args)
+        public static bool TreeNodeV(IntPtr ptr_id, string fmt, IntPtr args)
         {
             var __ret = Environment.Is64BitProcess ? __Internal64.TreeNodeV(ptr_id, fmt, args) : __Internal32.TreeNodeV(ptr_id, fmt, args);
             return __ret;
@@ -332,13 +332,13 @@ namespace DearImGui
             return __ret;
         }
 
-        public static bool TreeNodeExV(string str_id, ImGuiTreeNodeFlags flags, string fmt, object args)
+        public static bool TreeNodeExV(string str_id, ImGuiTreeNodeFlags flags, string fmt, IntPtr args)
         {
             var __ret = Environment.Is64BitProcess ? __Internal64.TreeNodeExV(str_id, flags, fmt, args) : __Internal32.TreeNodeExV(str_id, flags, fmt, args);
             return __ret;
         }
 
-        public static bool TreeNodeExV(IntPtr ptr_id, ImGuiTreeNodeFlags flags, string fmt, object args)
+        public static bool TreeNodeExV(IntPtr ptr_id, ImGuiTreeNodeFlags flags, string fmt, IntPtr args)
         {
             var __ret = Environment.Is64BitProcess ? __Internal64.TreeNodeExV(ptr_id, flags, fmt, args) : __Internal32.TreeNodeExV(ptr_id, flags, fmt, args);
             return __ret;
@@ -665,7 +665,7 @@ namespace DearImGui
                 __Internal32.SetTooltip(fmt);
         }
 
-        public static void SetTooltipV(string fmt, object args)
+        public static void SetTooltipV(string fmt, IntPtr args)
         {
             if (Environment.Is64BitProcess)
                 __Internal64.SetTooltipV(fmt, args);

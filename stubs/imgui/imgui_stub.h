@@ -505,6 +505,13 @@ struct ImGuiWindow
     ImVec2 Pos;
     int LastFrameActive;
     // -- windows and widgets (issue 8) --
+    ImVec2 Size;                // a child's from its size argument; others fit last frame's items
+    ImVec2 CursorPos;           // where the next item goes
+    ImVec2 ContentMax;          // lower-right corner of this frame's items
+    ImVec2 MenuBarBackup;       // the cursor kept across BeginMenuBar/EndMenuBar
+    int SetPosAllowFlags;       // the ImGuiCond under which SetNextWindowPos still applies
+    int IDStackBase;            // size of the context's IDStack when the window was begun
+    bool Initialized;           // begun at least once
 };
 
 // An open popup: kept by the popup calls (issue 8), read by GetMousePosOnOpeningCurrentPopup (issue 4).
@@ -540,7 +547,17 @@ struct ImGuiContext
     // -- fonts (issue 7) --
 
     // -- windows and widgets (issue 8) --
-
+    ImVector<ImGuiID> IDStack;              // id seeds: windows, tree pushes, tables, tab bars, tabs
+    ImVector<ImGuiStoragePair> ItemOpen;    // tree node or header id -> open (1) or closed (0)
+    ImVector<ImGuiStoragePair> TabSelected; // tab bar id -> id of its selected tab
+    ImGuiID LastItemId;
+    ImVec2 LastItemMin, LastItemMax;
+    bool NextWindowHasPos;                  // SetNextWindowPos, until the next Begin
+    ImGuiCond NextWindowPosCond;
+    ImVec2 NextWindowPos, NextWindowPivot;
+    bool NextItemHasOpen, NextItemOpen;     // SetNextItemOpen, until the next tree node or header
+    ImGuiCond NextItemOpenCond;
+    int ColorEditOptions;                   // SetColorEditOptions
 };
 
 extern ImGuiContext* GImGui;
