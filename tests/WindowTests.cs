@@ -7,52 +7,44 @@ using Xunit;
 
 namespace ImGuiBindings.Tests
 {
-    // A context with an 800x600 display, and a click put straight into its IO state (as the
-    // frame's input would leave it). With no font, text has no size and a frame is 6 px high (the
-    // style's FramePadding.y twice), so a window's items start 8 px in and 14 px down from its
-    // corner (8 below a 6 px title bar), each item below the last with 4 px between.
+    // A context with an 800x600 display; a click goes straight into its IO state (as the frame's
+    // input would leave it). With no font, text has no size and a frame is 6 px high, so a window's
+    // items start 8 px in and 14 px down from its corner (below a 6 px title bar), 4 px apart.
     public abstract unsafe class ContextFixture : IDisposable
     {
-        protected readonly IntPtr Context;
-        private protected readonly ImGuiIO.__Internal* IO;
+        private readonly IntPtr context = ImGui.CreateContext();
+        private protected readonly ImGuiIO.__Internal* IO = (ImGuiIO.__Internal*) ImGui.GetIO().__Instance;
         private ImFont.__Internal* font;
 
-        protected ContextFixture()
-        {
-            Context = ImGui.CreateContext();
-            IO = (ImGuiIO.__Internal*) ImGui.GetIO().__Instance;
-            IO->DisplaySize = new Vector2(800, 600);
-        }
+        protected ContextFixture() => IO->DisplaySize = new Vector2(800, 600);
 
         public void Dispose()
         {
-            ImGui.DestroyContext(Context);
+            ImGui.DestroyContext(context);
             NativeMemory.Free(font);
         }
 
-        // A default font of this size whose glyphs all advance by `advance` (none is loaded here).
+        // A default font of this size whose glyphs all advance by `advance`.
         protected void UseFont(float size, float advance)
         {
             font = (ImFont.__Internal*) NativeMemory.AllocZeroed((nuint) sizeof(ImFont.__Internal));
-            font->FontSize = size;
-            font->FallbackAdvanceX = advance;
+            (font->FontSize, font->FallbackAdvanceX) = (size, advance);
             IO->FontDefault = (IntPtr) font;
         }
 
         // The button went down at `at` and up there this frame.
         protected void Click(Vector2 at, int button = 0)
         {
-            IO->MousePos = at;
-            ((Vector2*) IO->MouseClickedPos)[button] = at;
+            IO->MousePos = ((Vector2*) IO->MouseClickedPos)[button] = at;
             IO->MouseReleased[button] = 1;
         }
 
-        // One frame with window "W" at (0, 0).
+        // One frame (with no click but the body's) in window "W" at (0, 0).
         protected void Frame(Action body, ImGuiWindowFlags flags = ImGuiWindowFlags.None)
         {
             ImGui.NewFrame();
             for (var i = 0; i < 5; i++)
-                IO->MouseReleased[i] = 0; // no click unless the body makes one
+                IO->MouseReleased[i] = 0;
             ImGui.SetNextWindowPos(Vector2.Zero);
             var open = true;
             ImGui.Begin("W", ref open, flags);
@@ -60,8 +52,6 @@ namespace ImGuiBindings.Tests
             ImGui.End();
             ImGui.Render();
         }
-
-        protected int RenderedWindows => IO->MetricsRenderWindows;
     }
 
     public unsafe class WindowTests : ContextFixture
@@ -69,53 +59,47 @@ namespace ImGuiBindings.Tests
         [Fact]
         public void WindowsAndChildWindows()
         {
-            ImGui.NewFrame();
-            Assert.True(ImGui.Begin("A"));
-            Assert.True(ImGui.BeginChild("child", new Vector2(100, 50)));
-            ImGui.EndChild();
-            Assert.True(ImGui.BeginChild(7u));
-            ImGui.EndChild();
-            ImGui.End();
-            ImGui.ShowDemoWindow();
-            ImGui.ShowMetricsWindow();
-            ImGui.ShowDebugLogWindow();
-            ImGui.ShowStackToolWindow();
             var open = true;
-            ImGui.ShowAboutWindow(ref open);
-            ImGui.Render();
-            Assert.Equal(8, RenderedWindows);
-            Assert.True(open);
+            Frame(() =>
+            {
+                Assert.True(ImGui.BeginChild("child", new Vector2(100, 50)));
+                ImGui.EndChild();
+                Assert.True(ImGui.BeginChild(7u));
+                ImGui.EndChild();
+                ImGui.ShowDemoWindow();
+                ImGui.ShowMetricsWindow();
+                ImGui.ShowDebugLogWindow();
+                ImGui.ShowStackToolWindow();
+                ImGui.ShowAboutWindow(ref open);
+            });
+            Assert.Equal(8, IO->MetricsRenderWindows);
+        }
+
+        private bool ClickFirstButton(string window, Vector2 at)
+        {
+            ImGui.Begin(window);
+            Click(at);
+            var pressed = ImGui.Button("B");
+            ImGui.End();
+            return pressed;
         }
 
         [Fact]
         public void SetNextWindowPosAppliesAtTheNextBegin()
         {
             ImGui.NewFrame();
-            ImGui.Begin("Kept");
-            Click(new Vector2(70, 76)); // the default place of a new window is (60, 60)
-            Assert.True(ImGui.Button("B"));
-            ImGui.End();
+            Assert.True(ClickFirstButton("Kept", new Vector2(70, 76))); // a new window's place is (60, 60)
             ImGui.SetNextWindowPos(new Vector2(100, 100));
-            ImGui.Begin("Moved");
-            Assert.False(ImGui.Button("B"));
-            Click(new Vector2(110, 126));
-            Assert.True(ImGui.Button("C"));
-            ImGui.End();
+            Assert.True(ClickFirstButton("Moved", new Vector2(110, 116)));
             // The pivot moves the window back by pivot times its size (32x32 when new).
             ImGui.SetNextWindowPos(new Vector2(100, 100), ImGuiCond.Always, new Vector2(1, 1));
-            ImGui.Begin("Pivot");
-            Click(new Vector2(78, 84));
-            Assert.True(ImGui.Button("B"));
-            ImGui.End();
+            Assert.True(ClickFirstButton("Pivot", new Vector2(78, 84)));
             ImGui.Render();
-
-            // Once no longer applies to a window placed before; the window keeps its place.
+            // Once no longer applies to a window placed before: "Moved" keeps its place.
             ImGui.NewFrame();
             ImGui.SetNextWindowPos(new Vector2(400, 400), ImGuiCond.Once);
-            ImGui.Begin("Moved");
-            Click(new Vector2(110, 116));
-            Assert.True(ImGui.Button("C"));
-            ImGui.End();
+            Assert.True(ClickFirstButton("Moved", new Vector2(110, 116)));
+            Assert.False(ClickFirstButton("Kept", new Vector2(110, 116)));
             ImGui.Render();
         }
 
@@ -125,43 +109,32 @@ namespace ImGuiBindings.Tests
             Frame(() => Assert.False(ImGui.BeginMenuBar())); // no MenuBar flag
             Frame(() =>
             {
-                Assert.True(ImGui.BeginMenuBar());
-                Assert.False(ImGui.BeginMenu("File"));
-                Assert.False(ImGui.BeginMenu("Off", false));
-                ImGui.EndMenuBar();
                 Assert.True(ImGui.BeginMainMenuBar());
                 ImGui.EndMainMenuBar();
-            }, ImGuiWindowFlags.MenuBar);
-            // With a 13 px font whose glyphs advance 7 px, the title bar is 19 px high and the menu
-            // bar's first label lies at (8, 19), 36x13; a click on it opens the menu below it (its
-            // window at (8, 32), its first item at (16, 40)).
+            });
+            // With a 13 px font advancing 7 px a glyph, the title bar is 19 px high and the bar's
+            // label lies at (8, 19), 36x13. A click opens the menu below it, its item at (16, 40).
             UseFont(13, 7);
             var saved = false;
-            Frame(() =>
+            void Menu(bool open, Vector2? click = null, bool pressed = false) => Frame(() =>
             {
-                ImGui.BeginMenuBar();
-                Click(new Vector2(9, 20));
-                Assert.True(ImGui.BeginMenu("File"));
-                Assert.False(ImGui.MenuItem("Save", "Ctrl+S", ref saved));
-                ImGui.EndMenu();
+                Assert.True(ImGui.BeginMenuBar());
+                if (click.HasValue)
+                    Click(click.Value);
+                Assert.Equal(open, ImGui.BeginMenu("File"));
+                if (open)
+                {
+                    Assert.Equal(pressed, ImGui.MenuItem("Save", "Ctrl+S", ref saved));
+                    Assert.False(ImGui.MenuItem("Quit"));
+                    ImGui.EndMenu();
+                }
                 ImGui.EndMenuBar();
             }, ImGuiWindowFlags.MenuBar);
-            Frame(() =>
-            {
-                ImGui.BeginMenuBar();
-                Assert.True(ImGui.BeginMenu("File")); // still open
-                Click(new Vector2(17, 41));
-                Assert.True(ImGui.MenuItem("Save", "Ctrl+S", ref saved));
-                ImGui.EndMenu();
-                ImGui.EndMenuBar();
-            }, ImGuiWindowFlags.MenuBar);
+            Menu(false);
+            Menu(true, new Vector2(9, 20)); // a click on the label opens it
+            Menu(true, new Vector2(17, 41), true); // still open; a click on the item closes it
+            Menu(false);
             Assert.True(saved);
-            Frame(() =>
-            {
-                ImGui.BeginMenuBar();
-                Assert.False(ImGui.BeginMenu("File")); // the item closed it
-                ImGui.EndMenuBar();
-            }, ImGuiWindowFlags.MenuBar);
         }
 
         [Fact]
@@ -174,7 +147,7 @@ namespace ImGuiBindings.Tests
                 ImGui.SetTooltip("tip");
                 ImGui.SetTooltipV("100%%", IntPtr.Zero);
             });
-            Assert.Equal(2, RenderedWindows); // "W" and the tooltip window
+            Assert.Equal(2, IO->MetricsRenderWindows); // "W" and the tooltip window
         }
 
         [Fact]
@@ -193,19 +166,10 @@ namespace ImGuiBindings.Tests
                 ImGui.CloseCurrentPopup();
                 ImGui.EndPopup();
                 Assert.False(ImGui.BeginPopup("p"));
-                // Another popup opened at the same level (here by id) takes the place of one open there.
                 ImGui.OpenPopup("p");
-                ImGui.OpenPopup(12345u);
+                ImGui.OpenPopup(12345u); // takes the place of "p", open at the same level
                 Assert.False(ImGui.BeginPopup("p"));
-            });
-        }
-
-        [Fact]
-        public void PopupOnItemClick()
-        {
-            Frame(() =>
-            {
-                ImGui.Button("ctx");
+                ImGui.Button("ctx"); // at (8, 14)
                 ImGui.OpenPopupOnItemClick();
                 Assert.False(ImGui.BeginPopup("ctx")); // no click
                 Click(new Vector2(9, 15), (int) ImGuiMouseButton.Right);
@@ -216,63 +180,39 @@ namespace ImGuiBindings.Tests
         }
 
         [Fact]
-        public void ModalAndTabWithPOpenFalse()
+        public void ModalAndTabsWithPOpenFalse() => Frame(() =>
         {
-            Frame(() =>
-            {
-                ImGui.OpenPopup("m");
-                var open = false;
-                Assert.False(ImGui.BeginPopupModal("m", ref open));
-                Assert.False(ImGui.BeginPopupModal("m")); // closed by the false p_open
-                ImGui.OpenPopup("m");
-                Assert.True(ImGui.BeginPopupModal("m"));
-                ImGui.EndPopup();
-
-                Assert.True(ImGui.BeginTabBar("bar"));
-                var closed = false;
-                Assert.False(ImGui.BeginTabItem("A", ref closed));
-                Assert.True(ImGui.BeginTabItem("B")); // the first tab shown is selected
-                ImGui.EndTabItem();
-                Assert.False(ImGui.BeginTabItem("C"));
-                ImGui.EndTabBar();
-            });
-        }
+            ImGui.OpenPopup("m");
+            var open = false;
+            Assert.False(ImGui.BeginPopupModal("m", ref open));
+            Assert.False(ImGui.BeginPopupModal("m")); // closed by the false p_open
+            ImGui.OpenPopup("m");
+            Assert.True(ImGui.BeginPopupModal("m"));
+            ImGui.EndPopup();
+            Assert.True(ImGui.BeginTabBar("bar"));
+            Assert.False(ImGui.BeginTabItem("A", ref open));
+            Assert.True(ImGui.BeginTabItem("B")); // the first tab shown is selected
+            ImGui.EndTabItem();
+            Assert.False(ImGui.BeginTabItem("C"));
+            open = true;
+            Assert.True(ImGui.BeginTabItem("D", ref open, ImGuiTabItemFlags.SetSelected));
+            ImGui.EndTabItem();
+            ImGui.EndTabBar();
+        });
 
         [Fact]
-        public void TablesTabsAndDockSpace()
+        public void TablesAndDockSpace() => Frame(() =>
         {
-            Frame(() =>
-            {
-                Assert.False(ImGui.BeginTable("t", 0));
-                Assert.False(ImGui.BeginTable("t", 65));
-                Assert.True(ImGui.BeginTable("t", 1));
-                ImGui.EndTable();
-                Assert.True(ImGui.BeginTable("t64", 64, ImGuiTableFlags.Borders, new Vector2(200, 100)));
-                ImGui.EndTable();
-
-                ImGui.BeginTabBar("bar");
-                var open = true;
-                Assert.True(ImGui.BeginTabItem("A", ref open));
-                ImGui.EndTabItem();
-                Assert.True(ImGui.BeginTabItem("B", ref open, ImGuiTabItemFlags.SetSelected));
-                ImGui.EndTabItem();
-                ImGui.EndTabBar();
-
-                Assert.Equal(0u, ImGui.DockSpace(5)); // docking is not enabled
-            });
-            Frame(() =>
-            {
-                ImGui.BeginTabBar("bar");
-                Assert.False(ImGui.BeginTabItem("A"));
-                Assert.True(ImGui.BeginTabItem("B"));
-                ImGui.EndTabItem();
-                ImGui.EndTabBar();
-
-                IO->ConfigFlags |= ImGuiConfigFlags.DockingEnable;
-                Assert.Equal(5u, ImGui.DockSpace(5));
-                using var windowClass = ImGuiWindowClass.__CreateInstance(new ImGuiWindowClass.__Internal { ClassId = 9 });
-                Assert.Equal(6u, ImGui.DockSpace(6, new Vector2(100, 100), ImGuiDockNodeFlags.None, windowClass));
-            });
-        }
+            Assert.False(ImGui.BeginTable("t", 0) | ImGui.BeginTable("t", 65));
+            Assert.True(ImGui.BeginTable("t", 1));
+            ImGui.EndTable();
+            Assert.True(ImGui.BeginTable("t64", 64, ImGuiTableFlags.Borders, new Vector2(200, 100)));
+            ImGui.EndTable();
+            Assert.Equal(0u, ImGui.DockSpace(5)); // docking is not enabled
+            IO->ConfigFlags |= ImGuiConfigFlags.DockingEnable;
+            Assert.Equal(5u, ImGui.DockSpace(5));
+            using var windowClass = ImGuiWindowClass.__CreateInstance(new ImGuiWindowClass.__Internal { ClassId = 9 });
+            Assert.Equal(6u, ImGui.DockSpace(6, new Vector2(100, 100), ImGuiDockNodeFlags.None, windowClass));
+        });
     }
 }

@@ -443,6 +443,12 @@ API(void, SetColorEditOptions, "?SetColorEditOptions@ImGui@@YAXH@Z", (int flags)
 
 // ---- Trees and collapsing headers ----
 
+static void tree_push(ImGuiID id)
+{
+    GImGui->IDStack.push_back(id);
+    if (ImGuiWindow* w = current()) w->CursorPos.x += GImGui->Style.IndentSpacing;
+}
+
 // A node's open state: SetNextItemOpen's (Always, or any other condition while the node has no
 // kept state), else its kept state, else DefaultOpen. A click toggles it. A leaf is always open.
 // An open node pushes its id (and indents) unless NoTreePushOnOpen; TreePop undoes that.
@@ -464,10 +470,7 @@ static bool tree_node(ImGuiID id, int flags, const char* label, const char* labe
     if (flags & TN_Leaf)
         open = true;
     if (open && !(flags & TN_NoTreePushOnOpen))
-    {
-        g.IDStack.push_back(id);
-        if (ImGuiWindow* w = current()) w->CursorPos.x += g.Style.IndentSpacing;
-    }
+        tree_push(id);
     return open;
 }
 
@@ -508,12 +511,6 @@ API(bool, TreeNodeExV, "?TreeNodeExV@ImGui@@YA_NPEBDH0PEAD@Z", (const char* str_
 API(bool, TreeNodeExV, "?TreeNodeExV@ImGui@@YA_NPEBXHPEBDPEAD@Z", (const void* ptr, int flags, const char* fmt, void* args))
 {
     return tree_node_fmt(ptr_id(ptr), flags, fmt, args);
-}
-
-static void tree_push(ImGuiID id)
-{
-    GImGui->IDStack.push_back(id);
-    if (ImGuiWindow* w = current()) w->CursorPos.x += GImGui->Style.IndentSpacing;
 }
 
 API(void, TreePush, "?TreePush@ImGui@@YAXPEBD@Z", (const char* str_id)) { tree_push(get_id(str_id)); }
@@ -640,12 +637,12 @@ API(void, CloseCurrentPopup, "?CloseCurrentPopup@ImGui@@YAXXZ", ())
 
 // ---- Selectables and list boxes ----
 
-// A selectable spans its label; a press (when enabled) inside a popup closes it unless DontClosePopups.
+// A selectable spans its label; a press (when enabled) in a popup's window closes it unless DontClosePopups.
 static bool selectable(const char* label, int flags, const ImVec2& size_arg, float extra_w = 0.0f, bool enabled = true)
 {
     ImVec2 t = text_size(label);
     bool pressed = item(label, calc_size(size_arg, t.x + extra_w, t.y)) && enabled;
-    if (pressed && GImGui->BeginPopupStack.Size && !(flags & SF_DontClosePopups))
+    if (pressed && current() && (current()->Flags & WF_Popup) && !(flags & SF_DontClosePopups))
         CloseCurrentPopup();
     return pressed;
 }
