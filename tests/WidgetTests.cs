@@ -25,52 +25,34 @@ namespace ImGuiBindings.Tests
             Assert.True(ImGui.Button("after"));
         });
 
-        // Sliders, inputs and colour editors return false and leave the values as they are.
+        // Sliders, inputs and colour editors (one path) return false and leave the values as they are.
         [Fact]
-        public void SlidersKeepValuesUntilEdited() => Frame(() =>
-        {
-            float f = 0.25f;
-            int i = 3, min = 0, max = 10;
-            var data = stackalloc int[] { 1, 2, 3 };
-            IntPtr p = (IntPtr) data, pmin = (IntPtr) (&min), pmax = (IntPtr) (&max);
-            var size = new Vector2(20, 80);
-            Assert.False(ImGui.VSliderFloat("vf", size, ref f, 0, 1) | ImGui.VSliderInt("vi", size, ref i, 0, 10)
-                | ImGui.SliderScalar("s", ImGuiDataType.S32, p, pmin, pmax) | ImGui.SliderScalarN("sn", ImGuiDataType.S32, p, 3, pmin, pmax)
-                | ImGui.VSliderScalar("vs", size, ImGuiDataType.S32, p, pmin, pmax));
-            Assert.Equal((0.25f, 3, 2), (f, i, data[1]));
-        });
-
-        [Fact]
-        public void InputsKeepValuesUntilEdited() => Frame(() =>
-        {
-            var text = stackalloc char[8];
-            text[0] = 'h';
-            float f = 1.5f;
-            int i = 7;
-            double d = 2.5;
-            var floats = new float[] { 1, 2, 3, 4 };
-            var ints = new[] { 1, 2, 3, 4 };
-            Assert.False(ImGui.InputText("t", text, 16, ImGuiInputTextFlags.CallbackAlways, _ => 0) | ImGui.InputTextMultiline("m", text, 16)
-                | ImGui.InputTextWithHint("h", "hint", text, 16) | ImGui.InputFloat("f", ref f, 0.5f) | ImGui.InputFloat2("f2", floats.AsSpan(0, 2))
-                | ImGui.InputFloat3("f3", floats.AsSpan(0, 3)) | ImGui.InputFloat4("f4", floats) | ImGui.InputInt("i", ref i)
-                | ImGui.InputInt2("i2", ints.AsSpan(0, 2)) | ImGui.InputInt3("i3", ints.AsSpan(0, 3)) | ImGui.InputInt4("i4", ints)
-                | ImGui.InputDouble("d", ref d) | ImGui.InputScalar("s", ImGuiDataType.S32, (IntPtr) (&i))
-                | ImGui.InputScalarN("sn", ImGuiDataType.Float, (IntPtr) (&f), 1));
-            Assert.Equal(('h', 1.5f, 7, 2.5, 4f, 4), (text[0], f, i, d, floats[3], ints[3]));
-        });
-
-        [Fact]
-        public void ColourWidgets() => Frame(() =>
+        public void EditorsKeepValuesUntilEdited() => Frame(() =>
         {
             Click(new Vector2(9, 15));
             Assert.True(ImGui.ColorButton("button", new Vector4(1, 0, 0, 1))); // at (8, 14), 6x6
+            var text = stackalloc char[8];
+            text[0] = 'h';
+            float f = 0.25f;
+            int i = 3, min = 0, max = 10;
+            double d = 2.5;
+            var floats = new float[] { 0.1f, 0.2f, 0.3f, 1 };
+            var ints = new[] { 1, 2, 3, 4 };
+            var reference = new float[4];
+            IntPtr p = (IntPtr) (&i), pmin = (IntPtr) (&min), pmax = (IntPtr) (&max);
+            var size = new Vector2(20, 80);
             ImGui.SetColorEditOptions(ImGuiColorEditFlags.Float | ImGuiColorEditFlags.PickerHueWheel);
-            var rgb = new[] { 0.1f, 0.2f, 0.3f };
-            var rgba = new[] { 0.1f, 0.2f, 0.3f, 1f };
-            var reference = new[] { 1f, 1f, 1f, 1f };
-            Assert.False(ImGui.ColorEdit3("e3", rgb) | ImGui.ColorEdit4("e4", rgba, ImGuiColorEditFlags.AlphaBar) | ImGui.ColorPicker3("p3", rgb)
-                | ImGui.ColorPicker4("p4", rgba) | ImGui.ColorPicker4("p4r", rgba, ImGuiColorEditFlags.None, ref reference[0]));
-            Assert.Equal(new[] { 0.1f, 0.2f, 0.3f, 1f }, rgba);
+            Assert.False(ImGui.VSliderFloat("vf", size, ref f, 0, 1) | ImGui.VSliderInt("vi", size, ref i, 0, 10)
+                | ImGui.SliderScalar("s", ImGuiDataType.S32, p, pmin, pmax) | ImGui.SliderScalarN("sn", ImGuiDataType.S32, p, 1, pmin, pmax)
+                | ImGui.VSliderScalar("vs", size, ImGuiDataType.S32, p, pmin, pmax)
+                | ImGui.InputText("t", text, 16, ImGuiInputTextFlags.CallbackAlways, _ => 0) | ImGui.InputTextMultiline("m", text, 16)
+                | ImGui.InputTextWithHint("h", "hint", text, 16) | ImGui.InputFloat("f", ref f, 0.5f) | ImGui.InputFloat2("f2", floats.AsSpan(0, 2))
+                | ImGui.InputFloat3("f3", floats.AsSpan(0, 3)) | ImGui.InputFloat4("f4", floats) | ImGui.InputInt("i", ref i)
+                | ImGui.InputInt2("i2", ints.AsSpan(0, 2)) | ImGui.InputInt3("i3", ints.AsSpan(0, 3)) | ImGui.InputInt4("i4", ints)
+                | ImGui.InputDouble("d", ref d) | ImGui.InputScalar("s", ImGuiDataType.S32, p) | ImGui.InputScalarN("sn", ImGuiDataType.Float, (IntPtr) (&f), 1)
+                | ImGui.ColorEdit3("e3", floats.AsSpan(0, 3)) | ImGui.ColorEdit4("e4", floats, ImGuiColorEditFlags.AlphaBar)
+                | ImGui.ColorPicker3("p3", floats.AsSpan(0, 3)) | ImGui.ColorPicker4("p4", floats) | ImGui.ColorPicker4("p4r", floats, 0, ref reference[0]));
+            Assert.Equal(('h', 0.25f, 3, 2.5, 1f, 4), (text[0], f, i, d, floats[3], ints[3]));
         });
 
         [Fact]

@@ -1,4 +1,4 @@
-// Windows, child windows, window positions, menus, tooltips, popups, tables, tabs and docking.
+// Windows, child windows, tooltips, window positions, menus, popups, tables, tabs and docking.
 using System;
 using System.Numerics;
 using System.Runtime.InteropServices;
@@ -57,7 +57,7 @@ namespace ImGuiBindings.Tests
     public unsafe class WindowTests : ContextFixture
     {
         [Fact]
-        public void WindowsAndChildWindows()
+        public void WindowsChildWindowsAndTooltips()
         {
             var open = true;
             Frame(() =>
@@ -71,8 +71,12 @@ namespace ImGuiBindings.Tests
                 ImGui.ShowDebugLogWindow();
                 ImGui.ShowStackToolWindow();
                 ImGui.ShowAboutWindow(ref open);
+                ImGui.BeginTooltip();
+                ImGui.EndTooltip();
+                ImGui.SetTooltip("tip");
+                ImGui.SetTooltipV("100%%", IntPtr.Zero); // a null va_list: no arguments
             });
-            Assert.Equal(8, IO->MetricsRenderWindows);
+            Assert.Equal(9, IO->MetricsRenderWindows); // with the tooltip's window
         }
 
         private bool ClickFirstButton(string window, Vector2 at)
@@ -135,19 +139,6 @@ namespace ImGuiBindings.Tests
             Menu(true, new Vector2(17, 41), true); // still open; a click on the item closes it
             Menu(false);
             Assert.True(saved);
-        }
-
-        [Fact]
-        public void Tooltips()
-        {
-            Frame(() =>
-            {
-                ImGui.BeginTooltip();
-                ImGui.EndTooltip();
-                ImGui.SetTooltip("tip");
-                ImGui.SetTooltipV("100%%", IntPtr.Zero);
-            });
-            Assert.Equal(2, IO->MetricsRenderWindows); // "W" and the tooltip window
         }
 
         [Fact]
