@@ -1,5 +1,5 @@
 // Buttons, images, progress bar, sliders, inputs, colour widgets, trees, selectables, list boxes,
-// plots and values (layout and clicks as ContextFixture describes).
+// plots and values (layout and clicks as WindowFrameFixture describes).
 using System;
 using System.Numerics;
 using System.Runtime.InteropServices;
@@ -8,7 +8,7 @@ using Xunit;
 
 namespace ImGuiBindings.Tests
 {
-    public unsafe class WidgetTests : ContextFixture
+    public unsafe class WidgetTests : WindowFrameFixture
     {
         [Fact]
         public void ButtonsImagesProgressBar() => Frame(() =>

@@ -10,13 +10,13 @@ namespace ImGuiBindings.Tests
     // A context with an 800x600 display; a click goes straight into its IO state (as the frame's
     // input would leave it). With no font, text has no size and a frame is 6 px high, so a window's
     // items start 8 px in and 14 px down from its corner (below a 6 px title bar), 4 px apart.
-    public abstract unsafe class ContextFixture : IDisposable
+    public abstract unsafe class WindowFrameFixture : IDisposable
     {
         private readonly IntPtr context = ImGui.CreateContext();
         private protected readonly ImGuiIO.__Internal* IO = (ImGuiIO.__Internal*) ImGui.GetIO().__Instance;
         private ImFont.__Internal* font;
 
-        protected ContextFixture() => IO->DisplaySize = new Vector2(800, 600);
+        protected WindowFrameFixture() => IO->DisplaySize = new Vector2(800, 600);
 
         public void Dispose()
         {
@@ -54,7 +54,7 @@ namespace ImGuiBindings.Tests
         }
     }
 
-    public unsafe class WindowTests : ContextFixture
+    public unsafe class WindowTests : WindowFrameFixture
     {
         [Fact]
         public void WindowsChildWindowsAndTooltips()
