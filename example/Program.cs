@@ -1,21 +1,71 @@
-// A host's part: create a context, run a frame with a window, check the data layout, destroy the context.
+// A host's part: fonts, input events, a frame of widgets, a draw list and the text helpers, each printing what comes back.
 using System;
 using System.Numerics;
 using DearImGui;
 
 unsafe
 {
-    var context = ImGui.CreateContext();
+    var ttf = args.Length > 0 ? args[0] : "/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf";
+    using var atlas = new ImFontAtlas();
+    var font = atlas.AddFontFromFileTTF(ttf, 18);
+    atlas.AddFontDefault();
+    byte* pixels;
+    int width = 0, height = 0;
+    atlas.GetTexDataAsRGBA32(&pixels, ref width, ref height);
+    Console.WriteLine($"font atlas: {atlas.Fonts.Size} fonts, {width}x{height} texture, built: {atlas.IsBuilt()}, 'A' advances {font.GetCharAdvance('A')} px");
+
+    var context = ImGui.CreateContext(atlas);
     var io = ImGui.GetIO();
+    var ioData = (ImGuiIO.__Internal*) io.__Instance;
+    ioData->DisplaySize = new Vector2(800, 600);
     var layoutOk = ImGui.DebugCheckVersionAndDataLayout("1.88", (nuint) sizeof(ImGuiIO.__Internal), (nuint) sizeof(ImGuiStyle.__Internal),
         (nuint) sizeof(Vector2), (nuint) sizeof(Vector4), (nuint) sizeof(ImDrawVert), sizeof(ushort));
     Console.WriteLine($"data layout matches the native library: {layoutOk}");
 
+    // Input arrives as events and applies at the next frame.
+    io.AddMousePosEvent(100, 80);
+    io.AddMouseButtonEvent(0, true);
+    io.AddKeyEvent(ImGuiKey.ModCtrl, true);
+    io.AddInputCharactersUTF8("hé");
+
+    float volume = 0.5f;
     ImGui.NewFrame();
-    var open = ImGui.Begin("Hello");
+    var open = true;
+    ImGui.Begin("Example", ref open);
+    var clicked = ImGui.Button("Press");
+    ImGui.SetNextItemOpen(true);
+    var treeOpen = ImGui.TreeNode("Tree");
+    if (treeOpen)
+        ImGui.TreePop();
+    ImGui.OpenPopup("popup");
+    var popupShown = ImGui.BeginPopup("popup");
+    if (popupShown)
+        ImGui.EndPopup();
+    ImGui.VSliderFloat("volume", new Vector2(20, 100), ref volume, 0, 1);
     ImGui.End();
+    Console.WriteLine($"button clicked: {clicked}, tree open: {treeOpen}, popup shown: {popupShown}, slider value: {volume}");
+    Console.WriteLine($"mouse at {ImGui.GetMousePos()}, any button down: {ImGui.IsAnyMouseDown()}, ctrl: {ioData->KeyCtrl != 0}, characters queued: {ioData->InputQueueCharacters.Size}");
+    Console.WriteLine($"hovering (50,50)-(150,150): {ImGui.IsMouseHoveringRect(new Vector2(50, 50), new Vector2(150, 150))}, dragging: {ImGui.IsMouseDragging(ImGuiMouseButton.Left)}");
+
+    var drawList = new ImDrawList(ImGui.GetDrawListSharedData());
+    drawList.ResetForNewFrame();
+    drawList.AddLine(new Vector2(0, 0), new Vector2(100, 100), 0xFF00FF00);
+    drawList.AddLine(new Vector2(100, 0), new Vector2(0, 100), 0xFF00FF00, 2);
+    drawList.AddCircle(new Vector2(50, 50), 40, 0xFF0000FF);
+    drawList.AddText(new Vector2(10, 10), 0xFFFFFFFF, "Hello");
+    Console.WriteLine($"draw list: {drawList.CmdBuffer.Count} commands, {drawList.VtxBuffer.Size} vertices, {drawList.IdxBuffer.Size} indices");
+    drawList.ClearFreeMemory();
     ImGui.Render();
-    Console.WriteLine($"window open: {open}, windows rendered: {((ImGuiIO.__Internal*) io.__Instance)->MetricsRenderWindows}");
+
+    using var filter = new ImGuiTextFilter("ab,-abc");
+    Console.WriteLine($"filter \"ab,-abc\": passes \"xaby\": {filter.PassFilter("xaby")}, passes \"abcd\": {filter.PassFilter("abcd")}");
+    using var buffer = new ImGuiTextBuffer();
+    buffer.Append("Hello, ");
+    buffer.Appendf("100%% done");
+    Console.WriteLine($"text buffer: \"{buffer.Begin()}\" ({buffer.Size} bytes)");
+    using var storage = new ImGuiStorage();
+    storage.SetInt(42, 7);
+    Console.WriteLine($"storage: key 42 = {storage.GetInt(42)}, missing key = {storage.GetInt(43, -1)}");
 
     ImGui.DestroyContext(context);
 }

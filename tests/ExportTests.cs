@@ -20,8 +20,9 @@ namespace ImGuiBindings.Tests
                 .Where(entryPoint => entryPoint != null)
                 .Append("?EmptyString@ImGuiTextBuffer@@2PADA")
                 .ToList();
+            var missing = entryPoints.Where(entryPoint => !NativeLibrary.TryGetExport(image, entryPoint, out _)).ToList();
             Assert.True(entryPoints.Count > 300);
-            Assert.Empty(entryPoints.Where(entryPoint => !NativeLibrary.TryGetExport(image, entryPoint, out _)));
+            Assert.Empty(missing);
         }
     }
 }
