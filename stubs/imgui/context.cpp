@@ -29,13 +29,18 @@ char* im_strdup(const char* s)
     return (char*)memcpy(im_alloc(n), s, n);
 }
 
-// FNV-1a over the bytes of s, starting from the seed.
-ImGuiID im_hash_str(const char* s, ImGuiID seed)
+// FNV-1a over size bytes of data, starting from the seed.
+ImGuiID im_hash_data(const void* data, size_t size, ImGuiID seed)
 {
     ImGuiID h = seed ^ 2166136261u;
-    for (; *s; s++)
-        h = (h ^ (unsigned char)*s) * 16777619u;
+    for (size_t i = 0; i < size; i++)
+        h = (h ^ ((const unsigned char*)data)[i]) * 16777619u;
     return h;
+}
+
+ImGuiID im_hash_str(const char* s, ImGuiID seed)
+{
+    return im_hash_data(s, strlen(s), seed);
 }
 
 // The text buffer's shared empty string, resolved by the binding as a data symbol.

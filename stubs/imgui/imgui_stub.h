@@ -589,6 +589,7 @@ void widgets_new_frame(ImGuiContext& g);
 void widgets_shutdown(ImGuiContext& g);
 
 // Shared helpers of the stand-in's parts.
+ImGuiID im_hash_data(const void* data, size_t size, ImGuiID seed);
 ImGuiID im_hash_str(const char* s, ImGuiID seed);
 ImGuiWindow* find_window(const char* name);
 ImGuiWindow* find_or_create_window(const char* name);

@@ -41,14 +41,6 @@ void widgets_shutdown(ImGuiContext& g)
 static ImGuiWindow* current() { return GImGui->WindowStack.Size ? GImGui->WindowStack.back() : nullptr; }
 static ImGuiID top_id() { return GImGui->IDStack.Size ? GImGui->IDStack.back() : 0; }
 
-static ImGuiID hash_bytes(const void* data, size_t size, ImGuiID seed)
-{
-    ImGuiID h = seed ^ 2166136261u;
-    for (size_t i = 0; i < size; i++)
-        h = (h ^ ((const unsigned char*)data)[i]) * 16777619u;
-    return h;
-}
-
 // A label's id within the current id seed; a "###" part alone makes the id when there is one.
 static ImGuiID get_id(const char* label)
 {
@@ -334,7 +326,7 @@ API(bool, ImageButton, "?ImageButton@ImGui@@YA_NPEAXAEBUImVec2@@11HAEBUImVec4@@2
     (ImTextureID user_texture_id, const ImVec2& size, const ImVec2&, const ImVec2&, int frame_padding, const ImVec4&, const ImVec4&))
 {
     ImVec2 pad = frame_padding >= 0 ? ImVec2{ (float)frame_padding, (float)frame_padding } : GImGui->Style.FramePadding;
-    item_add(hash_bytes(&user_texture_id, sizeof user_texture_id, top_id()), { size.x + pad.x * 2.0f, size.y + pad.y * 2.0f });
+    item_add(im_hash_data(&user_texture_id, sizeof user_texture_id, top_id()), { size.x + pad.x * 2.0f, size.y + pad.y * 2.0f });
     return item_pressed();
 }
 
@@ -485,7 +477,7 @@ static bool tree_node_fmt(ImGuiID id, int flags, const char* fmt, void* args)
     FORMAT_VA(text); \
     return tree_node(id, flags, text, text + strlen(text))
 
-static ImGuiID ptr_id(const void* ptr) { return hash_bytes(&ptr, sizeof ptr, top_id()); }
+static ImGuiID ptr_id(const void* ptr) { return im_hash_data(&ptr, sizeof ptr, top_id()); }
 
 API(bool, TreeNode, "?TreeNode@ImGui@@YA_NPEBD@Z", (const char* label)) { return tree_node(get_id(label), 0, label, nullptr); }
 
@@ -685,7 +677,7 @@ static bool list_box(const char* label, int* current_item, ItemsGetter getter, v
         const char* text = nullptr;
         if (!getter(data, i, &text) || !text)
             text = "*Unknown item*";
-        g.IDStack.push_back(hash_bytes(&i, sizeof i, top_id()));
+        g.IDStack.push_back(im_hash_data(&i, sizeof i, top_id()));
         if (selectable(text, 0, { 0.0f, 0.0f }))
             *current_item = i, changed = true;
         g.IDStack.pop_back();
