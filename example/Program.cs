@@ -1,4 +1,4 @@
-// A host's part: fonts, input events, a frame of widgets, a draw list and the text helpers, each printing what comes back.
+// A host's part: fonts, input events, frames of widgets, a draw list and the text helpers, each printing what comes back.
 using System;
 using System.Numerics;
 using DearImGui;
@@ -8,6 +8,11 @@ unsafe
     var ttf = args.Length > 0 ? args[0] : "/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf";
     using var atlas = new ImFontAtlas();
     var font = atlas.AddFontFromFileTTF(ttf, 18);
+    if (font == null)
+    {
+        Console.Error.WriteLine($"The font {ttf} could not be loaded.");
+        return 1;
+    }
     atlas.AddFontDefault();
     byte* pixels;
     int width = 0, height = 0;
@@ -16,44 +21,53 @@ unsafe
 
     var context = ImGui.CreateContext(atlas);
     var io = ImGui.GetIO();
-    var ioData = (ImGuiIO.__Internal*) io.__Instance;
-    ioData->DisplaySize = new Vector2(800, 600);
-    var layoutOk = ImGui.DebugCheckVersionAndDataLayout("1.88", (nuint) sizeof(ImGuiIO.__Internal), (nuint) sizeof(ImGuiStyle.__Internal),
-        (nuint) sizeof(Vector2), (nuint) sizeof(Vector4), (nuint) sizeof(ImDrawVert), sizeof(ushort));
-    Console.WriteLine($"data layout matches the native library: {layoutOk}");
+    io.DisplaySize = new Vector2(800, 600);
 
-    // Input arrives as events and applies at the next frame.
-    io.AddMousePosEvent(100, 80);
-    io.AddMouseButtonEvent(0, true);
-    io.AddKeyEvent(ImGuiKey.ModCtrl, true);
-    io.AddInputCharactersUTF8("hé");
-
+    // One frame of a window whose first item, a text input, lies at (68, 92), 24 px high.
+    var name = new byte[32];
+    bool typed = false, clicked = false, treeOpen = false, popupShown = false;
     float volume = 0.5f;
-    ImGui.NewFrame();
-    var open = true;
-    ImGui.Begin("Example", ref open);
-    var clicked = ImGui.Button("Press");
-    ImGui.SetNextItemOpen(true);
-    var treeOpen = ImGui.TreeNode("Tree");
-    if (treeOpen)
-        ImGui.TreePop();
-    ImGui.OpenPopup("popup");
-    var popupShown = ImGui.BeginPopup("popup");
-    if (popupShown)
-        ImGui.EndPopup();
-    ImGui.VSliderFloat("volume", new Vector2(20, 100), ref volume, 0, 1);
-    ImGui.End();
-    Console.WriteLine($"button clicked: {clicked}, tree open: {treeOpen}, popup shown: {popupShown}, slider value: {volume}");
-    Console.WriteLine($"mouse at {ImGui.GetMousePos()}, any button down: {ImGui.IsAnyMouseDown()}, ctrl: {ioData->KeyCtrl != 0}, characters queued: {ioData->InputQueueCharacters.Size}");
-    Console.WriteLine($"hovering (50,50)-(150,150): {ImGui.IsMouseHoveringRect(new Vector2(50, 50), new Vector2(150, 150))}, dragging: {ImGui.IsMouseDragging(ImGuiMouseButton.Left)}");
+    void Frame()
+    {
+        ImGui.NewFrame();
+        var open = true;
+        ImGui.Begin("Example", ref open);
+        fixed (byte* text = name)
+            typed = ImGui.InputText("name", (char*) text, (nuint) name.Length);
+        clicked = ImGui.Button("Press");
+        ImGui.SetNextItemOpen(true);
+        treeOpen = ImGui.TreeNode("Tree");
+        if (treeOpen)
+            ImGui.TreePop();
+        ImGui.OpenPopup("popup");
+        popupShown = ImGui.BeginPopup("popup");
+        if (popupShown)
+            ImGui.EndPopup();
+        ImGui.VSliderFloat("volume", new Vector2(20, 100), ref volume, 0, 1);
+        ImGui.End();
+        ImGui.Render();
+    }
 
+    // Input arrives as events and applies at the next frame: a click on the text input (down in one
+    // frame, up in the next) makes it take the characters typed after it.
+    io.AddMousePosEvent(100, 100);
+    io.AddMouseButtonEvent(0, true);
+    Frame();
+    io.AddMouseButtonEvent(0, false);
+    Frame();
+    io.AddInputCharactersUTF8("hé");
+    Frame();
+    Console.WriteLine($"text input: \"{System.Text.Encoding.UTF8.GetString(name).TrimEnd('\0')}\" (changed: {typed}), button clicked: {clicked}, tree open: {treeOpen}, popup shown: {popupShown}, slider value: {volume}");
+    Console.WriteLine($"mouse at {ImGui.GetMousePos()}, any button down: {ImGui.IsAnyMouseDown()}, hovering (50,50)-(150,150): {ImGui.IsMouseHoveringRect(new Vector2(50, 50), new Vector2(150, 150))}, dragging: {ImGui.IsMouseDragging(ImGuiMouseButton.Left)}");
+
+    ImGui.NewFrame();
     var drawList = new ImDrawList(ImGui.GetDrawListSharedData());
     drawList.ResetForNewFrame();
     drawList.AddLine(new Vector2(0, 0), new Vector2(100, 100), 0xFF00FF00);
     drawList.AddLine(new Vector2(100, 0), new Vector2(0, 100), 0xFF00FF00, 2);
     drawList.AddCircle(new Vector2(50, 50), 40, 0xFF0000FF);
     drawList.AddText(new Vector2(10, 10), 0xFFFFFFFF, "Hello");
-    Console.WriteLine($"draw list: {drawList.CmdBuffer.Count} commands, {drawList.VtxBuffer.Size} vertices, {drawList.IdxBuffer.Size} indices");
+    Console.WriteLine($"draw list: {drawList.CmdBuffer.Size} commands, {drawList.VtxBuffer.Size} vertices, {drawList.IdxBuffer.Size} indices");
     drawList.ClearFreeMemory();
     ImGui.Render();
 
@@ -68,4 +82,5 @@ unsafe
     Console.WriteLine($"storage: key 42 = {storage.GetInt(42)}, missing key = {storage.GetInt(43, -1)}");
 
     ImGui.DestroyContext(context);
+    return 0;
 }

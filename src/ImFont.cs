@@ -272,12 +272,22 @@ namespace DearImGui
             return __ret0;
         }
 
+        /// <summary>
+        /// The text is marshalled here, so the returned position still points into its UTF-8 copy
+        /// while the text that follows the wrap point is decoded.
+        /// </summary>
         public string CalcWordWrapPositionA(float scale, string text, string text_end, float wrap_width)
         {
-            var __ret = Environment.Is64BitProcess ? ImFont.__Internal64.CalcWordWrapPositionA(__Instance, scale, text, text_end, wrap_width) : ImFont.__Internal32.CalcWordWrapPositionA(__Instance, scale, text, text_end, wrap_width);
-            // Decodes the UTF-8 bytes from the returned position, giving the text that follows the
-            // wrap point rather than a position.
-            return CppSharp.Runtime.MarshalUtil.GetString(System.Text.Encoding.UTF8, __ret);
+            var __text = Marshal.StringToCoTaskMemUTF8(text);
+            try
+            {
+                var __ret = Environment.Is64BitProcess ? ImFont.__Internal64.CalcWordWrapPositionA(__Instance, scale, __text, text_end, wrap_width) : ImFont.__Internal32.CalcWordWrapPositionA(__Instance, scale, __text, text_end, wrap_width);
+                return CppSharp.Runtime.MarshalUtil.GetString(System.Text.Encoding.UTF8, __ret);
+            }
+            finally
+            {
+                Marshal.FreeCoTaskMem(__text);
+            }
         }
 
         public void RenderChar(ref ImDrawList draw_list, float size, Vector2 pos, uint col, ushort c)
@@ -427,7 +437,7 @@ namespace DearImGui
             [SuppressUnmanagedCodeSecurity]
             [DllImport("imgui", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall,
                 EntryPoint="?CalcWordWrapPositionA@ImFont@@QBEPBDMPBD0M@Z")]
-            internal static extern IntPtr CalcWordWrapPositionA(IntPtr __instance, float scale, [MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(CppSharp.Runtime.UTF8Marshaller))] string text, [MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(CppSharp.Runtime.UTF8Marshaller))] string text_end, float wrap_width);
+            internal static extern IntPtr CalcWordWrapPositionA(IntPtr __instance, float scale, IntPtr text, [MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(CppSharp.Runtime.UTF8Marshaller))] string text_end, float wrap_width);
 
             [SuppressUnmanagedCodeSecurity]
             [DllImport("imgui", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall,
@@ -520,7 +530,7 @@ namespace DearImGui
             [SuppressUnmanagedCodeSecurity]
             [DllImport("imgui", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
                 EntryPoint="?CalcWordWrapPositionA@ImFont@@QEBAPEBDMPEBD0M@Z")]
-            internal static extern IntPtr CalcWordWrapPositionA(IntPtr __instance, float scale, [MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(CppSharp.Runtime.UTF8Marshaller))] string text, [MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(CppSharp.Runtime.UTF8Marshaller))] string text_end, float wrap_width);
+            internal static extern IntPtr CalcWordWrapPositionA(IntPtr __instance, float scale, IntPtr text, [MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(CppSharp.Runtime.UTF8Marshaller))] string text_end, float wrap_width);
 
             [SuppressUnmanagedCodeSecurity]
             [DllImport("imgui", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,

@@ -192,6 +192,22 @@ namespace DearImGui
 
         #endregion
 
+        #region Properties
+
+        public global::System.Numerics.Vector2 DisplaySize
+        {
+            get => ((__Internal*) __Instance)->DisplaySize;
+            set => ((__Internal*) __Instance)->DisplaySize = value;
+        }
+
+        public global::DearImGui.ImGuiConfigFlags ConfigFlags
+        {
+            get => ((__Internal*) __Instance)->ConfigFlags;
+            set => ((__Internal*) __Instance)->ConfigFlags = value;
+        }
+
+        #endregion
+
         #region Methods
 
         /// <summary>

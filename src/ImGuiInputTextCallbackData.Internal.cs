@@ -157,7 +157,7 @@ namespace DearImGui
         /// Wraps existing native memory without owning it, so Dispose never frees it; a zero
         /// pointer yields null.
         /// </summary>
-        internal static global::DearImGui.ImGuiInputTextCallbackData __CreateInstance(global::System.IntPtr native, bool skipVTables = false)
+        public static global::DearImGui.ImGuiInputTextCallbackData __CreateInstance(global::System.IntPtr native, bool skipVTables = false)
         {
             if (native == System.IntPtr.Zero)
                 return null;

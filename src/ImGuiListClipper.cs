@@ -291,6 +291,10 @@ namespace DearImGui
                 __Internal32.ForceDisplayRangeByIndices(__Instance, item_min, item_max);
         }
 
+        public int DisplayStart => ((__Internal*) __Instance)->DisplayStart;
+
+        public int DisplayEnd => ((__Internal*) __Instance)->DisplayEnd;
+
         /// <summary>
         /// Each read calls the native Step and advances the clipper, so the property has side
         /// effects. Read it once per loop iteration, and never from a watch window.
