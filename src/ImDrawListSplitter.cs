@@ -267,8 +267,8 @@ namespace DearImGui
         }
 
         /// <summary>
-        /// Dear ImGui does not
-        /// support nested splitting on one splitter; use a separate instance for an inner split.
+        /// Dear ImGui does not support nested splitting on one splitter; use a separate instance for
+        /// an inner split.
         /// </summary>
         public void Split(ref global::DearImGui.ImDrawList draw_list, int count)
         {

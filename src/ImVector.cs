@@ -39,6 +39,9 @@ namespace DearImGui
 
         public int Size => __instance.Size;
 
+        /// <summary>
+        /// The same as Size, under the name that lets an index from the end (`[^1]`) be used.
+        /// </summary>
         public int Count => __instance.Size;
 
         public T this[int index]

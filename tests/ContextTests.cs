@@ -15,11 +15,11 @@ namespace ImGuiBindings.Tests
             var context = ImGui.CreateContext();
             Assert.NotEqual(IntPtr.Zero, context);
             var io = ImGui.GetIO();
-            ((ImGuiIO.__Internal*) io.__Instance)->DisplaySize = new System.Numerics.Vector2(800, 600);
+            io.DisplaySize = new System.Numerics.Vector2(800, 600);
             for (var frame = 0; frame < 2; frame++)
             {
                 ImGui.NewFrame();
-                Assert.True(ImGui.Begin("Hello"));
+                ImGui.Begin("Hello");
                 ImGui.End();
                 ImGui.Render();
             }

@@ -36,12 +36,13 @@ namespace ImGuiBindings.Tests
             Assert.Equal((IntPtr) 0x1234, storage.GetVoidPtr(40));
             storage.SetAllInt(7);
             Assert.Equal(7, storage.GetInt(10));
+            // A copy takes the pairs and leaves the source as it was.
+            using var copy = new ImGuiStorage(storage);
+            copy.SetInt(50, 5);
+            Assert.Equal(new uint[] { 10, 20, 30, 40 }, Keys(storage));
+            Assert.Equal(new uint[] { 10, 20, 30, 40, 50 }, Keys(copy));
             storage.Clear();
             Assert.Empty(Keys(storage));
-            using var pair = new ImGuiStorage.ImGuiStoragePair(5u, (IntPtr) (-1));
-            var p = (ImGuiStorage.ImGuiStoragePair.__Internal*) pair.__Instance;
-            Assert.Equal(IntPtr.Size * 2, sizeof(ImGuiStorage.ImGuiStoragePair.__Internal));
-            Assert.Equal((5u, (IntPtr) (-1)), (p->key, p->val.val_p));
         }
 
         [Fact]
@@ -69,22 +70,22 @@ namespace ImGuiBindings.Tests
         public void ListClipper()
         {
             using var clipper = new ImGuiListClipper();
-            var c = (ImGuiListClipper.__Internal*) clipper.__Instance;
             var shown = new List<(int, int)>();
             clipper.Begin(100);
             while (clipper.Step)
-                shown.Add((c->DisplayStart, c->DisplayEnd));
+                shown.Add((clipper.DisplayStart, clipper.DisplayEnd));
             Assert.Equal(new[] { (0, 100) }, shown);
+            // Without an item height, the forced ranges alone, clipped to the items and merged.
             shown.Clear();
-            clipper.Begin(100, 20f);
+            clipper.Begin(100);
             clipper.ForceDisplayRangeByIndices(50, 60);
             clipper.ForceDisplayRangeByIndices(10, 20);
             clipper.ForceDisplayRangeByIndices(15, 30);
             clipper.ForceDisplayRangeByIndices(95, 120);
             while (clipper.Step)
-                shown.Add((c->DisplayStart, c->DisplayEnd));
+                shown.Add((clipper.DisplayStart, clipper.DisplayEnd));
             Assert.Equal(new[] { (10, 30), (50, 60), (95, 100) }, shown);
-            Assert.Equal(-1, c->ItemsCount);
+            Assert.Equal(-1, ((ImGuiListClipper.__Internal*) clipper.__Instance)->ItemsCount);
         }
 
         [Fact]

@@ -15,7 +15,7 @@ namespace ImGuiBindings.Tests
         public DrawListTests()
         {
             context = ImGui.CreateContext();
-            ((ImGuiIO.__Internal*) ImGui.GetIO().__Instance)->DisplaySize = new Vector2(800, 600);
+            ImGui.GetIO().DisplaySize = new Vector2(800, 600);
             ImGui.NewFrame();
         }
 
@@ -48,7 +48,7 @@ namespace ImGuiBindings.Tests
             Assert.Equal(new Vector2(0, 1), dl.VtxBuffer[4].Pos);
             Assert.Equal(new Vector2(10, -1), dl.VtxBuffer[6].Pos);
 
-            // The caller's whole array reaches the native side (binding mend D).
+            // The caller's whole array reaches the native side.
             var points = new[] { new Vector2(0, 0), new Vector2(10, 0), new Vector2(10, 10) };
             dl.AddPolyline(ref points[0], points.Length, Blue, ImDrawFlags.Closed, 1);
             Assert.Equal(8 + 3 * 4, dl.VtxBuffer.Size);
@@ -74,7 +74,7 @@ namespace ImGuiBindings.Tests
             dl.AddBezierCubic(new Vector2(0, 0), new Vector2(0, 100), new Vector2(100, 100), new Vector2(100, 0), 0x00FFFFFF, 1);
             Assert.Equal(vtx, dl.VtxBuffer.Size);
 
-            Assert.Equal(1, dl.CmdBuffer.Count);
+            Assert.Equal(1, dl.CmdBuffer.Size);
             Assert.Equal((uint) dl.IdxBuffer.Size, dl.CmdBuffer[0].ElemCount);
             dl.ClearFreeMemory();
         }
@@ -93,30 +93,30 @@ namespace ImGuiBindings.Tests
             Assert.Equal(new Vector2(800, 800), dl.ClipRectMax);
             // The used command keeps its rect; the new one, still empty, follows the full-screen push in place.
             dl.PushClipRectFullScreen();
-            Assert.Equal(2, dl.CmdBuffer.Count);
+            Assert.Equal(2, dl.CmdBuffer.Size);
             Assert.Equal(new Vector4(100, 100, 500, 500), dl.CmdBuffer[0].ClipRect);
             Assert.Equal(new Vector4(0, 0, 800, 600), dl.CmdBuffer[1].ClipRect);
 
             // An image with another texture gets its own command; pushing that texture again continues it.
             dl.AddRectFilled(new Vector2(0, 0), new Vector2(10, 10), Red);
             dl.AddImage((IntPtr) 7, new Vector2(0, 0), new Vector2(20, 20));
-            Assert.Equal(4, dl.CmdBuffer.Count);
+            Assert.Equal(4, dl.CmdBuffer.Size);
             Assert.Equal((IntPtr) 7, dl.CmdBuffer[2].TextureId);
             Assert.Equal(12u, dl.CmdBuffer[2].IdxOffset);
             Assert.Equal(new Vector2(1, 1), dl.VtxBuffer[10].Uv);
             dl.PushTextureID((IntPtr) 7);
-            Assert.Equal(3, dl.CmdBuffer.Count);
+            Assert.Equal(3, dl.CmdBuffer.Size);
             dl.PopTextureID();
 
             ImDrawCallback callback = (list, cmd) => { };
             dl.AddCallback(callback, (IntPtr) 42);
             var cmds = dl.CmdBuffer;
-            Assert.Equal(Marshal.GetFunctionPointerForDelegate(callback), cmds[cmds.Count - 2].UserCallback);
-            Assert.Equal((IntPtr) 42, cmds[cmds.Count - 2].UserCallbackData);
-            Assert.Equal(0u, cmds[cmds.Count - 2].ElemCount);
-            Assert.Equal(IntPtr.Zero, cmds[cmds.Count - 1].UserCallback);
+            Assert.Equal(Marshal.GetFunctionPointerForDelegate(callback), cmds[cmds.Size - 2].UserCallback);
+            Assert.Equal((IntPtr) 42, cmds[cmds.Size - 2].UserCallbackData);
+            Assert.Equal(0u, cmds[cmds.Size - 2].ElemCount);
+            Assert.Equal(IntPtr.Zero, cmds[cmds.Size - 1].UserCallback);
             dl.PopUnusedDrawCmd();
-            Assert.Equal(cmds.Count - 1, dl.CmdBuffer.Count);
+            Assert.Equal(cmds.Size - 1, dl.CmdBuffer.Size);
             GC.KeepAlive(callback);
             dl.ClearFreeMemory();
         }
@@ -135,8 +135,8 @@ namespace ImGuiBindings.Tests
             Assert.Equal(0, dl.IdxBuffer[6]);
             Assert.Equal(12u, dl.CmdBuffer[0].ElemCount);
 
-            // A splitter of its own, given the caller's list by ref (binding mend C); a clip change
-            // in channel 2 keeps its own command.
+            // A splitter of its own, given the caller's list by ref; a clip change in channel 2
+            // keeps its own command.
             using var splitter = new ImDrawListSplitter();
             splitter.Split(ref dl, 3);
             splitter.SetCurrentChannel(ref dl, 2);

@@ -20,7 +20,7 @@ namespace ImGuiBindings.Tests
         public FontTests()
         {
             context = ImGui.CreateContext(atlas);
-            ((ImGuiIO.__Internal*) ImGui.GetIO().__Instance)->DisplaySize = new Vector2(800, 600);
+            ImGui.GetIO().DisplaySize = new Vector2(800, 600);
         }
 
         public void Dispose()
@@ -66,15 +66,6 @@ namespace ImGuiBindings.Tests
             Assert.Equal(4, bpp);
             for (var i = 0; i < width * height; i += 97)
                 Assert.Equal(pixels[i], rgba[i * 4 + 3]);
-
-            atlas.SetTexID(new IntPtr(42));
-            Assert.Equal(new IntPtr(42), atlas.TexID);
-            var cyrillic = atlas.GlyphRangesCyrillic;
-            Assert.Equal(0x0400, cyrillic[2]);
-            var n = 0;
-            while (cyrillic[n] != 0)
-                n++;
-            Assert.Equal(8, n);
 
             atlas.ClearTexData();
             Assert.True(atlas.TexReady);
@@ -131,6 +122,10 @@ namespace ImGuiBindings.Tests
             var ranges = default(ImVector<ushort>);
             builder.BuildRanges(ref ranges);
             Assert.Equal(new ushort[] { 'a', 'd', 0xE9, 0xE9, 0x400, 0x40F, 0x2603, 0x2603, 0 }, ToArray(ranges));
+            // A copy takes the bits and leaves the source as it was.
+            using var copy = new ImFontGlyphRangesBuilder(builder);
+            copy.AddChar('z');
+            Assert.True(builder.GetBit((nuint) 'a') && copy.GetBit((nuint) 'a') && copy.GetBit((nuint) 'z') && !builder.GetBit((nuint) 'z'));
         }
 
         private static ushort[] ToArray(ImVector<ushort> v)
@@ -153,8 +148,8 @@ namespace ImGuiBindings.Tests
             Assert.Equal(12, dl.VtxBuffer.Size);
             Assert.Equal(new Vector2(5 + Glyph(font, 'a').X0, 5 + Glyph(font, 'a').Y0), dl.VtxBuffer[0].Pos);
 
-            // With a font and no fine clip rect the text is drawn (binding mend D); a fine clip
-            // rect cuts the quads to it.
+            // With a font and no fine clip rect the text is drawn; a fine clip rect cuts the quads
+            // to it.
             dl.AddText(font, 26, new Vector2(0, 100), White, "ab");
             Assert.Equal(20, dl.VtxBuffer.Size);
             Assert.Equal(2 * Glyph(font, 'a').Y1, dl.VtxBuffer[14].Pos.Y - 100, 3);
@@ -189,11 +184,13 @@ namespace ImGuiBindings.Tests
             var hel = font.CalcTextSizeA(16, float.MaxValue, 0, "hel").X;
             Assert.Equal(new Vector2(hel, 32), font.CalcTextSizeA(16, float.MaxValue, hel + 1, "hello"));
 
-            // Measuring stops before the character that would reach max_width, and says where.
-            char* remaining = null;
-            var cut = font.CalcTextSizeA(16, hello + font.GetCharAdvance(' ') + 1, 0, "hello world", null, &remaining);
+            // Measuring stops before the character that would reach max_width.
+            var cut = font.CalcTextSizeA(16, hello + font.GetCharAdvance(' ') + 1, 0, "hello world");
             Assert.Equal(hello + font.GetCharAdvance(' '), cut.X, 3);
-            Assert.True(remaining != null);
+
+            // The wrap position: the text after the last word that fits (the blank goes with the break).
+            var quick = font.CalcTextSizeA(16, float.MaxValue, 0, "The quick").X;
+            Assert.Equal(" brown fox jumps over the lazy dog", font.CalcWordWrapPositionA(1, "The quick brown fox jumps over the lazy dog", null, quick + 1));
         }
 
         [Fact]

@@ -16,7 +16,7 @@ namespace ImGuiBindings.Tests
         {
             context = ImGui.CreateContext();
             io = ImGui.GetIO();
-            IO->DisplaySize = new Vector2(800, 600);
+            io.DisplaySize = new Vector2(800, 600);
         }
 
         public void Dispose() => ImGui.DestroyContext(context);

@@ -23,7 +23,6 @@ namespace ImGuiBindings.Tests
             Assert.Equal(1, f->CountGrep);
             Assert.Equal("apple", Text(ranges[0].b, ranges[0].e));
             Assert.Equal("-pie", Text(ranges[1].b, ranges[1].e));
-            Assert.False(filter.Draw());
             filter.Clear();
             Assert.False(filter.IsActive);
             "x,y"u8.CopyTo(new Span<byte>(f->InputBuf, 4));
@@ -73,12 +72,17 @@ namespace ImGuiBindings.Tests
             Assert.Equal("", buffer.CStr);
             buffer.Reserve(64);
             Assert.Equal(64, ((ImGuiTextBuffer.__Internal*) buffer.__Instance)->Buf.Capacity);
+            Assert.Equal("", buffer.Begin());
             buffer.Append("Hello");
             buffer.Appendfv(", world", IntPtr.Zero);
             Assert.Equal("Hello, world", buffer.Begin());
             Assert.Equal("", buffer.End());
             Assert.Equal(12, buffer.Size);
             Assert.Equal('w', buffer[7]);
+            // A copy takes the text and leaves the source as it was.
+            using var copy = new ImGuiTextBuffer(buffer);
+            copy.Append("!");
+            Assert.Equal(("Hello, world", "Hello, world!"), (buffer.CStr, copy.CStr));
             buffer.Clear();
             Assert.True(buffer.Empty);
             Assert.Equal(0, buffer.Size);

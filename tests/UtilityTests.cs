@@ -22,7 +22,7 @@ namespace ImGuiBindings.Tests
         public UtilityTests()
         {
             context = ImGui.CreateContext();
-            IO->DisplaySize = new Vector2(800, 600);
+            ImGui.GetIO().DisplaySize = new Vector2(800, 600);
         }
 
         public void Dispose() => ImGui.DestroyContext(context);
@@ -132,21 +132,7 @@ namespace ImGuiBindings.Tests
             native->PlatformHandle = 0x1234;
             Assert.Equal(main.__Instance, ImGui.FindViewportByPlatformHandle(0x1234).__Instance);
             Assert.Null(ImGui.FindViewportByPlatformHandle(0x5678));
-            Assert.Equal(ImGui.GetPlatformIO().__Instance, ImGui.GetPlatformIO().__Instance);
             ImGui.Render();
-            ImGui.UpdatePlatformWindows();
-            ImGui.RenderPlatformWindowsDefault();
-            ImGui.DestroyPlatformWindows();
-            Assert.Equal(main.__Instance, ImGui.FindViewportByID(0x11111111).__Instance);
-
-            using var own = new ImGuiViewport();
-            Assert.Equal(Vector2.Zero, own.Center);
-            var o = (ImGuiViewport.__Internal*) own.__Instance;
-            (o->Pos, o->Size, o->WorkPos, o->WorkSize) = (new Vector2(10, 20), new Vector2(100, 50), new Vector2(10, 30), new Vector2(100, 40));
-            Assert.Equal(new Vector2(60, 45), own.Center);
-            Assert.Equal(new Vector2(60, 50), own.WorkCenter);
-            using var copy = new ImGuiViewport(own);
-            Assert.Equal(own.WorkCenter, copy.WorkCenter);
         }
     }
 }

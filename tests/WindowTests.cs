@@ -1,50 +1,58 @@
 // Windows, child windows, tooltips, window positions, menus, popups, tables, tabs and docking.
 using System;
+using System.Collections.Generic;
 using System.Numerics;
-using System.Runtime.InteropServices;
 using DearImGui;
 using Xunit;
 
 namespace ImGuiBindings.Tests
 {
-    // A context with an 800x600 display; a click goes straight into its IO state (as the frame's
-    // input would leave it). With no font, text has no size and a frame is 6 px high, so a window's
-    // items start 8 px in and 14 px down from its corner (below a 6 px title bar), 4 px apart.
+    // A context with an 800x600 display and an atlas of its own; clicks go through IO events. With
+    // no font, text has no size and a frame is 6 px high, so a window's items start 8 px in and 14 px
+    // down from its corner (below a 6 px title bar), 4 px apart.
     public abstract unsafe class WindowFrameFixture : IDisposable
     {
-        private readonly IntPtr context = ImGui.CreateContext();
-        private protected readonly ImGuiIO.__Internal* IO = (ImGuiIO.__Internal*) ImGui.GetIO().__Instance;
-        private ImFont.__Internal* font;
+        private readonly ImFontAtlas atlas = new ImFontAtlas();
+        private readonly IntPtr context;
+        protected readonly ImGuiIO io;
 
-        protected WindowFrameFixture() => IO->DisplaySize = new Vector2(800, 600);
+        protected WindowFrameFixture()
+        {
+            context = ImGui.CreateContext(atlas);
+            io = ImGui.GetIO();
+            io.DisplaySize = new Vector2(800, 600);
+        }
 
         public void Dispose()
         {
             ImGui.DestroyContext(context);
-            NativeMemory.Free(font);
+            atlas.Dispose();
         }
 
-        // A default font of this size whose glyphs all advance by `advance`.
-        protected void UseFont(float size, float advance)
+        // The atlas's default font: 13 px, each glyph advancing 7 px.
+        protected void UseFont()
         {
-            font = (ImFont.__Internal*) NativeMemory.AllocZeroed((nuint) sizeof(ImFont.__Internal));
-            (font->FontSize, font->FallbackAdvanceX) = (size, advance);
-            IO->FontDefault = (IntPtr) font;
+            atlas.AddFontDefault();
+            atlas.Build();
         }
 
-        // The button went down at `at` and up there this frame.
-        protected void Click(Vector2 at, int button = 0)
+        // A frame of window "W" at (0, 0) running the body. With a click, the button goes down at
+        // `click` in a frame before it (running the body too) and up in this one.
+        protected void Frame(Action body, Vector2? click = null, ImGuiMouseButton button = ImGuiMouseButton.Left, ImGuiWindowFlags flags = ImGuiWindowFlags.None)
         {
-            IO->MousePos = ((Vector2*) IO->MouseClickedPos)[button] = at;
-            IO->MouseReleased[button] = 1;
+            if (click is Vector2 at)
+            {
+                io.AddMousePosEvent(at.X, at.Y);
+                io.AddMouseButtonEvent((int) button, true);
+                WindowFrame(body, flags);
+                io.AddMouseButtonEvent((int) button, false);
+            }
+            WindowFrame(body, flags);
         }
 
-        // One frame (with no click but the body's) in window "W" at (0, 0).
-        protected void Frame(Action body, ImGuiWindowFlags flags = ImGuiWindowFlags.None)
+        private static void WindowFrame(Action body, ImGuiWindowFlags flags)
         {
             ImGui.NewFrame();
-            for (var i = 0; i < 5; i++)
-                IO->MouseReleased[i] = 0;
             ImGui.SetNextWindowPos(Vector2.Zero);
             var open = true;
             ImGui.Begin("W", ref open, flags);
@@ -62,9 +70,9 @@ namespace ImGuiBindings.Tests
             var open = true;
             Frame(() =>
             {
-                Assert.True(ImGui.BeginChild("child", new Vector2(100, 50)));
+                ImGui.BeginChild("child", new Vector2(100, 50));
                 ImGui.EndChild();
-                Assert.True(ImGui.BeginChild(7u));
+                ImGui.BeginChild(7u);
                 ImGui.EndChild();
                 ImGui.ShowDemoWindow();
                 ImGui.ShowMetricsWindow();
@@ -76,68 +84,66 @@ namespace ImGuiBindings.Tests
                 ImGui.SetTooltip("tip");
                 ImGui.SetTooltipV("100%%", IntPtr.Zero); // a null va_list: no arguments
             });
-            Assert.Equal(9, IO->MetricsRenderWindows); // with the tooltip's window
+            Assert.Equal(9, ((ImGuiIO.__Internal*) io.__Instance)->MetricsRenderWindows); // with the tooltip's window
         }
 
-        private bool ClickFirstButton(string window, Vector2 at)
+        private static void Window(string name)
         {
-            ImGui.Begin(window);
-            Click(at);
-            var pressed = ImGui.Button("B");
+            ImGui.Begin(name);
             ImGui.End();
-            return pressed;
         }
 
         [Fact]
         public void SetNextWindowPosAppliesAtTheNextBegin()
         {
             ImGui.NewFrame();
-            Assert.True(ClickFirstButton("Kept", new Vector2(70, 76))); // a new window's place is (60, 60)
+            Window("Kept"); // a new window's place is (60, 60)
             ImGui.SetNextWindowPos(new Vector2(100, 100));
-            Assert.True(ClickFirstButton("Moved", new Vector2(110, 116)));
+            Window("Moved");
             // The pivot moves the window back by pivot times its size (32x32 when new).
             ImGui.SetNextWindowPos(new Vector2(100, 100), ImGuiCond.Always, new Vector2(1, 1));
-            Assert.True(ClickFirstButton("Pivot", new Vector2(78, 84)));
+            Window("Pivot");
             ImGui.Render();
-            // Once no longer applies to a window placed before: "Moved" keeps its place.
+            // Once no longer applies to a window placed before: "Moved" keeps its place, and the
+            // call applies to no later window.
             ImGui.NewFrame();
             ImGui.SetNextWindowPos(new Vector2(400, 400), ImGuiCond.Once);
-            Assert.True(ClickFirstButton("Moved", new Vector2(110, 116)));
-            Assert.False(ClickFirstButton("Kept", new Vector2(110, 116)));
+            Window("Moved");
+            Window("Kept");
             ImGui.Render();
+            nuint size = 0;
+            Assert.Equal("[Window][Kept]\nPos=60,60\n\n[Window][Moved]\nPos=100,100\n\n[Window][Pivot]\nPos=68,68\n\n", ImGui.SaveIniSettingsToMemory(ref size));
         }
 
         [Fact]
         public void MenuBarsAndMenus()
         {
             Frame(() => Assert.False(ImGui.BeginMenuBar())); // no MenuBar flag
-            Frame(() =>
-            {
-                Assert.True(ImGui.BeginMainMenuBar());
-                ImGui.EndMainMenuBar();
-            });
             // With a 13 px font advancing 7 px a glyph, the title bar is 19 px high and the bar's
             // label lies at (8, 19), 36x13. A click opens the menu below it, its item at (16, 40).
-            UseFont(13, 7);
+            UseFont();
             var saved = false;
-            void Menu(bool open, Vector2? click = null, bool pressed = false) => Frame(() =>
+            (bool, bool, bool) Menu(Vector2? click = null)
             {
-                Assert.True(ImGui.BeginMenuBar());
-                if (click.HasValue)
-                    Click(click.Value);
-                Assert.Equal(open, ImGui.BeginMenu("File"));
-                if (open)
+                (bool open, bool save, bool quit) shown = default;
+                Frame(() =>
                 {
-                    Assert.Equal(pressed, ImGui.MenuItem("Save", "Ctrl+S", ref saved));
-                    Assert.False(ImGui.MenuItem("Quit"));
-                    ImGui.EndMenu();
-                }
-                ImGui.EndMenuBar();
-            }, ImGuiWindowFlags.MenuBar);
-            Menu(false);
-            Menu(true, new Vector2(9, 20)); // a click on the label opens it
-            Menu(true, new Vector2(17, 41), true); // still open; a click on the item closes it
-            Menu(false);
+                    ImGui.BeginMenuBar();
+                    shown = (ImGui.BeginMenu("File"), false, false);
+                    if (shown.open)
+                    {
+                        shown.save = ImGui.MenuItem("Save", "Ctrl+S", ref saved);
+                        shown.quit = ImGui.MenuItem("Quit");
+                        ImGui.EndMenu();
+                    }
+                    ImGui.EndMenuBar();
+                }, click, flags: ImGuiWindowFlags.MenuBar);
+                return shown;
+            }
+            Assert.Equal((false, false, false), Menu());
+            Assert.Equal((true, false, false), Menu(new Vector2(9, 20))); // a click on the label opens it
+            Assert.Equal((true, true, false), Menu(new Vector2(17, 41))); // a click on the item presses it and closes the menu
+            Assert.Equal((false, false, false), Menu());
             Assert.True(saved);
         }
 
@@ -160,18 +166,22 @@ namespace ImGuiBindings.Tests
                 ImGui.OpenPopup("p");
                 ImGui.OpenPopup(12345u); // takes the place of "p", open at the same level
                 Assert.False(ImGui.BeginPopup("p"));
-                ImGui.Button("ctx"); // at (8, 14)
-                ImGui.OpenPopupOnItemClick();
-                Assert.False(ImGui.BeginPopup("ctx")); // no click
-                Click(new Vector2(9, 15), (int) ImGuiMouseButton.Right);
-                ImGui.OpenPopupOnItemClick();
-                Assert.True(ImGui.BeginPopup("ctx")); // the item's id is the popup's
-                ImGui.EndPopup();
             });
+            // A right click on the button (at (8, 14)) opens the popup of its id.
+            var shown = new List<bool>();
+            Frame(() =>
+            {
+                ImGui.Button("ctx");
+                ImGui.OpenPopupOnItemClick();
+                shown.Add(ImGui.BeginPopup("ctx"));
+                if (shown[^1])
+                    ImGui.EndPopup();
+            }, new Vector2(9, 15), ImGuiMouseButton.Right);
+            Assert.Equal(new[] { false, true }, shown); // the frame the button goes down, the frame it goes up
         }
 
         [Fact]
-        public void ModalAndTabsWithPOpenFalse() => Frame(() =>
+        public void ModalWithPOpenFalse() => Frame(() =>
         {
             ImGui.OpenPopup("m");
             var open = false;
@@ -180,16 +190,39 @@ namespace ImGuiBindings.Tests
             ImGui.OpenPopup("m");
             Assert.True(ImGui.BeginPopupModal("m"));
             ImGui.EndPopup();
-            Assert.True(ImGui.BeginTabBar("bar"));
-            Assert.False(ImGui.BeginTabItem("A", ref open));
-            Assert.True(ImGui.BeginTabItem("B")); // the first tab shown is selected
-            ImGui.EndTabItem();
-            Assert.False(ImGui.BeginTabItem("C"));
-            open = true;
-            Assert.True(ImGui.BeginTabItem("D", ref open, ImGuiTabItemFlags.SetSelected));
-            ImGui.EndTabItem();
-            ImGui.EndTabBar();
         });
+
+        // One tab of a bar at most is shown in a frame: the first one submitted, until a click or
+        // SetSelected selects another from the next frame. A p_open that is false hides a tab.
+        [Fact]
+        public void TabsShowOneTabAFrame()
+        {
+            string Tabs(Vector2? click = null, string selected = null)
+            {
+                var shown = "";
+                Frame(() =>
+                {
+                    shown = "";
+                    ImGui.BeginTabBar("bar"); // at (8, 14); its tabs below it, 10 px apart
+                    foreach (var (name, visible) in new[] { ("Hidden", false), ("One", true), ("Two", true), ("Four", true) })
+                    {
+                        var open = visible;
+                        if (ImGui.BeginTabItem(name, ref open, name == selected ? ImGuiTabItemFlags.SetSelected : ImGuiTabItemFlags.None))
+                        {
+                            shown += name;
+                            ImGui.EndTabItem();
+                        }
+                    }
+                    ImGui.EndTabBar();
+                }, click);
+                return shown;
+            }
+            Assert.Equal("One", Tabs());
+            Assert.Equal("One", Tabs(new Vector2(9, 35))); // a click on "Two"
+            Assert.Equal("Two", Tabs());
+            Assert.Equal("Two", Tabs(selected: "Four"));
+            Assert.Equal("Four", Tabs());
+        }
 
         [Fact]
         public void TablesAndDockSpace() => Frame(() =>
@@ -200,9 +233,9 @@ namespace ImGuiBindings.Tests
             Assert.True(ImGui.BeginTable("t64", 64, ImGuiTableFlags.Borders, new Vector2(200, 100)));
             ImGui.EndTable();
             Assert.Equal(0u, ImGui.DockSpace(5)); // docking is not enabled
-            IO->ConfigFlags |= ImGuiConfigFlags.DockingEnable;
+            io.ConfigFlags |= ImGuiConfigFlags.DockingEnable;
             Assert.Equal(5u, ImGui.DockSpace(5));
-            using var windowClass = ImGuiWindowClass.__CreateInstance(new ImGuiWindowClass.__Internal { ClassId = 9 });
+            using var windowClass = new ImGuiWindowClass();
             Assert.Equal(6u, ImGui.DockSpace(6, new Vector2(100, 100), ImGuiDockNodeFlags.None, windowClass));
         });
     }

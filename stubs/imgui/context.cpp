@@ -2,6 +2,8 @@
 // and its frame, IO and style construction, the version and data-layout check.
 #include "imgui_stub.h"
 #include <cfloat>
+#include <cstdarg>
+#include <cstdio>
 #include <cstdlib>
 
 static void* default_alloc(size_t size, void*) { return malloc(size); }
@@ -41,6 +43,58 @@ ImGuiID im_hash_data(const void* data, size_t size, ImGuiID seed)
 ImGuiID im_hash_str(const char* s, ImGuiID seed)
 {
     return im_hash_data(s, strlen(s), seed);
+}
+
+// The end of a text: text_end where it lies within the text, else the text's terminating nul. The
+// binding marshals an end given as a string on its own, so it never points into the text: no end.
+const char* im_text_end(const char* text, const char* text_end)
+{
+    const char* nul = text + strlen(text);
+    uintptr_t b = (uintptr_t)text, e = (uintptr_t)text_end;
+    return text_end && e >= b && e <= (uintptr_t)nul ? text_end : nul;
+}
+
+// Decodes the UTF-8 character at s into *c (U+FFFD when broken); returns its length.
+int im_utf8_decode(const char* s, const char* end, unsigned int* c)
+{
+    const unsigned char* p = (const unsigned char*)s;
+    int n = p[0] < 0x80 ? 1 : (p[0] & 0xE0) == 0xC0 ? 2 : (p[0] & 0xF0) == 0xE0 ? 3 : (p[0] & 0xF8) == 0xF0 ? 4 : 0;
+    *c = 0xFFFD;
+    if (n == 0 || n > end - s) return 1;
+    unsigned int v = n == 1 ? p[0] : p[0] & (0x7F >> n);
+    for (int i = 1; i < n; i++)
+    {
+        if ((p[i] & 0xC0) != 0x80) return 1;
+        v = v << 6 | (p[i] & 0x3F);
+    }
+    *c = v <= 0x10FFFF ? v : 0xFFFD;
+    return n;
+}
+
+// Formats fmt with the va_list that args points to, as vsnprintf does (the binding hands a va_list
+// over as a pointer: on x86-64 a va_list parameter is a pointer to the caller's list, on Arm64 the
+// list is passed by reference). A null args means no arguments: "%%" gives '%', all else is kept.
+int im_format_v(char* buf, size_t size, const char* fmt, void* args)
+{
+    if (args)
+    {
+        va_list ap;
+        va_copy(ap, *(va_list*)args);
+        int len = vsnprintf(buf, size, fmt, ap);
+        va_end(ap);
+        return len;
+    }
+    size_t len = 0;
+    for (const char* p = fmt; *p; p++, len++)
+    {
+        if (p[0] == '%' && p[1] == '%')
+            p++;
+        if (len + 1 < size)
+            buf[len] = *p;
+    }
+    if (size)
+        buf[len < size ? len : size - 1] = 0;
+    return (int)len;
 }
 
 // The text buffer's shared empty string, resolved by the binding as a data symbol.
@@ -85,7 +139,7 @@ API(ImGuiIO*, ImGuiIO_ctor, "??0ImGuiIO@@QEAA@XZ", (ImGuiIO* io))
 API(ImGuiIO*, ImGuiIO_move, "??0ImGuiIO@@QEAA@$$QEAU0@@Z", (ImGuiIO* io, ImGuiIO* other))
 {
     memcpy((void*)io, other, sizeof(*io));
-    other->InputQueueCharacters = {};
+    im_vector_copy(io->InputQueueCharacters, other->InputQueueCharacters);
     return io;
 }
 
@@ -217,7 +271,6 @@ API(void, NewFrame, "?NewFrame@ImGui@@YAXXZ", ())
 {
     ImGuiContext& g = *GImGui;
     g.FrameCount++;
-    g.WithinFrame = true;
     g.IO.Framerate = g.IO.DeltaTime > 0.0f ? 1.0f / g.IO.DeltaTime : 0.0f;
     ImGuiViewport& vp = g.MainViewport;
     vp.Pos = vp.WorkPos = { 0.0f, 0.0f };
@@ -242,7 +295,6 @@ API(void, NewFrame, "?NewFrame@ImGui@@YAXXZ", ())
 API(void, Render, "?Render@ImGui@@YAXXZ", ())
 {
     ImGuiContext& g = *GImGui;
-    g.WithinFrame = false;
     g.IO.MetricsRenderWindows = g.IO.MetricsActiveWindows = 0;
     for (ImGuiWindow* w : g.Windows)
         if (w->LastFrameActive == g.FrameCount)

@@ -10,14 +10,6 @@ enum { DrawFlags_Closed = 1, DrawFlags_RoundTL = 1 << 4, DrawFlags_RoundTR = 1 <
        DrawFlags_RoundBR = 1 << 7, DrawFlags_RoundNone = 1 << 8, DrawFlags_RoundMask = 0x1F0 };
 static const unsigned int COL_ALPHA = 0xFF000000u;
 
-template <typename T>
-static void copy_vec(ImVector<T>& dst, const ImVector<T>& src)
-{
-    dst = {};
-    dst.resize(src.Size);
-    if (src.Size) memcpy((void*)dst.Data, src.Data, (size_t)src.Size * sizeof(T));
-}
-
 static bool same_rect(const ImVec4& a, const ImVec4& b) { return memcmp(&a, &b, sizeof(ImVec4)) == 0; }
 static bool same_header(const ImDrawCmd& c, const ImDrawCmdHeader& h)
 {
@@ -200,11 +192,11 @@ static void splitter_copy(ImDrawListSplitter* s, const ImDrawListSplitter* o)
 {
     s->_Current = o->_Current;
     s->_Count = o->_Count;
-    copy_vec(s->_Channels, o->_Channels);
+    im_vector_copy(s->_Channels, o->_Channels);
     for (int i = 0; i < o->_Channels.Size; i++)
     {
-        copy_vec(s->_Channels[i]._CmdBuffer, o->_Channels[i]._CmdBuffer);
-        copy_vec(s->_Channels[i]._IdxBuffer, o->_Channels[i]._IdxBuffer);
+        im_vector_copy(s->_Channels[i]._CmdBuffer, o->_Channels[i]._CmdBuffer);
+        im_vector_copy(s->_Channels[i]._IdxBuffer, o->_Channels[i]._IdxBuffer);
     }
 }
 
@@ -212,12 +204,12 @@ static void splitter_copy(ImDrawListSplitter* s, const ImDrawListSplitter* o)
 API(ImDrawList*, ImDrawList_copy, "??0ImDrawList@@QEAA@AEBU0@@Z", (ImDrawList* dl, const ImDrawList* o))
 {
     memcpy((void*)dl, o, sizeof(*dl));
-    copy_vec(dl->CmdBuffer, o->CmdBuffer);
-    copy_vec(dl->IdxBuffer, o->IdxBuffer);
-    copy_vec(dl->VtxBuffer, o->VtxBuffer);
-    copy_vec(dl->_ClipRectStack, o->_ClipRectStack);
-    copy_vec(dl->_TextureIdStack, o->_TextureIdStack);
-    copy_vec(dl->_Path, o->_Path);
+    im_vector_copy(dl->CmdBuffer, o->CmdBuffer);
+    im_vector_copy(dl->IdxBuffer, o->IdxBuffer);
+    im_vector_copy(dl->VtxBuffer, o->VtxBuffer);
+    im_vector_copy(dl->_ClipRectStack, o->_ClipRectStack);
+    im_vector_copy(dl->_TextureIdStack, o->_TextureIdStack);
+    im_vector_copy(dl->_Path, o->_Path);
     splitter_copy(&dl->_Splitter, &o->_Splitter);
     if (o->_VtxWritePtr) dl->_VtxWritePtr = dl->VtxBuffer.Data + (o->_VtxWritePtr - o->VtxBuffer.Data);
     if (o->_IdxWritePtr) dl->_IdxWritePtr = dl->IdxBuffer.Data + (o->_IdxWritePtr - o->IdxBuffer.Data);
@@ -278,9 +270,9 @@ API(void, ImDrawList_ResetForNewFrame, "?_ResetForNewFrame@ImDrawList@@QEAAXXZ",
 API(ImDrawList*, ImDrawList_CloneOutput, "?CloneOutput@ImDrawList@@QEBAPEAU1@XZ", (const ImDrawList* dl))
 {
     ImDrawList* c = ImDrawList_ctor((ImDrawList*)im_alloc(sizeof(ImDrawList)), dl->_Data);
-    copy_vec(c->CmdBuffer, dl->CmdBuffer);
-    copy_vec(c->IdxBuffer, dl->IdxBuffer);
-    copy_vec(c->VtxBuffer, dl->VtxBuffer);
+    im_vector_copy(c->CmdBuffer, dl->CmdBuffer);
+    im_vector_copy(c->IdxBuffer, dl->IdxBuffer);
+    im_vector_copy(c->VtxBuffer, dl->VtxBuffer);
     c->Flags = dl->Flags;
     return c;
 }
@@ -717,8 +709,8 @@ API(ImDrawChannel*, ImDrawChannel_ctor, "??0ImDrawChannel@@QEAA@XZ", (ImDrawChan
 
 API(ImDrawChannel*, ImDrawChannel_move, "??0ImDrawChannel@@QEAA@$$QEAU0@@Z", (ImDrawChannel* ch, const ImDrawChannel* o))
 {
-    copy_vec(ch->_CmdBuffer, o->_CmdBuffer);
-    copy_vec(ch->_IdxBuffer, o->_IdxBuffer);
+    im_vector_copy(ch->_CmdBuffer, o->_CmdBuffer);
+    im_vector_copy(ch->_IdxBuffer, o->_IdxBuffer);
     return ch;
 }
 

@@ -10,32 +10,6 @@
 
 enum { AtlasNoPowerOfTwoHeight = 1, AtlasNoMouseCursors = 2, CursorCount = 9, BitWords = 0x10000 / 32 };
 
-// ---- Text ----
-
-// Decodes the UTF-8 character at s into *c (U+FFFD when broken); returns its length.
-static int utf8_decode(const char* s, const char* end, unsigned int* c)
-{
-    const unsigned char* p = (const unsigned char*)s;
-    int n = p[0] < 0x80 ? 1 : (p[0] & 0xE0) == 0xC0 ? 2 : (p[0] & 0xF0) == 0xE0 ? 3 : (p[0] & 0xF8) == 0xF0 ? 4 : 0;
-    *c = 0xFFFD;
-    if (n == 0 || n > end - s) return 1;
-    unsigned int v = n == 1 ? p[0] : p[0] & (0x7F >> n);
-    for (int i = 1; i < n; i++)
-    {
-        if ((p[i] & 0xC0) != 0x80) return 1;
-        v = v << 6 | (p[i] & 0x3F);
-    }
-    *c = v <= 0x10FFFF ? v : 0xFFFD;
-    return n;
-}
-
-// The binding marshals text_end as a string of its own, so an end outside the text means its end.
-static const char* text_end_of(const char* begin, const char* end)
-{
-    const char* full = begin + strlen(begin);
-    return end && (uintptr_t)end >= (uintptr_t)begin && (uintptr_t)end <= (uintptr_t)full ? end : full;
-}
-
 // ---- Glyph-range tables: each script's Unicode blocks as (first, last) pairs, ending in 0 ----
 
 static const ImWchar RangesDefault[] = { 0x20, 0xFF, 0 };
@@ -62,7 +36,8 @@ API(ImFontConfig*, ImFontConfig_ctor, "??0ImFontConfig@@QEAA@XZ", (ImFontConfig*
 {
     memset((void*)cfg, 0, sizeof(*cfg));
     cfg->FontDataOwnedByAtlas = true;
-    cfg->OversampleH = 3, cfg->OversampleV = 1;
+    cfg->OversampleH = 3;
+    cfg->OversampleV = 1;
     cfg->GlyphMaxAdvanceX = FLT_MAX;
     cfg->RasterizerMultiply = 1.0f;
     cfg->EllipsisChar = (ImWchar)-1;
@@ -94,8 +69,9 @@ API(ImFont*, ImFont_ctor, "??0ImFont@@QEAA@XZ", (ImFont* f))
 API(ImFont*, ImFont_copy, "??0ImFont@@QEAA@AEBU0@@Z", (ImFont* f, const ImFont* src))
 {
     memcpy((void*)f, src, sizeof(*f));
-    auto copy = [](auto& dst, const auto& from) { dst = {}, dst.resize(from.Size), memcpy((void*)dst.Data, from.Data, sizeof(*from.Data) * from.Size); };
-    copy(f->IndexAdvanceX, src->IndexAdvanceX), copy(f->IndexLookup, src->IndexLookup), copy(f->Glyphs, src->Glyphs);
+    im_vector_copy(f->IndexAdvanceX, src->IndexAdvanceX);
+    im_vector_copy(f->IndexLookup, src->IndexLookup);
+    im_vector_copy(f->Glyphs, src->Glyphs);
     if (src->FallbackGlyph) f->FallbackGlyph = f->Glyphs.Data + (src->FallbackGlyph - src->Glyphs.Data);
     return f;
 }
@@ -103,8 +79,11 @@ API(ImFont*, ImFont_copy, "??0ImFont@@QEAA@AEBU0@@Z", (ImFont* f, const ImFont* 
 API(void, ImFont_ClearOutputData, "?ClearOutputData@ImFont@@QEAAXXZ", (ImFont* f))
 {
     f->FontSize = f->FallbackAdvanceX = f->Ascent = f->Descent = 0.0f;
-    f->Glyphs.clear(), f->IndexAdvanceX.clear(), f->IndexLookup.clear();
-    f->FallbackGlyph = nullptr, f->ContainerAtlas = nullptr;
+    f->Glyphs.clear();
+    f->IndexAdvanceX.clear();
+    f->IndexLookup.clear();
+    f->FallbackGlyph = nullptr;
+    f->ContainerAtlas = nullptr;
     f->DirtyLookupTables = true;
     f->MetricsTotalSurface = f->Used4kPagesMap[0] = f->Used4kPagesMap[1] = 0;
 }
@@ -126,14 +105,21 @@ API(float, ImFont_GetCharAdvance, "?GetCharAdvance@ImFont@@QEBAMG@Z", (const ImF
 // New entries map to no glyph (advance -1 until BuildLookupTable gives them the fallback's).
 API(void, ImFont_GrowIndex, "?GrowIndex@ImFont@@QEAAXH@Z", (ImFont* f, int new_size))
 {
-    for (int i = f->IndexLookup.Size; i < new_size; i++) f->IndexAdvanceX.push_back(-1.0f), f->IndexLookup.push_back((ImWchar)-1);
+    for (int i = f->IndexLookup.Size; i < new_size; i++)
+    {
+        f->IndexAdvanceX.push_back(-1.0f);
+        f->IndexLookup.push_back((ImWchar)-1);
+    }
 }
 
 API(void, ImFont_AddGlyph, "?AddGlyph@ImFont@@QEAAXPEBUImFontConfig@@GMMMMMMMMM@Z",
     (ImFont* f, const ImFontConfig* cfg, ImWchar c, float x0, float y0, float x1, float y1, float u0, float v0, float u1, float v1, float advance_x))
 {
     if (cfg) // the advance within the config's limits, snapped when asked, plus the extra spacing
-        advance_x = fminf(fmaxf(advance_x, cfg->GlyphMinAdvanceX), cfg->GlyphMaxAdvanceX), advance_x = (cfg->PixelSnapH ? roundf(advance_x) : advance_x) + cfg->GlyphExtraSpacing.x;
+    {
+        advance_x = fminf(fmaxf(advance_x, cfg->GlyphMinAdvanceX), cfg->GlyphMaxAdvanceX);
+        advance_x = (cfg->PixelSnapH ? roundf(advance_x) : advance_x) + cfg->GlyphExtraSpacing.x;
+    }
     f->Glyphs.push_back({ 0, x0 != x1 && y0 != y1, c, advance_x, x0, y0, x1, y1, u0, v0, u1, v1 });
     if (f->ContainerAtlas) f->MetricsTotalSurface += (int)((u1 - u0) * f->ContainerAtlas->TexWidth * (v1 - v0) * f->ContainerAtlas->TexHeight);
     f->DirtyLookupTables = true;
@@ -155,7 +141,8 @@ API(void, ImFont_BuildLookupTable, "?BuildLookupTable@ImFont@@QEAAXXZ", (ImFont*
 {
     unsigned int max_c = 0;
     for (const ImFontGlyph& g : f->Glyphs) max_c = g.Codepoint > max_c ? g.Codepoint : max_c;
-    f->IndexAdvanceX.clear(), f->IndexLookup.clear();
+    f->IndexAdvanceX.clear();
+    f->IndexLookup.clear();
     f->Used4kPagesMap[0] = f->Used4kPagesMap[1] = f->DirtyLookupTables = 0;
     ImFont_GrowIndex(f, (int)max_c + 1);
     for (int i = 0; i < f->Glyphs.Size; i++)
@@ -168,10 +155,14 @@ API(void, ImFont_BuildLookupTable, "?BuildLookupTable@ImFont@@QEAAXXZ", (ImFont*
     if (!find_glyph(f, '\t') && find_glyph(f, ' ')) // a tab: four spaces
     {
         ImFontGlyph tab = *find_glyph(f, ' ');
-        tab.Codepoint = '\t', tab.AdvanceX *= 4;
-        f->Glyphs.push_back(tab), f->IndexAdvanceX['\t'] = tab.AdvanceX, f->IndexLookup['\t'] = (ImWchar)(f->Glyphs.Size - 1);
+        tab.Codepoint = '\t';
+        tab.AdvanceX *= 4;
+        f->Glyphs.push_back(tab);
+        f->IndexAdvanceX['\t'] = tab.AdvanceX;
+        f->IndexLookup['\t'] = (ImWchar)(f->Glyphs.Size - 1);
     }
-    ImFont_SetGlyphVisible(f, ' ', false), ImFont_SetGlyphVisible(f, '\t', false);
+    ImFont_SetGlyphVisible(f, ' ', false);
+    ImFont_SetGlyphVisible(f, '\t', false);
     // The fallback: the first present of the font's fallback char, U+FFFD, '?' and ' '.
     f->FallbackChar = first_present(f, { f->FallbackChar, 0xFFFD, '?', ' ' });
     f->FallbackGlyph = find_glyph(f, f->FallbackChar);
@@ -208,13 +199,15 @@ static const char* wrap_position(const ImFont* f, float scale, const char* s, co
     for (bool prev_blank = true; s < end;)
     {
         unsigned int c;
-        int n = utf8_decode(s, end, &c);
+        int n = im_utf8_decode(s, end, &c);
         bool blank = c == ' ' || c == '\t' || c == 0x3000;
         if (c == '\n') return s;
         if (blank && !prev_blank) word_end = s;
         float advance = c == '\r' ? 0.0f : char_advance(f, c) * scale;
         if (!blank && width + advance > wrap_width) return word_end ? word_end : s;
-        width += advance, prev_blank = blank, s += n;
+        width += advance;
+        prev_blank = blank;
+        s += n;
     }
     return end;
 }
@@ -222,7 +215,7 @@ static const char* wrap_position(const ImFont* f, float scale, const char* s, co
 API(const char*, ImFont_CalcWordWrapPositionA, "?CalcWordWrapPositionA@ImFont@@QEBAPEBDMPEBD0M@Z",
     (const ImFont* f, float scale, const char* text, const char* text_end, float wrap_width))
 {
-    return wrap_position(f, scale, text, text_end_of(text, text_end), wrap_width);
+    return wrap_position(f, scale, text, im_text_end(text, text_end), wrap_width);
 }
 
 // Lays the text out at size px, each character's pen position (from the top left) to visit(c, x, y),
@@ -240,17 +233,25 @@ static const char* walk_text(const ImFont* f, float size, float max_width, float
         {
             line_end = wrap_position(f, scale, s, end, wrap_width);
             if (line_end == s) // not even one character fits: it gets the line to itself
-                line_end = s + utf8_decode(s, end, &c);
+                line_end = s + im_utf8_decode(s, end, &c);
         }
         if (wrap_width > 0.0f && s >= line_end)
         {
-            widest = fmaxf(widest, x), x = 0.0f, y += size, line_end = nullptr;
+            widest = fmaxf(widest, x);
+            x = 0.0f;
+            y += size;
+            line_end = nullptr;
             while (s < end && (*s == ' ' || *s == '\t')) s++;
             s += s < end && *s == '\n';
             continue;
         }
-        int n = utf8_decode(s, end, &c);
-        if (c == '\n') widest = fmaxf(widest, x), x = 0.0f, y += size;
+        int n = im_utf8_decode(s, end, &c);
+        if (c == '\n')
+        {
+            widest = fmaxf(widest, x);
+            x = 0.0f;
+            y += size;
+        }
         else if (c != '\r')
         {
             float advance = char_advance(f, c) * scale;
@@ -267,7 +268,7 @@ static const char* walk_text(const ImFont* f, float size, float max_width, float
 API(void, ImFont_CalcTextSizeA, "?CalcTextSizeA@ImFont@@QEBA?AUImVec2@@MMMPEBD0PEAPEBD@Z",
     (const ImFont* f, ImVec2* out, float size, float max_width, float wrap_width, const char* text_begin, const char* text_end, const char** remaining))
 {
-    const char* stop = walk_text(f, size, max_width, wrap_width, text_begin, text_end_of(text_begin, text_end), out, [](unsigned int, float, float) { return true; });
+    const char* stop = walk_text(f, size, max_width, wrap_width, text_begin, im_text_end(text_begin, text_end), out, [](unsigned int, float, float) { return true; });
     if (remaining) *remaining = stop;
 }
 
@@ -300,14 +301,31 @@ static void render_text(const ImFont* f, ImDrawList* dl, float size, const ImVec
         if (fine_clip)
         {
             float du = (uv_b.x - uv_a.x) / (b.x - a.x), dv = (uv_b.y - uv_a.y) / (b.y - a.y);
-            if (a.x < clip.x) uv_a.x += (clip.x - a.x) * du, a.x = clip.x;
-            if (a.y < clip.y) uv_a.y += (clip.y - a.y) * dv, a.y = clip.y;
-            if (b.x > clip.z) uv_b.x -= (b.x - clip.z) * du, b.x = clip.z;
-            if (b.y > clip.w) uv_b.y -= (b.y - clip.w) * dv, b.y = clip.w;
+            if (a.x < clip.x)
+            {
+                uv_a.x += (clip.x - a.x) * du;
+                a.x = clip.x;
+            }
+            if (a.y < clip.y)
+            {
+                uv_a.y += (clip.y - a.y) * dv;
+                a.y = clip.y;
+            }
+            if (b.x > clip.z)
+            {
+                uv_b.x -= (b.x - clip.z) * du;
+                b.x = clip.z;
+            }
+            if (b.y > clip.w)
+            {
+                uv_b.y -= (b.y - clip.w) * dv;
+                b.y = clip.w;
+            }
             if (a.x >= b.x || a.y >= b.y) return true;
         }
         ImDrawList_PrimRectUV(dl, a, b, uv_a, uv_b, col);
-        return ++quads > 0;
+        quads++;
+        return true;
     });
     ImDrawList_PrimUnreserve(dl, (reserved - quads) * 6, (reserved - quads) * 4);
 }
@@ -316,7 +334,7 @@ API(void, ImFont_RenderText, "?RenderText@ImFont@@QEBAXPEAUImDrawList@@MAEBUImVe
     (const ImFont* f, ImDrawList* dl, float size, const ImVec2& pos, unsigned int col, const ImVec4& clip_rect,
      const char* text_begin, const char* text_end, float wrap_width, bool cpu_fine_clip))
 {
-    render_text(f, dl, size, pos, col, clip_rect, text_begin, text_end_of(text_begin, text_end), wrap_width, cpu_fine_clip);
+    render_text(f, dl, size, pos, col, clip_rect, text_begin, im_text_end(text_begin, text_end), wrap_width, cpu_fine_clip);
 }
 
 // With no font, the shared data's; clipped to the draw list's clip rect, cut to cpu_fine_clip_rect if given.
@@ -329,7 +347,7 @@ API(void, ImDrawList_AddTextFont, "?AddText@ImDrawList@@QEAAXPEBUImFont@@MAEBUIm
     if (font_size == 0.0f) font_size = dl->_Data && dl->_Data->FontSize > 0.0f ? dl->_Data->FontSize : font->FontSize;
     ImVec4 clip = dl->_CmdHeader.ClipRect;
     if (const ImVec4* r = cpu_fine_clip_rect) clip = { fmaxf(clip.x, r->x), fmaxf(clip.y, r->y), fminf(clip.z, r->z), fminf(clip.w, r->w) };
-    render_text(font, dl, font_size, pos, col, clip, text_begin, text_end_of(text_begin, text_end), wrap_width, cpu_fine_clip_rect != nullptr);
+    render_text(font, dl, font_size, pos, col, clip, text_begin, im_text_end(text_begin, text_end), wrap_width, cpu_fine_clip_rect != nullptr);
 }
 
 API(void, ImDrawList_AddText, "?AddText@ImDrawList@@QEAAXAEBUImVec2@@IPEBD1@Z",
@@ -345,7 +363,8 @@ static void link_configs(ImFontAtlas* a)
 {
     for (ImFont* font : a->Fonts)
     {
-        font->ConfigData = nullptr, font->ConfigDataCount = 0;
+        font->ConfigData = nullptr;
+        font->ConfigDataCount = 0;
         for (const ImFontConfig& cfg : a->ConfigData)
             if (cfg.DstFont == font && !font->ConfigDataCount++) font->ConfigData = &cfg;
     }
@@ -353,8 +372,10 @@ static void link_configs(ImFontAtlas* a)
 
 API(void, ImFontAtlas_ClearTexData, "?ClearTexData@ImFontAtlas@@QEAAXXZ", (ImFontAtlas* a))
 {
-    im_free(a->TexPixelsAlpha8), im_free(a->TexPixelsRGBA32);
-    a->TexPixelsAlpha8 = nullptr, a->TexPixelsRGBA32 = nullptr;
+    im_free(a->TexPixelsAlpha8);
+    im_free(a->TexPixelsRGBA32);
+    a->TexPixelsAlpha8 = nullptr;
+    a->TexPixelsRGBA32 = nullptr;
     a->TexPixelsUseColors = false;
 }
 
@@ -364,9 +385,13 @@ API(ImFont*, ImFontAtlas_AddFont, "?AddFont@ImFontAtlas@@QEAAPEAUImFont@@PEBUImF
     if (!cfg.MergeMode || a->Fonts.empty()) a->Fonts.push_back(ImFont_ctor((ImFont*)im_alloc(sizeof(ImFont))));
     cfg.DstFont = a->Fonts.back();
     if (cfg.FontData && !cfg.FontDataOwnedByAtlas) // the atlas keeps a copy of data the caller keeps
-        cfg.FontData = memcpy(im_alloc((size_t)cfg.FontDataSize), cfg.FontData, (size_t)cfg.FontDataSize), cfg.FontDataOwnedByAtlas = true;
+    {
+        cfg.FontData = memcpy(im_alloc((size_t)cfg.FontDataSize), cfg.FontData, (size_t)cfg.FontDataSize);
+        cfg.FontDataOwnedByAtlas = true;
+    }
     a->ConfigData.push_back(cfg);
-    link_configs(a), ImFontAtlas_ClearTexData(a);
+    link_configs(a);
+    ImFontAtlas_ClearTexData(a);
     a->TexReady = false;
     return cfg.DstFont;
 }
@@ -381,7 +406,8 @@ static ImFontConfig config_from(const ImFontConfig* font_cfg)
 API(ImFont*, ImFontAtlas_AddFontDefault, "?AddFontDefault@ImFontAtlas@@QEAAPEAUImFont@@PEBUImFontConfig@@@Z", (ImFontAtlas* a, const ImFontConfig* font_cfg))
 {
     ImFontConfig cfg = config_from(font_cfg);
-    cfg.FontData = nullptr, cfg.FontDataSize = 0;
+    cfg.FontData = nullptr;
+    cfg.FontDataSize = 0;
     if (cfg.SizePixels <= 0.0f) cfg.SizePixels = 13.0f;
     if (!cfg.Name[0]) snprintf(cfg.Name, sizeof(cfg.Name), "Placeholder boxes, %.0fpx", cfg.SizePixels);
     return ImFontAtlas_AddFont(a, &cfg);
@@ -391,7 +417,9 @@ API(ImFont*, ImFontAtlas_AddFontFromMemoryTTF, "?AddFontFromMemoryTTF@ImFontAtla
     (ImFontAtlas* a, void* font_data, int font_size, float size_pixels, const ImFontConfig* font_cfg, const ImWchar* glyph_ranges))
 {
     ImFontConfig cfg = config_from(font_cfg);
-    cfg.FontData = font_data, cfg.FontDataSize = font_size, cfg.SizePixels = size_pixels;
+    cfg.FontData = font_data;
+    cfg.FontDataSize = font_size;
+    cfg.SizePixels = size_pixels;
     if (glyph_ranges) cfg.GlyphRanges = glyph_ranges;
     return ImFontAtlas_AddFont(a, &cfg);
 }
@@ -415,7 +443,11 @@ API(ImFont*, ImFontAtlas_AddFontFromFileTTF, "?AddFontFromFileTTF@ImFontAtlas@@Q
     void* data = im_alloc(size > 0 ? (size_t)size : 1);
     bool read = size > 0 && fread(data, 1, (size_t)size, file) == (size_t)size;
     fclose(file);
-    if (!read) return im_free(data), nullptr;
+    if (!read)
+    {
+        im_free(data);
+        return nullptr;
+    }
     const char* base = strrchr(filename, '/');
     return add_owned_ttf(a, data, (int)size, size_pixels, font_cfg, glyph_ranges, base ? base + 1 : filename);
 }
@@ -437,27 +469,34 @@ static bool stb_decompress(unsigned char* out, unsigned int out_size, const unsi
     unsigned char *o = out, *out_end = out + out_size;
     while (in_end - p >= 6)
     {
-        unsigned int op = p[0], dist = 0, len = 0, lit = 0, head;
-        if (op >= 0x80) dist = p[1] + 1, len = op - 0x80 + 1, head = 2;
-        else if (op >= 0x40) dist = be(p, 2) - 0x4000 + 1, len = p[2] + 1, head = 3;
-        else if (op >= 0x20) lit = op - 0x20 + 1, head = 1;
-        else if (op >= 0x18) dist = be(p, 3) - 0x180000 + 1, len = p[3] + 1, head = 4;
-        else if (op >= 0x10) dist = be(p, 3) - 0x100000 + 1, len = be(p + 3, 2) + 1, head = 5;
-        else if (op >= 0x08) lit = be(p, 2) - 0x0800 + 1, head = 2;
-        else if (op == 0x07) lit = be(p + 1, 2) + 1, head = 3;
-        else if (op == 0x06) dist = be(p + 1, 3) + 1, len = p[4] + 1, head = 5;
-        else if (op == 0x04) dist = be(p + 1, 3) + 1, len = be(p + 4, 2) + 1, head = 6;
+        // A code: the distance back and length to repeat, the literal bytes that follow, the code's size.
+        struct { unsigned int dist, len, lit, head; } k;
+        unsigned int op = p[0];
+        if (op >= 0x80) k = { p[1] + 1u, op - 0x80 + 1, 0, 2 };
+        else if (op >= 0x40) k = { be(p, 2) - 0x4000 + 1, p[2] + 1u, 0, 3 };
+        else if (op >= 0x20) k = { 0, 0, op - 0x20 + 1, 1 };
+        else if (op >= 0x18) k = { be(p, 3) - 0x180000 + 1, p[3] + 1u, 0, 4 };
+        else if (op >= 0x10) k = { be(p, 3) - 0x100000 + 1, be(p + 3, 2) + 1, 0, 5 };
+        else if (op >= 0x08) k = { 0, 0, be(p, 2) - 0x0800 + 1, 2 };
+        else if (op == 0x07) k = { 0, 0, be(p + 1, 2) + 1, 3 };
+        else if (op == 0x06) k = { be(p + 1, 3) + 1, p[4] + 1u, 0, 5 };
+        else if (op == 0x04) k = { be(p + 1, 3) + 1, be(p + 4, 2) + 1, 0, 6 };
         else if (op == 0x05 && p[1] == 0xFA)
         {
             unsigned int s1 = 1, s2 = 0;
-            for (const unsigned char* q = out; q < o; q++) s1 = (s1 + *q) % 65521, s2 = (s2 + s1) % 65521;
+            for (const unsigned char* q = out; q < o; q++)
+            {
+                s1 = (s1 + *q) % 65521;
+                s2 = (s2 + s1) % 65521;
+            }
             return o == out_end && (s2 << 16 | s1) == be(p + 2, 4);
         }
         else return false;
-        if (lit > (size_t)(in_end - p - head) || len + lit > (size_t)(out_end - o) || dist > (size_t)(o - out)) return false;
-        memcpy(o, p + head, lit);
-        for (unsigned int i = 0; i < len; i++, o++) *o = o[-(ptrdiff_t)dist];
-        o += lit, p += head + lit;
+        if (k.lit > (size_t)(in_end - p - k.head) || k.len + k.lit > (size_t)(out_end - o) || k.dist > (size_t)(o - out)) return false;
+        memcpy(o, p + k.head, k.lit);
+        for (unsigned int i = 0; i < k.len; i++, o++) *o = o[-(ptrdiff_t)k.dist];
+        o += k.lit;
+        p += k.head + k.lit;
     }
     return false;
 }
@@ -468,7 +507,11 @@ API(ImFont*, ImFontAtlas_AddFontFromMemoryCompressedTTF, "?AddFontFromMemoryComp
     const unsigned char* in = (const unsigned char*)compressed_data;
     unsigned int size = compressed_size >= 16 ? be(in + 8, 4) : 0;
     unsigned char* data = (unsigned char*)im_alloc(size ? size : 1);
-    if (!stb_decompress(data, size, in, compressed_size)) return im_free(data), nullptr;
+    if (!stb_decompress(data, size, in, compressed_size))
+    {
+        im_free(data);
+        return nullptr;
+    }
     return add_owned_ttf(a, data, (int)size, size_pixels, font_cfg, glyph_ranges, nullptr);
 }
 
@@ -496,13 +539,19 @@ API(void, ImFontAtlas_ClearInputData, "?ClearInputData@ImFontAtlas@@QEAAXXZ", (I
 {
     for (ImFontConfig& cfg : a->ConfigData)
         if (cfg.FontDataOwnedByAtlas) im_free(cfg.FontData);
-    a->ConfigData.clear(), a->CustomRects.clear(), link_configs(a);
+    a->ConfigData.clear();
+    a->CustomRects.clear();
+    link_configs(a);
     a->PackIdMouseCursors = a->PackIdLines = -1;
 }
 
 API(void, ImFontAtlas_ClearFonts, "?ClearFonts@ImFontAtlas@@QEAAXXZ", (ImFontAtlas* a))
 {
-    for (ImFont* font : a->Fonts) ImFont_dtor(font), im_free(font);
+    for (ImFont* font : a->Fonts)
+    {
+        ImFont_dtor(font);
+        im_free(font);
+    }
     a->Fonts.clear();
     for (ImFontConfig& cfg : a->ConfigData) cfg.DstFont = nullptr;
     a->TexReady = false;
@@ -510,7 +559,9 @@ API(void, ImFontAtlas_ClearFonts, "?ClearFonts@ImFontAtlas@@QEAAXXZ", (ImFontAtl
 
 API(void, ImFontAtlas_Clear, "?Clear@ImFontAtlas@@QEAAXXZ", (ImFontAtlas* a))
 {
-    ImFontAtlas_ClearInputData(a), ImFontAtlas_ClearTexData(a), ImFontAtlas_ClearFonts(a);
+    ImFontAtlas_ClearInputData(a);
+    ImFontAtlas_ClearTexData(a);
+    ImFontAtlas_ClearFonts(a);
 }
 
 API(void, ImFontAtlas_dtor, "??1ImFontAtlas@@QEAA@XZ", (ImFontAtlas* a)) { ImFontAtlas_Clear(a); }
@@ -527,8 +578,12 @@ API(ImFontAtlas*, ImFontAtlas_ctor, "??0ImFontAtlas@@QEAA@XZ", (ImFontAtlas* a))
 API(ImFontAtlas*, ImFontAtlas_copy, "??0ImFontAtlas@@QEAA@AEBU0@@Z", (ImFontAtlas* a, const ImFontAtlas* src))
 {
     ImFontAtlas_ctor(a);
-    a->Flags = src->Flags, a->TexID = src->TexID, a->TexDesiredWidth = src->TexDesiredWidth, a->TexGlyphPadding = src->TexGlyphPadding;
-    a->FontBuilderIO = src->FontBuilderIO, a->FontBuilderFlags = src->FontBuilderFlags;
+    a->Flags = src->Flags;
+    a->TexID = src->TexID;
+    a->TexDesiredWidth = src->TexDesiredWidth;
+    a->TexGlyphPadding = src->TexGlyphPadding;
+    a->FontBuilderIO = src->FontBuilderIO;
+    a->FontBuilderFlags = src->FontBuilderFlags;
     for (int i = 0; i < src->ConfigData.Size; i++)
     {
         ImFontConfig cfg = src->ConfigData[i];
@@ -603,8 +658,10 @@ API(bool, ImFontAtlas_GetMouseCursorTexData, "?GetMouseCursorTexData@ImFontAtlas
     float x = (float)(r.X + cursor_x(cursor)), y = r.Y, fill_y = y + CursorMaxH + 1, su = a->TexUvScale.x, sv = a->TexUvScale.y;
     *out_offset = { (float)s.hot_x, (float)s.hot_y };
     *out_size = { (float)s.w, (float)s.h };
-    out_uv_border[0] = { x * su, y * sv }, out_uv_border[1] = { (x + s.w) * su, (y + s.h) * sv };
-    out_uv_fill[0] = { x * su, fill_y * sv }, out_uv_fill[1] = { (x + s.w) * su, (fill_y + s.h) * sv };
+    out_uv_border[0] = { x * su, y * sv };
+    out_uv_border[1] = { (x + s.w) * su, (y + s.h) * sv };
+    out_uv_fill[0] = { x * su, fill_y * sv };
+    out_uv_fill[1] = { (x + s.w) * su, (fill_y + s.h) * sv };
     return true;
 }
 
@@ -627,7 +684,13 @@ API(bool, ImFontAtlas_Build, "?Build@ImFontAtlas@@QEAA_NXZ", (ImFontAtlas* a))
     unsigned int* used = (unsigned int*)memset(im_alloc(used_size), 0, used_size);
     ImVector<SourceGlyph> glyphs = {};
     ImVector<stbrp_rect> rects = {};
-    auto finish = [&](bool ok) { im_free(infos), im_free(used), glyphs.clear(), rects.clear(); return a->TexReady = ok; };
+    auto finish = [&](bool ok) {
+        im_free(infos);
+        im_free(used);
+        glyphs.clear();
+        rects.clear();
+        return a->TexReady = ok;
+    };
     for (const ImFontAtlasCustomRect& r : a->CustomRects) rects.push_back({ 0, r.Width + pad, r.Height + pad, 0, 0, 0 });
     for (ImFont* font : a->Fonts)
         if (font->ConfigData) ImFont_ClearOutputData(font);
@@ -646,9 +709,15 @@ API(bool, ImFontAtlas_Build, "?Build@ImFontAtlas@@QEAA_NXZ", (ImFontAtlas* a))
             if (offset < 0 || !stbtt_InitFont(&infos[i], data, offset)) return finish(false);
             scale = size > 0.0f ? stbtt_ScaleForPixelHeight(&infos[i], size) : stbtt_ScaleForMappingEmToPixels(&infos[i], -size);
             stbtt_GetFontVMetrics(&infos[i], &asc, &desc, &gap);
-            ascent = ceilf(asc * scale), descent = floorf(desc * scale);
+            ascent = ceilf(asc * scale);
+            descent = floorf(desc * scale);
         }
-        if (!cfg.MergeMode) font->FontSize = size, font->Ascent = ascent, font->Descent = descent;
+        if (!cfg.MergeMode)
+        {
+            font->FontSize = size;
+            font->Ascent = ascent;
+            font->Descent = descent;
+        }
         font->ContainerAtlas = a;
         while (a->Fonts[k] != font) k++;
         unsigned int* font_used = used + BitWords * k;
@@ -686,16 +755,24 @@ API(bool, ImFontAtlas_Build, "?Build@ImFontAtlas@@QEAA_NXZ", (ImFontAtlas* a))
     if (!packed) return finish(false);
     for (stbrp_rect& r : rects)
     {
-        r.x += pad, r.y += pad, r.w = r.w > pad ? r.w - pad : 0, r.h = r.h > pad ? r.h - pad : 0;
+        r.x += pad;
+        r.y += pad;
+        r.w = r.w > pad ? r.w - pad : 0;
+        r.h = r.h > pad ? r.h - pad : 0;
         height = r.y + r.h > height ? r.y + r.h : height;
     }
     for (int h = 1; !(a->Flags & AtlasNoPowerOfTwoHeight); h *= 2)
         if (h >= height) { height = h; break; }
     unsigned char* pixels = a->TexPixelsAlpha8 = (unsigned char*)memset(im_alloc((size_t)width * height), 0, (size_t)width * height);
-    a->TexWidth = width, a->TexHeight = height;
+    a->TexWidth = width;
+    a->TexHeight = height;
     a->TexUvScale = { 1.0f / width, 1.0f / height };
     const float su = a->TexUvScale.x, sv = a->TexUvScale.y;
-    for (int i = 0; i < a->CustomRects.Size; i++) a->CustomRects[i].X = (unsigned short)rects[i].x, a->CustomRects[i].Y = (unsigned short)rects[i].y;
+    for (int i = 0; i < a->CustomRects.Size; i++)
+    {
+        a->CustomRects[i].X = (unsigned short)rects[i].x;
+        a->CustomRects[i].Y = (unsigned short)rects[i].y;
+    }
 
     // The atlas's own rect gets its pixels: white, and the cursors (no lines are baked).
     const ImFontAtlasCustomRect& cr = a->CustomRects[a->PackIdMouseCursors];
@@ -742,7 +819,9 @@ API(void, ImFontAtlas_GetTexDataAsAlpha8, "?GetTexDataAsAlpha8@ImFontAtlas@@QEAA
         if (a->ConfigData.empty()) ImFontAtlas_AddFontDefault(a, nullptr);
         ImFontAtlas_Build(a);
     }
-    *out_pixels = a->TexPixelsAlpha8, *out_width = a->TexWidth, *out_height = a->TexHeight;
+    *out_pixels = a->TexPixelsAlpha8;
+    *out_width = a->TexWidth;
+    *out_height = a->TexHeight;
     if (out_bytes_per_pixel) *out_bytes_per_pixel = 1;
 }
 
@@ -758,7 +837,9 @@ API(void, ImFontAtlas_GetTexDataAsRGBA32, "?GetTexDataAsRGBA32@ImFontAtlas@@QEAA
         a->TexPixelsRGBA32 = (unsigned int*)im_alloc((size_t)w * h * 4);
         for (int i = 0; i < w * h; i++) a->TexPixelsRGBA32[i] = 0x00FFFFFFu | (unsigned int)alpha[i] << 24;
     }
-    *out_pixels = (unsigned char*)a->TexPixelsRGBA32, *out_width = w, *out_height = h;
+    *out_pixels = (unsigned char*)a->TexPixelsRGBA32;
+    *out_width = w;
+    *out_height = h;
     if (out_bytes_per_pixel) *out_bytes_per_pixel = 4;
 }
 
@@ -773,12 +854,14 @@ API(void, Builder_Clear, "?Clear@ImFontGlyphRangesBuilder@@QEAAXXZ", (ImFontGlyp
 API(ImFontGlyphRangesBuilder*, Builder_ctor, "??0ImFontGlyphRangesBuilder@@QEAA@XZ", (ImFontGlyphRangesBuilder* b))
 {
     b->UsedChars = {};
-    return Builder_Clear(b), b;
+    Builder_Clear(b);
+    return b;
 }
 
+// Reached from `new ImFontGlyphRangesBuilder(source)`, whose source stays in use: its bits are copied.
 API(ImFontGlyphRangesBuilder*, Builder_move, "??0ImFontGlyphRangesBuilder@@QEAA@$$QEAU0@@Z", (ImFontGlyphRangesBuilder* b, ImFontGlyphRangesBuilder* other))
 {
-    b->UsedChars = other->UsedChars, other->UsedChars = {};
+    im_vector_copy(b->UsedChars, other->UsedChars);
     return b;
 }
 
@@ -801,9 +884,13 @@ API(void, Builder_AddChar, "?AddChar@ImFontGlyphRangesBuilder@@QEAAXG@Z", (ImFon
 
 API(void, Builder_AddText, "?AddText@ImFontGlyphRangesBuilder@@QEAAXPEBD0@Z", (ImFontGlyphRangesBuilder* b, const char* text, const char* text_end))
 {
-    unsigned int c;
-    for (const char *s = text, *end = text_end_of(text, text_end); s < end;)
-        if (s += utf8_decode(s, end, &c), c <= 0xFFFF) Builder_SetBit(b, c);
+    const char* end = im_text_end(text, text_end);
+    for (const char* s = text; s < end;)
+    {
+        unsigned int c;
+        s += im_utf8_decode(s, end, &c);
+        if (c <= 0xFFFF) Builder_SetBit(b, c);
+    }
 }
 
 API(void, Builder_AddRanges, "?AddRanges@ImFontGlyphRangesBuilder@@QEAAXPEBG@Z", (ImFontGlyphRangesBuilder* b, const ImWchar* ranges))

@@ -84,6 +84,15 @@ struct ImVector
 };
 static_assert(sizeof(ImVector<int>) == 16, "ImVector");
 
+// dst becomes a copy of src with data of its own (what dst pointed at before is left to its owner).
+template <typename T>
+void im_vector_copy(ImVector<T>& dst, const ImVector<T>& src)
+{
+    dst = {};
+    dst.resize(src.Size);
+    if (src.Size) memcpy((void*)dst.Data, src.Data, (size_t)src.Size * sizeof(T));
+}
+
 // ---- Layouts mirrored by the binding (src/*.cs __Internal) -------------------------------------
 
 struct ImGuiKeyData { bool Down; float DownDuration; float DownDurationPrev; float AnalogValue; };
@@ -504,7 +513,6 @@ struct ImGuiWindow
     ImGuiWindowFlags Flags;
     ImVec2 Pos;
     int LastFrameActive;
-    // -- windows and widgets (issue 8) --
     ImVec2 Size;                // a child's from its size argument; others fit last frame's items
     ImVec2 CursorPos;           // where the next item goes
     ImVec2 ContentMax;          // lower-right corner of this frame's items
@@ -514,11 +522,10 @@ struct ImGuiWindow
     bool Initialized;           // begun at least once
 };
 
-// An open popup: kept by the popup calls (issue 8), read by GetMousePosOnOpeningCurrentPopup (issue 4).
+// An open popup: kept by the popup calls, read by GetMousePosOnOpeningCurrentPopup.
 struct ImGuiPopupData
 {
     ImGuiID PopupId;
-    ImGuiWindow* Window;
     int OpenFrameCount;
     ImVec2 OpenMousePos;
 };
@@ -530,7 +537,6 @@ struct ImGuiContext
     ImFontAtlas* FontAtlas;
     bool FontAtlasOwnedByContext;
     int FrameCount;
-    bool WithinFrame;
     ImGuiViewport MainViewport;
     ImGuiPlatformIO PlatformIO;
     ImDrawListSharedData DrawListSharedData;
@@ -538,7 +544,7 @@ struct ImGuiContext
     ImVector<ImGuiWindow*> WindowStack;
     ImVector<ImGuiPopupData> OpenPopupStack;  // popups opened, outermost first
     ImVector<ImGuiPopupData> BeginPopupStack; // popups being begun this frame, innermost last
-    // -- input events and utilities (issue 4) --
+    // Input events and utilities
     struct InputEvent { int Type; int Index; float X, Y; bool Down; }; // an ImGuiIO Add* call, applied at NewFrame
     ImVector<InputEvent> InputEventsQueue;
     double Time;                        // io.DeltaTime summed over the frames
@@ -548,17 +554,12 @@ struct ImGuiContext
     int KeyLegacyIndex[ImGuiKey_NamedKey_COUNT]; // native_legacy_index + 1 from SetKeyEventNativeData (0: none)
     char* ClipboardText;                // the clipboard when io has no clipboard functions
     ImVector<char> IniText;             // the text SaveIniSettingsToMemory returns
-
-    // -- text and data helpers (issue 5) --
-
-    // -- draw lists (issue 6) --
-
-    // -- fonts (issue 7) --
-
-    // -- windows and widgets (issue 8) --
+    // Windows and widgets
     ImVector<ImGuiID> IDStack;              // id seeds: windows, tree pushes, tables, tab bars, tabs
     ImVector<ImGuiStoragePair> ItemOpen;    // tree node or header id -> open (1) or closed (0)
     ImVector<ImGuiStoragePair> TabSelected; // tab bar id -> id of its selected tab
+    ImVector<ImGuiStoragePair> TabNextSelected; // tab bar id -> id of the tab it selects from the next frame
+    ImGuiID ActiveInputId;                  // the text input that takes the typed characters
     ImGuiID LastItemId;
     ImVec2 LastItemMin, LastItemMax;
     bool NextWindowHasPos;                  // SetNextWindowPos, until the next Begin
@@ -575,11 +576,14 @@ extern ImGuiContext* GImGui;
 ImFontAtlas* ImFontAtlas_ctor(ImFontAtlas* atlas) IMGUI_EXPORT("??0ImFontAtlas@@QEAA@XZ");
 void ImFontAtlas_dtor(ImFontAtlas* atlas) IMGUI_EXPORT("??1ImFontAtlas@@QEAA@XZ");
 
-// Draw-list exports that the font part calls (the draw-list part defines them). Convention of the
-// stand-in's parameters: a `const ImVec2&`/`const ImVec4&` where the binding passes an IntPtr to a
-// vector, a pointer where the native side writes a result.
+// Draw-list exports that the font part calls (the draw-list part defines them), and the font's text
+// measure that the widgets call. Convention of the stand-in's parameters: a `const ImVec2&`/`const
+// ImVec4&` where the binding passes an IntPtr to a vector, a pointer where the native side writes a
+// result.
 void ImDrawList_PrimReserve(ImDrawList* dl, int idx_count, int vtx_count) IMGUI_EXPORT("?PrimReserve@ImDrawList@@QEAAXHH@Z");
 void ImDrawList_PrimUnreserve(ImDrawList* dl, int idx_count, int vtx_count) IMGUI_EXPORT("?PrimUnreserve@ImDrawList@@QEAAXHH@Z");
+void ImFont_CalcTextSizeA(const ImFont* f, ImVec2* out, float size, float max_width, float wrap_width, const char* text_begin, const char* text_end,
+                          const char** remaining) IMGUI_EXPORT("?CalcTextSizeA@ImFont@@QEBA?AUImVec2@@MMMPEBD0PEAPEBD@Z");
 void ImDrawList_PrimRectUV(ImDrawList* dl, const ImVec2& a, const ImVec2& c, const ImVec2& uv_a, const ImVec2& uv_c, unsigned int col) IMGUI_EXPORT("?PrimRectUV@ImDrawList@@QEAAXAEBUImVec2@@000I@Z");
 
 // Per-frame and shutdown work of each part, called by NewFrame and DestroyContext.
@@ -593,13 +597,7 @@ ImGuiID im_hash_data(const void* data, size_t size, ImGuiID seed);
 ImGuiID im_hash_str(const char* s, ImGuiID seed);
 ImGuiWindow* find_window(const char* name);
 ImGuiWindow* find_or_create_window(const char* name);
-
-// -- cross-part declarations (issue 4) --
-
-// -- cross-part declarations (issue 5) --
-
-// -- cross-part declarations (issue 6) --
-
-// -- cross-part declarations (issue 7) --
-
-// -- cross-part declarations (issue 8) --
+const char* im_text_end(const char* text, const char* text_end);
+int im_utf8_decode(const char* s, const char* end, unsigned int* c);
+int im_format_v(char* buf, size_t size, const char* fmt, void* args);
+static const float MouseInvalid = -256000.0f; // a mouse coordinate below this means "no mouse"

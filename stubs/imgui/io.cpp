@@ -8,7 +8,6 @@ typedef ImGuiContext::InputEvent InputEvent;
 enum { Ev_MousePos, Ev_MouseButton, Ev_MouseWheel, Ev_MouseViewport, Ev_Key, Ev_Text, Ev_Focus };
 enum { Key_ModCtrl = 641 - ImGuiKey_NamedKey_BEGIN, ImGuiWindowFlags_NoSavedSettings = 1 << 8 };
 static const unsigned CodepointInvalid = 0xFFFD; // ImWchar is 16-bit: what it cannot hold becomes U+FFFD
-static const float MouseInvalid = -256000.0f;    // a coordinate below this means "no mouse"
 
 static bool is_named_key(ImGuiKey key) { return key >= ImGuiKey_NamedKey_BEGIN && key < ImGuiKey_NamedKey_BEGIN + ImGuiKey_NamedKey_COUNT; }
 static bool pos_valid(const ImVec2& p) { return p.x >= MouseInvalid && p.y >= MouseInvalid; }
@@ -93,15 +92,12 @@ API(void, ImGuiIO_AddInputCharacterUTF16, "?AddInputCharacterUTF16@ImGuiIO@@QEAA
 
 API(void, ImGuiIO_AddInputCharactersUTF8, "?AddInputCharactersUTF8@ImGuiIO@@QEAAXPEBD@Z", (ImGuiIO* io, const char* str))
 {
-    for (const unsigned char* s = (const unsigned char*)str; s && *s;)
+    const char* end = str ? str + strlen(str) : nullptr;
+    for (const char* s = str; s && *s;)
     {
-        unsigned int c = *s++;
-        int extra = c < 0x80 ? 0 : c < 0xC0 ? -1 : c < 0xE0 ? 1 : c < 0xF0 ? 2 : c < 0xF8 ? 3 : -1;
-        if (extra > 0)
-            c &= 0x3F >> extra;
-        for (; extra > 0 && (*s & 0xC0) == 0x80; extra--)
-            c = c << 6 | (*s++ & 0x3F);
-        ImGuiIO_AddInputCharacter(io, extra ? CodepointInvalid : c);
+        unsigned int c;
+        s += im_utf8_decode(s, end, &c);
+        ImGuiIO_AddInputCharacter(io, c);
     }
 }
 
@@ -560,7 +556,7 @@ API(ImGuiViewport*, FindViewportByPlatformHandle, "?FindViewportByPlatformHandle
 }
 
 // No platform backend: the only viewport is the main one, whose window belongs to the app, so there
-// is no platform window to create, update, render or destroy (plain, as the plan's platform windows).
+// is no platform window to create, update, render or destroy.
 API(void, UpdatePlatformWindows, "?UpdatePlatformWindows@ImGui@@YAXXZ", ()) {}
 API(void, RenderPlatformWindowsDefault, "?RenderPlatformWindowsDefault@ImGui@@YAXPEAX0@Z", (void*, void*)) {}
 API(void, DestroyPlatformWindows, "?DestroyPlatformWindows@ImGui@@YAXXZ", ()) {}

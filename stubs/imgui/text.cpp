@@ -2,20 +2,10 @@
 // buffer, storage, list clipper, once-upon-a-frame, payload and callback data.
 #include "imgui_stub.h"
 #include <cctype>
-#include <cstdarg>
-#include <cstdio>
+#include <cmath>
 #include <cstdlib>
 
 extern char ImGuiTextBuffer_EmptyString[1] IMGUI_EXPORT("?EmptyString@ImGuiTextBuffer@@2PADA");
-
-// The end of a text: text_end where it lies within the text, else the text's terminating nul. The
-// binding marshals an end given as a string on its own, so it never points into the text: no end.
-static const char* text_end_of(const char* text, const char* text_end)
-{
-    const char* nul = text + strlen(text);
-    uintptr_t b = (uintptr_t)text, e = (uintptr_t)text_end;
-    return text_end && e >= b && e <= (uintptr_t)nul ? text_end : nul;
-}
 
 // ---- ImGuiTextFilter and ImGuiTextRange ----
 
@@ -133,7 +123,7 @@ API(bool, ImGuiTextFilter_PassFilter, "?PassFilter@ImGuiTextFilter@@QEBA_NPEBD0@
         return true;
     if (!text)
         text = "";
-    text_end = text_end_of(text, text_end);
+    text_end = im_text_end(text, text_end);
     const ImVector<ImGuiTextRange>& filters = f->Filters;
     for (int i = 0; i < filters.Size; i++)
         if (*filters[i].b == '-' && filters[i].e - filters[i].b > 1 && contains_nocase(text, text_end, filters[i].b + 1, filters[i].e))
@@ -155,7 +145,7 @@ API(bool, ImGuiTextFilter_IsActive, "?IsActive@ImGuiTextFilter@@QEBA_NXZ", (cons
     return f->Filters.Size > 0;
 }
 
-// ---- ImGuiTextBuffer: the text and its terminating nul in Buf (empty: no data at all) ----
+// ---- ImGuiTextBuffer: the text and its terminating nul in Buf (empty: Size 0, with or without data) ----
 
 API(ImGuiTextBuffer*, ImGuiTextBuffer_ctor, "??0ImGuiTextBuffer@@QEAA@XZ", (ImGuiTextBuffer* t))
 {
@@ -163,10 +153,10 @@ API(ImGuiTextBuffer*, ImGuiTextBuffer_ctor, "??0ImGuiTextBuffer@@QEAA@XZ", (ImGu
     return t;
 }
 
+// The binding reaches this from `new ImGuiTextBuffer(source)` and goes on using the source: it is copied.
 API(ImGuiTextBuffer*, ImGuiTextBuffer_move, "??0ImGuiTextBuffer@@QEAA@$$QEAU0@@Z", (ImGuiTextBuffer* t, ImGuiTextBuffer* other))
 {
-    t->Buf = other->Buf;
-    other->Buf = {};
+    im_vector_copy(t->Buf, other->Buf);
     return t;
 }
 
@@ -177,12 +167,12 @@ API(void, ImGuiTextBuffer_dtor, "??1ImGuiTextBuffer@@QEAA@XZ", (ImGuiTextBuffer*
 
 API(const char*, ImGuiTextBuffer_begin, "?begin@ImGuiTextBuffer@@QEBAPEBDXZ", (const ImGuiTextBuffer* t))
 {
-    return t->Buf.Data ? t->Buf.Data : ImGuiTextBuffer_EmptyString;
+    return t->Buf.Size ? t->Buf.Data : ImGuiTextBuffer_EmptyString;
 }
 
 API(const char*, ImGuiTextBuffer_end, "?end@ImGuiTextBuffer@@QEBAPEBDXZ", (const ImGuiTextBuffer* t))
 {
-    return t->Buf.Data ? t->Buf.Data + t->Buf.Size - 1 : ImGuiTextBuffer_EmptyString;
+    return t->Buf.Size ? t->Buf.Data + t->Buf.Size - 1 : ImGuiTextBuffer_EmptyString;
 }
 
 API(const char*, ImGuiTextBuffer_c_str, "?c_str@ImGuiTextBuffer@@QEBAPEBDXZ", (const ImGuiTextBuffer* t))
@@ -226,49 +216,23 @@ static char* text_buffer_grow(ImGuiTextBuffer* t, int len)
 
 API(void, ImGuiTextBuffer_append, "?append@ImGuiTextBuffer@@QEAAXPEBD0@Z", (ImGuiTextBuffer* t, const char* str, const char* str_end))
 {
-    int len = (int)(text_end_of(str, str_end) - str);
+    int len = (int)(im_text_end(str, str_end) - str);
     if (len > 0)
         memcpy(text_buffer_grow(t, len), str, (size_t)len);
 }
 
-// Formats with no arguments: "%%" gives '%', every other character is kept.
-static void append_unformatted(ImGuiTextBuffer* t, const char* fmt)
+// The binding passes the va_list as a pointer; null means no arguments.
+API(void, ImGuiTextBuffer_appendfv, "?appendfv@ImGuiTextBuffer@@QEAAXPEBDPEAD@Z", (ImGuiTextBuffer* t, const char* fmt, void* args))
 {
-    int len = 0;
-    for (const char* p = fmt; *p; p++, len++)
-        if (p[0] == '%' && p[1] == '%')
-            p++;
-    char* out = text_buffer_grow(t, len);
-    for (const char* p = fmt; *p; p++)
-    {
-        *out++ = *p;
-        if (p[0] == '%' && p[1] == '%')
-            p++;
-    }
+    int len = im_format_v(nullptr, 0, fmt, args);
+    if (len > 0)
+        im_format_v(text_buffer_grow(t, len), (size_t)len + 1, fmt, args);
 }
 
 // Natively variadic; the binding passes no arguments.
 API(void, ImGuiTextBuffer_appendf, "?appendf@ImGuiTextBuffer@@QEAAXPEBDZZ", (ImGuiTextBuffer* t, const char* fmt))
 {
-    append_unformatted(t, fmt);
-}
-
-// The binding passes the va_list as a pointer (on x86-64 a va_list parameter is a pointer to the
-// caller's list, on Arm64 the list is passed by reference); null means no arguments.
-API(void, ImGuiTextBuffer_appendfv, "?appendfv@ImGuiTextBuffer@@QEAAXPEBDPEAD@Z", (ImGuiTextBuffer* t, const char* fmt, void* args))
-{
-    if (!args)
-        return append_unformatted(t, fmt);
-    va_list ap;
-    va_copy(ap, *(va_list*)args);
-    int len = vsnprintf(nullptr, 0, fmt, ap);
-    va_end(ap);
-    if (len <= 0)
-        return;
-    char* out = text_buffer_grow(t, len);
-    va_copy(ap, *(va_list*)args);
-    vsnprintf(out, (size_t)len + 1, fmt, ap);
-    va_end(ap);
+    ImGuiTextBuffer_appendfv(t, fmt, nullptr);
 }
 
 // ---- ImGuiStorage: pairs sorted by key ----
@@ -316,10 +280,10 @@ API(ImGuiStorage*, ImGuiStorage_ctor, "??0ImGuiStorage@@QEAA@XZ", (ImGuiStorage*
     return s;
 }
 
+// Reached from `new ImGuiStorage(source)`, whose source stays in use: its pairs are copied.
 API(ImGuiStorage*, ImGuiStorage_move, "??0ImGuiStorage@@QEAA@$$QEAU0@@Z", (ImGuiStorage* s, ImGuiStorage* other))
 {
-    s->Data = other->Data;
-    other->Data = {};
+    im_vector_copy(s->Data, other->Data);
     return s;
 }
 
@@ -442,20 +406,43 @@ API(ImGuiStoragePair*, ImGuiStoragePair_move, "??0ImGuiStoragePair@ImGuiStorage@
     return p;
 }
 
-// ---- ImGuiListClipper: TempData holds the ranges to show and the step reached ----
+// ---- ImGuiListClipper: TempData holds its window, the ranges to show and the step reached ----
 
 struct ClipperRange { int Min, Max; };
-struct ClipperData { int StepNo; ImVector<ClipperRange> Ranges; };
+struct ClipperData { int StepNo; ImGuiWindow* Window; ImVector<ClipperRange> Ranges; };
 
 static int compare_range_min(const void* a, const void* b)
 {
     return ((const ClipperRange*)a)->Min - ((const ClipperRange*)b)->Min;
 }
 
+// With an item height, puts the cursor of the clipper's window (while it is current) where item
+// `index` goes, as if the items before it had been submitted.
+static void clipper_seek(const ImGuiListClipper* c, const ClipperData* d, int index)
+{
+    ImGuiWindow* w = d->Window;
+    if (c->ItemsHeight <= 0.0f || !w || !GImGui || !GImGui->WindowStack.Size || GImGui->WindowStack.back() != w)
+        return;
+    w->CursorPos.y = c->StartPosY + index * c->ItemsHeight;
+    w->ContentMax.y = fmaxf(w->ContentMax.y, w->CursorPos.y);
+}
+
+// The items in the visible area: down to the bottom of a child window (sized by its caller), else
+// of the display (a window fitted to its items, or none).
+static ClipperRange visible_items(const ImGuiListClipper* c, const ImGuiWindow* w)
+{
+    const ImGuiViewport& vp = GImGui->MainViewport;
+    bool sized = w && (w->Flags & 1 << 24); // ImGuiWindowFlags_ChildWindow
+    float top = sized ? w->Pos.y : vp.Pos.y, bottom = sized ? w->Pos.y + w->Size.y : vp.Pos.y + vp.Size.y;
+    return { (int)floorf((top - c->StartPosY) / c->ItemsHeight), (int)ceilf((bottom - c->StartPosY) / c->ItemsHeight) };
+}
+
+// Ends the stepping: the cursor goes past all the items.
 API(void, ImGuiListClipper_End, "?End@ImGuiListClipper@@QEAAXXZ", (ImGuiListClipper* c))
 {
     if (ClipperData* d = (ClipperData*)c->TempData)
     {
+        clipper_seek(c, d, c->ItemsCount);
         d->Ranges.clear();
         im_free(d);
     }
@@ -476,10 +463,8 @@ API(ImGuiListClipper*, ImGuiListClipper_copy, "??0ImGuiListClipper@@QEAA@AEBU0@@
     if (const ClipperData* od = (const ClipperData*)other->TempData)
     {
         ClipperData* d = (ClipperData*)im_alloc(sizeof(ClipperData));
-        memset((void*)d, 0, sizeof(*d));
-        d->StepNo = od->StepNo;
-        for (int i = 0; i < od->Ranges.Size; i++)
-            d->Ranges.push_back(od->Ranges.Data[i]);
+        *d = *od;
+        im_vector_copy(d->Ranges, od->Ranges);
         c->TempData = d;
     }
     return c;
@@ -498,6 +483,8 @@ API(void, ImGuiListClipper_Begin, "?Begin@ImGuiListClipper@@QEAAXHM@Z", (ImGuiLi
     c->DisplayStart = c->DisplayEnd = 0;
     ClipperData* d = (ClipperData*)im_alloc(sizeof(ClipperData));
     memset((void*)d, 0, sizeof(*d));
+    d->Window = GImGui && GImGui->WindowStack.Size ? GImGui->WindowStack.back() : nullptr;
+    c->StartPosY = d->Window ? d->Window->CursorPos.y : 0.0f;
     c->TempData = d;
 }
 
@@ -508,8 +495,9 @@ API(void, ImGuiListClipper_ForceDisplayRangeByIndices, "?ForceDisplayRangeByIndi
         d->Ranges.push_back({ item_min, item_max });
 }
 
-// First step: the forced ranges (else all items), clipped to the items, sorted and merged. Each
-// step then shows the next range in DisplayStart..DisplayEnd; after the last one the clipper ends.
+// First step: with an item height, the visible items and the forced ranges; without, the forced
+// ranges, else all items; clipped to the items, sorted and merged. Each step then shows the next
+// range in DisplayStart..DisplayEnd, the cursor at its first item; after the last one the clipper ends.
 API(bool, ImGuiListClipper_Step, "?Step@ImGuiListClipper@@QEAA_NXZ", (ImGuiListClipper* c))
 {
     ClipperData* d = (ClipperData*)c->TempData;
@@ -518,7 +506,9 @@ API(bool, ImGuiListClipper_Step, "?Step@ImGuiListClipper@@QEAA_NXZ", (ImGuiListC
     ImVector<ClipperRange>& ranges = d->Ranges;
     if (d->StepNo == 0)
     {
-        if (ranges.Size == 0)
+        if (c->ItemsHeight > 0.0f && GImGui)
+            ranges.push_back(visible_items(c, d->Window));
+        else if (ranges.Size == 0)
             ranges.push_back({ 0, c->ItemsCount });
         int kept = 0;
         for (ClipperRange r : ranges)
@@ -543,6 +533,7 @@ API(bool, ImGuiListClipper_Step, "?Step@ImGuiListClipper@@QEAA_NXZ", (ImGuiListC
         c->DisplayStart = ranges[d->StepNo].Min;
         c->DisplayEnd = ranges[d->StepNo].Max;
         d->StepNo++;
+        clipper_seek(c, d, c->DisplayStart);
         return true;
     }
     ImGuiListClipper_End(c);
@@ -640,7 +631,7 @@ API(void, ImGuiInputTextCallbackData_DeleteChars, "?DeleteChars@ImGuiInputTextCa
 API(void, ImGuiInputTextCallbackData_InsertChars, "?InsertChars@ImGuiInputTextCallbackData@@QEAAXHPEBD0@Z",
     (ImGuiInputTextCallbackData* d, int pos, const char* text, const char* text_end))
 {
-    int len = (int)(text_end_of(text, text_end) - text);
+    int len = (int)(im_text_end(text, text_end) - text);
     if (len == 0 || d->BufTextLen + len >= d->BufSize)
         return;
     memmove(d->Buf + pos + len, d->Buf + pos, (size_t)(d->BufTextLen - pos) + 1);

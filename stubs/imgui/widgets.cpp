@@ -15,12 +15,17 @@ enum
     WF_ChildMenu = 1 << 28, Cond_Always = 1 << 0, Cond_Once = 1 << 1, Cond_FirstUseEver = 1 << 2, Cond_Appearing = 1 << 3,
     TN_NoTreePushOnOpen = 1 << 3, TN_DefaultOpen = 1 << 5, TN_Leaf = 1 << 8, TN_CollapsingHeader = 1 << 1 | 1 << 3 | 1 << 4,
     PF_MouseButtonMask = 0x1F, PF_NoOpenOverExistingPopup = 1 << 5, SF_DontClosePopups = 1 << 0, TI_SetSelected = 1 << 1,
-    DN_KeepAliveOnly = 1 << 0, CF_DockingEnable = 1 << 6,
+    DN_KeepAliveOnly = 1 << 0, CF_DockingEnable = 1 << 6, IT_CallbackAlways = 1 << 8, IT_CallbackCharFilter = 1 << 9, IT_CallbackEdit = 1 << 19,
     CE_OptionsDefault = 1 << 23 | 1 << 20 | 1 << 27 | 1 << 25, // Uint8, DisplayRGB, InputRGB, PickerHueBar
 };
 
+static ImGuiStoragePair& pair_ref(ImVector<ImGuiStoragePair>& v, ImGuiID key);
+
 void widgets_new_frame(ImGuiContext& g)
 {
+    for (const ImGuiStoragePair& next : g.TabNextSelected)
+        pair_ref(g.TabSelected, next.key).val_i = next.val_i;
+    g.TabNextSelected.resize(0);
     g.IDStack.resize(0);
     g.BeginPopupStack.resize(0);
     g.LastItemId = 0;
@@ -32,6 +37,7 @@ void widgets_shutdown(ImGuiContext& g)
     g.IDStack.clear();
     g.ItemOpen.clear();
     g.TabSelected.clear();
+    g.TabNextSelected.clear();
     g.OpenPopupStack.clear();
     g.BeginPopupStack.clear();
 }
@@ -64,17 +70,15 @@ static float font_size()
 
 static float frame_height() { return font_size() + GImGui->Style.FramePadding.y * 2.0f; }
 
-// Size of a text from the font's advances (no font: no width). Without an end, a label ends at "##".
+// Size of a text as the font measures it (no font: no width). Without an end, a label ends at "##".
 static ImVec2 text_size(const char* text, const char* end = nullptr)
 {
     if (!end && !(end = strstr(text, "##")))
         end = text + strlen(text);
-    ImFont* f = font();
-    float w = 0.0f;
-    for (const unsigned char* p = (const unsigned char*)text; f && p < (const unsigned char*)end; p++)
-        if ((*p & 0xC0) != 0x80) // one advance per UTF-8 sequence; non-ASCII takes the fallback
-            w += *p < f->IndexAdvanceX.Size ? f->IndexAdvanceX[*p] : f->FallbackAdvanceX;
-    return { w, font_size() };
+    ImVec2 size = { 0.0f, font_size() };
+    if (ImFont* f = font())
+        ImFont_CalcTextSizeA(f, &size, font_size(), FLT_MAX, 0.0f, text, end, nullptr);
+    return size;
 }
 
 // Space left (or none) from the cursor to the current window's content edge (the display without a window).
@@ -169,15 +173,6 @@ static void format(char* buf, size_t size, const char* fmt, ...)
     va_start(args, fmt);
     vsnprintf(buf, size, fmt, args);
     va_end(args);
-}
-
-// A va_list handed over as a pointer to it (the binding's IntPtr); a null one means no arguments.
-static void format_v(char* buf, size_t size, const char* fmt, void* args)
-{
-    if (!args) return format(buf, size, fmt);
-    va_list copy;
-    memcpy((void*)&copy, args, sizeof(va_list));
-    vsnprintf(buf, size, fmt, copy);
 }
 
 // Formats the variadic arguments after fmt into a local buffer.
@@ -336,7 +331,8 @@ API(void, ProgressBar, "?ProgressBar@ImGui@@YAXMAEBUImVec2@@PEBD@Z", (float, con
 }
 
 // ---- Sliders, inputs and colour editors: the value stays as it is until the user edits it ----
-// (only their labels and sizes are read; the parameters they would edit are left unnamed)
+// (only their labels and sizes are read; the parameters they would edit are left unnamed), but for
+// the text inputs, which take the characters typed while they are active
 
 API(bool, SliderScalar, "?SliderScalar@ImGui@@YA_NPEBDHPEAXPEBX20H@Z", (const char* label, int, void*, const void*, const void*, const char*, int))
 {
@@ -370,24 +366,96 @@ API(bool, VSliderScalar, "?VSliderScalar@ImGui@@YA_NPEBDAEBUImVec2@@HPEAXPEBX30H
     return vslider(label, size);
 }
 
-API(bool, InputText, "?InputText@ImGui@@YA_NPEBDPEAD_KHP6AHPEAUImGuiInputTextCallbackData@@@ZPEAX@Z",
-    (const char* label, char*, size_t, int, void*, void*))
+typedef int (*InputTextCallback)(ImGuiInputTextCallbackData* data);
+
+// Writes a 16-bit character as UTF-8 into out (3 bytes of room); returns its length.
+static size_t utf8_encode(unsigned int c, char* out)
 {
-    return field(label);
+    if (c < 0x80)
+    {
+        out[0] = (char)c;
+        return 1;
+    }
+    if (c < 0x800)
+    {
+        out[0] = (char)(0xC0 | c >> 6);
+        out[1] = (char)(0x80 | (c & 0x3F));
+        return 2;
+    }
+    out[0] = (char)(0xE0 | c >> 12);
+    out[1] = (char)(0x80 | (c >> 6 & 0x3F));
+    out[2] = (char)(0x80 | (c & 0x3F));
+    return 3;
+}
+
+// A text input of this size. A click on it makes it the active input; a click elsewhere ends that.
+// While it is active, the characters queued through IO are typed at the end of buf (never past
+// buf_size - 1), each first passed to the callback with CallbackCharFilter (a non-zero return drops
+// it); the callback is called after a change with CallbackEdit and each frame with CallbackAlways,
+// and edits buf in place. True in the frame the text changed.
+static bool input_text(const char* label, char* buf, size_t buf_size, ImVec2 size, int flags, InputTextCallback callback, void* user_data)
+{
+    ImGuiContext& g = *GImGui;
+    ImGuiID id = get_id(label);
+    if (item(label, size))
+        g.ActiveInputId = id;
+    else if (g.ActiveInputId == id && g.IO.MouseClicked[0] && !in_last_item(g.IO.MousePos))
+        g.ActiveInputId = 0;
+    if (g.ActiveInputId != id || !buf || buf_size == 0)
+        return false;
+    bool changed = false;
+    ImGuiInputTextCallbackData data = {};
+    data.Flags = flags;
+    data.UserData = user_data;
+    data.Buf = buf;
+    data.BufSize = (int)buf_size;
+    auto call = [&](int event_flag) {
+        data.EventFlag = event_flag;
+        data.BufTextLen = data.CursorPos = data.SelectionStart = data.SelectionEnd = (int)strlen(buf);
+        data.BufDirty = false;
+        int result = callback(&data);
+        changed |= data.BufDirty;
+        return result;
+    };
+    for (ImWchar c : g.IO.InputQueueCharacters)
+    {
+        data.EventChar = c;
+        if (callback && (flags & IT_CallbackCharFilter) && call(IT_CallbackCharFilter))
+            continue;
+        char utf8[3];
+        size_t n = utf8_encode(c, utf8), len = strlen(buf);
+        if (len + n >= buf_size)
+            continue;
+        memcpy(buf + len, utf8, n);
+        buf[len + n] = 0;
+        changed = true;
+    }
+    data.EventChar = 0;
+    if (callback && changed && (flags & IT_CallbackEdit))
+        call(IT_CallbackEdit);
+    if (callback && (flags & IT_CallbackAlways))
+        call(IT_CallbackAlways);
+    return changed;
+}
+
+API(bool, InputText, "?InputText@ImGui@@YA_NPEBDPEAD_KHP6AHPEAUImGuiInputTextCallbackData@@@ZPEAX@Z",
+    (const char* label, char* buf, size_t buf_size, int flags, InputTextCallback callback, void* user_data))
+{
+    return input_text(label, buf, buf_size, labelled(label, frame_height()), flags, callback, user_data);
 }
 
 // A size of 0 is the default width by 8 lines.
 API(bool, InputTextMultiline, "?InputTextMultiline@ImGui@@YA_NPEBDPEAD_KAEBUImVec2@@HP6AHPEAUImGuiInputTextCallbackData@@@ZPEAX@Z",
-    (const char* label, char*, size_t, const ImVec2& size, int, void*, void*))
+    (const char* label, char* buf, size_t buf_size, const ImVec2& size, int flags, InputTextCallback callback, void* user_data))
 {
-    item(label, with_label(label, calc_size(size, font_size() * 16.0f, font_size() * 8.0f + GImGui->Style.FramePadding.y * 2.0f)));
-    return false;
+    ImVec2 frame = calc_size(size, font_size() * 16.0f, font_size() * 8.0f + GImGui->Style.FramePadding.y * 2.0f);
+    return input_text(label, buf, buf_size, with_label(label, frame), flags, callback, user_data);
 }
 
 API(bool, InputTextWithHint, "?InputTextWithHint@ImGui@@YA_NPEBD0PEAD_KHP6AHPEAUImGuiInputTextCallbackData@@@ZPEAX@Z",
-    (const char* label, const char*, char*, size_t, int, void*, void*))
+    (const char* label, const char*, char* buf, size_t buf_size, int flags, InputTextCallback callback, void* user_data))
 {
-    return field(label);
+    return input_text(label, buf, buf_size, labelled(label, frame_height()), flags, callback, user_data);
 }
 
 API(bool, InputFloat, "?InputFloat@ImGui@@YA_NPEBDPEAMMM0H@Z", (const char* label, float*, float, float, const char*, int)) { return field(label); }
@@ -469,7 +537,7 @@ static bool tree_node(ImGuiID id, int flags, const char* label, const char* labe
 static bool tree_node_fmt(ImGuiID id, int flags, const char* fmt, void* args)
 {
     char text[512];
-    format_v(text, sizeof text, fmt, args);
+    im_format_v(text, sizeof text, fmt, args);
     return tree_node(id, flags, text, text + strlen(text));
 }
 
@@ -551,7 +619,7 @@ static void open_popup(ImGuiID id, int flags)
         return;
     }
     g.OpenPopupStack.resize(level);
-    g.OpenPopupStack.push_back({ id, nullptr, g.FrameCount, g.IO.MousePos });
+    g.OpenPopupStack.push_back({ id, g.FrameCount, g.IO.MousePos });
 }
 
 static bool popup_open(ImGuiID id)
@@ -571,9 +639,9 @@ static bool begin_popup(ImGuiID id, const char* name, ImGuiWindowFlags flags)
         return false;
     }
     ImGuiPopupData& data = g.OpenPopupStack[g.BeginPopupStack.Size];
-    if (!g.NextWindowHasPos && data.OpenMousePos.x > -256000.0f)
+    if (!g.NextWindowHasPos && data.OpenMousePos.x > MouseInvalid)
         set_next_pos(data.OpenMousePos, Cond_Appearing, { 0.0f, 0.0f });
-    data.Window = begin_window(name, flags | WF_Popup);
+    begin_window(name, flags | WF_Popup);
     g.BeginPopupStack.push_back(data);
     return true;
 }
@@ -813,7 +881,7 @@ API(bool, MenuItem, "?MenuItem@ImGui@@YA_NPEBD0PEA_N_N@Z", (const char* label, c
 API(void, BeginTooltip, "?BeginTooltip@ImGui@@YAXXZ", ())
 {
     ImGuiContext& g = *GImGui;
-    if (!g.NextWindowHasPos && g.IO.MousePos.x > -256000.0f)
+    if (!g.NextWindowHasPos && g.IO.MousePos.x > MouseInvalid)
         set_next_pos({ g.IO.MousePos.x + 16.0f, g.IO.MousePos.y + 10.0f }, Cond_Always, { 0.0f, 0.0f });
     begin_window("##Tooltip_00", WF_Tooltip | WF_NoTitleBar);
 }
@@ -836,7 +904,7 @@ API(void, SetTooltip, "?SetTooltip@ImGui@@YAXPEBDZZ", (const char* fmt, ...))
 API(void, SetTooltipV, "?SetTooltipV@ImGui@@YAXPEBDPEAD@Z", (const char* fmt, void* args))
 {
     char text[512];
-    format_v(text, sizeof text, fmt, args);
+    im_format_v(text, sizeof text, fmt, args);
     tooltip_text(text);
 }
 
@@ -865,8 +933,9 @@ API(bool, BeginTabBar, "?BeginTabBar@ImGui@@YA_NPEBDH@Z", (const char* str_id, i
 
 API(void, EndTabBar, "?EndTabBar@ImGui@@YAXXZ", ()) { GImGui->IDStack.pop_back(); }
 
-// True for the bar's selected tab: the first one submitted, or one with SetSelected or pressed.
-// A p_open that is false hides the tab (and leaves the selection to the next one).
+// True for the bar's selected tab (the first one submitted while it has none): one with SetSelected or
+// pressed becomes the selected one from the next frame, so one tab at most is true in a frame. A
+// p_open that is false hides the tab (and leaves the selection to the next one).
 API(bool, BeginTabItem, "?BeginTabItem@ImGui@@YA_NPEBDPEA_NH@Z", (const char* label, bool* p_open, int flags))
 {
     ImGuiContext& g = *GImGui;
@@ -879,8 +948,10 @@ API(bool, BeginTabItem, "?BeginTabItem@ImGui@@YA_NPEBDPEA_NH@Z", (const char* la
     }
     ImVec2 t = text_size(label);
     item_add(id, { t.x + g.Style.FramePadding.x * 2.0f, frame_height() });
-    if (selected.val_i == 0 || (flags & TI_SetSelected) || item_pressed())
+    if (selected.val_i == 0)
         selected.val_i = (int)id;
+    else if ((flags & TI_SetSelected) || item_pressed())
+        pair_ref(g.TabNextSelected, top_id()).val_i = (int)id;
     if ((ImGuiID)selected.val_i != id) return false;
     g.IDStack.push_back(id);
     return true;
