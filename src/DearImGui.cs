@@ -229,11 +229,11 @@ namespace DearImGui
         /// </summary>
         public ImFontGlyphRangesBuilder(ImFontGlyphRangesBuilder _0)
         {
+            if (ReferenceEquals(_0, null))
+                throw new ArgumentNullException("_0", "Cannot be null because it is a C++ reference (&).");
             __Instance = Marshal.AllocHGlobal(sizeof(__Internal));
             __ownsNativeInstance = true;
             __RecordNativeToManagedMapping(__Instance, this);
-            if (ReferenceEquals(_0, null))
-                throw new ArgumentNullException("_0", "Cannot be null because it is a C++ reference (&).");
             var __arg0 = _0.__Instance;
             if (Environment.Is64BitProcess)
                 __Internal64.ctor(__Instance, __arg0);

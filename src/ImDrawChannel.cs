@@ -132,16 +132,16 @@ namespace DearImGui
         }
 
         /// <summary>
-        /// The native parameter is a reference, so null is rejected with ArgumentNullException. The
-        /// block is allocated and mapped before that check.
+        /// The native parameter is a reference, so null is rejected with ArgumentNullException before
+        /// the block is allocated and mapped.
         /// </summary>
         public ImDrawChannel(global::DearImGui.ImDrawChannel _0)
         {
+            if (ReferenceEquals(_0, null))
+                throw new global::System.ArgumentNullException("_0", "Cannot be null because it is a C++ reference (&).");
             __Instance = Marshal.AllocHGlobal(sizeof(global::DearImGui.ImDrawChannel.__Internal));
             __ownsNativeInstance = true;
             __RecordNativeToManagedMapping(__Instance, this);
-            if (ReferenceEquals(_0, null))
-                throw new global::System.ArgumentNullException("_0", "Cannot be null because it is a C++ reference (&).");
             var __arg0 = _0.__Instance;
             if (Environment.Is64BitProcess)
                 __Internal64.ctor(__Instance, __arg0);

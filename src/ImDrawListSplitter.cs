@@ -197,15 +197,15 @@ namespace DearImGui
 
         /// <summary>
         /// Duplicates _0 through the native copy constructor. Null is rejected because the native
-        /// parameter is a reference, but only after the block has been allocated and mapped.
+        /// parameter is a reference, before the block is allocated and mapped.
         /// </summary>
         public ImDrawListSplitter(global::DearImGui.ImDrawListSplitter _0)
         {
+            if (ReferenceEquals(_0, null))
+                throw new global::System.ArgumentNullException("_0", "Cannot be null because it is a C++ reference (&).");
             __Instance = Marshal.AllocHGlobal(sizeof(global::DearImGui.ImDrawListSplitter.__Internal));
             __ownsNativeInstance = true;
             __RecordNativeToManagedMapping(__Instance, this);
-            if (ReferenceEquals(_0, null))
-                throw new global::System.ArgumentNullException("_0", "Cannot be null because it is a C++ reference (&).");
             var __arg0 = _0.__Instance;
             if (Environment.Is64BitProcess)
                 __Internal64.cctor(__Instance, __arg0);

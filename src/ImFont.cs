@@ -179,13 +179,11 @@ namespace DearImGui
         /// </summary>
         public ImFont(ImFont _0)
         {
+            if (ReferenceEquals(_0, null))
+                throw new global::System.ArgumentNullException("_0", "Cannot be null because it is a C++ reference (&).");
             __Instance = Marshal.AllocHGlobal(sizeof(ImFont.__Internal));
             __ownsNativeInstance = true;
             __RecordNativeToManagedMapping(__Instance, this);
-            // The null check runs after allocation and mapping, so a null argument still leaves a
-            // mapped, unconstructed block behind.
-            if (ReferenceEquals(_0, null))
-                throw new global::System.ArgumentNullException("_0", "Cannot be null because it is a C++ reference (&).");
             var __arg0 = _0.__Instance;
             if (Environment.Is64BitProcess)
                 ImFont.__Internal64.cctor(__Instance, __arg0);

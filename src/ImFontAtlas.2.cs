@@ -205,13 +205,11 @@ namespace DearImGui
         /// </summary>
         public ImFontAtlas(global::DearImGui.ImFontAtlas _0)
         {
-            __Instance = Marshal.AllocHGlobal(sizeof(global::DearImGui.ImFontAtlas.__Internal));
-            __ownsNativeInstance = true;
-            // The mapping and allocation happen before the null check, so a null argument throws
-            // with the memory already allocated and mapped.
-            __RecordNativeToManagedMapping(__Instance, this);
             if (_0 is null)
                 throw new global::System.ArgumentNullException("_0", "Cannot be null because it is a C++ reference (&).");
+            __Instance = Marshal.AllocHGlobal(sizeof(global::DearImGui.ImFontAtlas.__Internal));
+            __ownsNativeInstance = true;
+            __RecordNativeToManagedMapping(__Instance, this);
             var __arg0 = _0.__Instance;
             if (Environment.Is64BitProcess)
             {

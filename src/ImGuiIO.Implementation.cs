@@ -141,11 +141,11 @@ namespace DearImGui
         /// </summary>
         public ImGuiIO(global::DearImGui.ImGuiIO _0)
         {
+            if (ReferenceEquals(_0, null))
+                throw new global::System.ArgumentNullException("_0", "Cannot be null because it is a C++ reference (&).");
             __Instance = Marshal.AllocHGlobal(sizeof(global::DearImGui.ImGuiIO.__Internal));
             __ownsNativeInstance = true;
             __RecordNativeToManagedMapping(__Instance, this);
-            if (ReferenceEquals(_0, null))
-                throw new global::System.ArgumentNullException("_0", "Cannot be null because it is a C++ reference (&).");
             var __arg0 = ReferenceEquals(_0, null) ? global::System.IntPtr.Zero : _0.__Instance;
             // Passes _0's native address as the source. The new block receives the result.
             if (global::System.Environment.Is64BitProcess)

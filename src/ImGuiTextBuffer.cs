@@ -65,11 +65,11 @@ namespace DearImGui
 
         public ImGuiTextBuffer(global::DearImGui.ImGuiTextBuffer _0)
         {
+            if (_0 is null)
+                throw new global::System.ArgumentNullException("_0", "Cannot be null because it is a C++ reference (&).");
             __Instance = Marshal.AllocHGlobal(sizeof(global::DearImGui.ImGuiTextBuffer.__Internal));
             __ownsNativeInstance = true;
             __RecordNativeToManagedMapping(__Instance, this);
-            if (_0 is null)
-                throw new global::System.ArgumentNullException("_0", "Cannot be null because it is a C++ reference (&).");
             // Only the source's native address is passed. A disposed source has a zero address
             // here, so it must still be alive.
             var __arg0 = _0.__Instance;
@@ -263,11 +263,10 @@ namespace DearImGui
             get
             {
                 var __ret = Environment.Is64BitProcess ? __Internal64.OperatorSubscript(__Instance, i) : __Internal32.OperatorSubscript(__Instance, i);
-                // The native call returns a signed byte, so any byte of 0x80 or above, which
-                // includes every byte of a multi-byte UTF-8 sequence, arrives negative, and
-                // Convert.ToChar throws OverflowException for a negative sbyte. Only ASCII bytes
-                // come back as chars.
-                return Convert.ToChar(__ret);
+                // The native call returns a signed byte; it is read back unsigned, so a byte of
+                // 0x80 or above (any byte of a multi-byte UTF-8 sequence) comes back as that byte's
+                // value, as EmptyString reads its byte.
+                return (char) (byte) __ret;
             }
         }
 

@@ -37,7 +37,7 @@ namespace DearImGui
                 [SuppressUnmanagedCodeSecurity]
                 [DllImport("imgui", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall,
                     EntryPoint="??0ImGuiTextRange@ImGuiTextFilter@@QAE@PBD0@Z")]
-                internal static extern global::System.IntPtr ctor(global::System.IntPtr __instance, [MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "CppSharp.Runtime.UTF8Marshaller, CppSharp.Runtime, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null")] string _b, [MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "CppSharp.Runtime.UTF8Marshaller, CppSharp.Runtime, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null")] string _e);
+                internal static extern global::System.IntPtr ctor(global::System.IntPtr __instance, global::System.IntPtr _b, global::System.IntPtr _e);
 
                 [SuppressUnmanagedCodeSecurity]
                 [DllImport("imgui", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall,
@@ -66,7 +66,7 @@ namespace DearImGui
                 [SuppressUnmanagedCodeSecurity]
                 [DllImport("imgui", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
                     EntryPoint="??0ImGuiTextRange@ImGuiTextFilter@@QEAA@PEBD0@Z")]
-                internal static extern global::System.IntPtr ctor(global::System.IntPtr __instance, [MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "CppSharp.Runtime.UTF8Marshaller, CppSharp.Runtime, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null")] string _b, [MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "CppSharp.Runtime.UTF8Marshaller, CppSharp.Runtime, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null")] string _e);
+                internal static extern global::System.IntPtr ctor(global::System.IntPtr __instance, global::System.IntPtr _b, global::System.IntPtr _e);
 
                 [SuppressUnmanagedCodeSecurity]
                 [DllImport("imgui", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
@@ -191,17 +191,21 @@ namespace DearImGui
 
             /// <summary>
             /// _b and _e are marshalled as UTF-8 strings before the native constructor runs in
-            /// place.
+            /// place. The native range keeps pointing at them, so this wrapper owns the copies and
+            /// frees them when it is disposed.
             /// </summary>
             public ImGuiTextRange(string _b, string _e)
             {
                 __Instance = Marshal.AllocHGlobal(sizeof(__Internal));
                 __ownsNativeInstance = true;
                 __RecordNativeToManagedMapping(__Instance, this);
+                var __arg0 = Marshal.StringToCoTaskMemUTF8(_b);
+                var __arg1 = Marshal.StringToCoTaskMemUTF8(_e);
+                __b_OwnsNativeMemory = __e_OwnsNativeMemory = true;
                 if (Environment.Is64BitProcess)
-                    __Internal64.ctor(__Instance, _b, _e);
+                    __Internal64.ctor(__Instance, __arg0, __arg1);
                 else
-                    __Internal32.ctor(__Instance, _b, _e);
+                    __Internal32.ctor(__Instance, __arg0, __arg1);
             }
 
             /// <summary>
@@ -240,6 +244,10 @@ namespace DearImGui
                 if (__Instance == global::System.IntPtr.Zero)
                     return;
                 NativeToManagedMap.TryRemove(__Instance, out _);
+                if (__b_OwnsNativeMemory)
+                    Marshal.FreeCoTaskMem(((__Internal*) __Instance)->b);
+                if (__e_OwnsNativeMemory)
+                    Marshal.FreeCoTaskMem(((__Internal*) __Instance)->e);
                 if (__ownsNativeInstance)
                     Marshal.FreeHGlobal(__Instance);
                 __Instance = global::System.IntPtr.Zero;
@@ -492,11 +500,11 @@ namespace DearImGui
         /// </summary>
         public ImGuiTextFilter(global::DearImGui.ImGuiTextFilter _0)
         {
+            if (ReferenceEquals(_0, null))
+                throw new ArgumentNullException("_0", "Cannot be null because it is a C++ reference (&).");
             __Instance = Marshal.AllocHGlobal(sizeof(__Internal));
             __ownsNativeInstance = true;
             __RecordNativeToManagedMapping(__Instance, this);
-            if (ReferenceEquals(_0, null))
-                throw new ArgumentNullException("_0", "Cannot be null because it is a C++ reference (&).");
             var __arg0 = _0.__Instance;
             if (Environment.Is64BitProcess)
                 __Internal64.ctor(__Instance, __arg0);

@@ -1,6 +1,8 @@
 // Data helpers: storage and its pairs, list clipper, once-upon-a-frame, drag-and-drop payload.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Linq;
 using DearImGui;
 using Xunit;
 
@@ -64,6 +66,28 @@ namespace ImGuiBindings.Tests
             storage.BuildSortByKey();
             Assert.Equal(new uint[] { 3, 6, 9 }, Keys(storage));
             Assert.Equal(5, storage.GetInt(9));
+        }
+
+        private static void CopyOfNull<T>(ConcurrentDictionary<IntPtr, WeakReference<T>> map, Func<T> copy) where T : class
+        {
+            var before = map.Keys.ToHashSet();
+            Assert.Throws<ArgumentNullException>(() => copy());
+            Assert.Subset(before, map.Keys.ToHashSet());
+        }
+
+        [Fact]
+        public void CopyOfNullAllocatesNothing()
+        {
+            // A null source throws before a block is allocated and recorded for the finalizer to destroy.
+            CopyOfNull(ImFontGlyphRangesBuilder.NativeToManagedMap, () => new ImFontGlyphRangesBuilder(null));
+            CopyOfNull(ImDrawChannel.NativeToManagedMap, () => new ImDrawChannel(null));
+            CopyOfNull(ImDrawListSplitter.NativeToManagedMap, () => new ImDrawListSplitter(null));
+            CopyOfNull(ImFont.NativeToManagedMap, () => new ImFont(null));
+            CopyOfNull(ImFontAtlas.NativeToManagedMap, () => new ImFontAtlas(null));
+            CopyOfNull(ImGuiIO.NativeToManagedMap, () => new ImGuiIO(null));
+            CopyOfNull(ImGuiStorage.NativeToManagedMap, () => new ImGuiStorage(null));
+            CopyOfNull(ImGuiTextBuffer.NativeToManagedMap, () => new ImGuiTextBuffer(null));
+            CopyOfNull(ImGuiTextFilter.NativeToManagedMap, () => new ImGuiTextFilter((ImGuiTextFilter) null));
         }
 
         [Fact]

@@ -185,8 +185,11 @@ namespace ImGuiBindings.Tests
             Assert.Equal(new Vector2(hel, 32), font.CalcTextSizeA(16, float.MaxValue, hel + 1, "hello"));
 
             // Measuring stops before the character that would reach max_width.
-            var cut = font.CalcTextSizeA(16, hello + font.GetCharAdvance(' ') + 1, 0, "hello world");
+            // The caller's remaining pointer receives where it stopped.
+            char* rest = null;
+            var cut = font.CalcTextSizeA(16, hello + font.GetCharAdvance(' ') + 1, 0, "hello world", null, &rest);
             Assert.Equal(hello + font.GetCharAdvance(' '), cut.X, 3);
+            Assert.True(rest != null);
 
             // The wrap position: the text after the last word that fits (the blank goes with the break).
             var quick = font.CalcTextSizeA(16, float.MaxValue, 0, "The quick").X;

@@ -61,6 +61,9 @@ namespace ImGuiBindings.Tests
             var parts = (ImGuiTextFilter.ImGuiTextRange.__Internal*) f->Filters.Data;
             Assert.Equal(4, f->Filters.Size);
             Assert.Equal(new[] { "a", "bb", "", "c" }, new[] { 0, 1, 2, 3 }.Select(i => Text(parts[i].b, parts[i].e)));
+            // A range made from a string keeps its text for as long as it lives.
+            using var own = new ImGuiTextFilter.ImGuiTextRange("x;y", null);
+            Assert.Equal("x;y", Marshal.PtrToStringUTF8(((ImGuiTextFilter.ImGuiTextRange.__Internal*) own.__Instance)->b));
         }
 
         [Fact]
@@ -99,6 +102,9 @@ namespace ImGuiBindings.Tests
             // The binding marshals an end given as a string apart from the text, so it never ends it.
             buffer.Append("key=value", "=value");
             Assert.Equal("key=value", buffer.CStr);
+            // A byte of a multi-byte character is read as its unsigned value.
+            buffer.Append("\u00e9");
+            Assert.Equal((char) 0xC3, buffer[9]);
         }
 
         private static IntPtr NativeText(string text, int size)
