@@ -10,7 +10,7 @@ namespace DearImGui
     {
         private struct __Internal32
         {
-            // Call sites of ImGui.cs.
+            // Call sites of ImGui.Widgets.cs.
             [DllImport("imgui", EntryPoint = "?SliderScalar@ImGui@@YA_NPBDHPAXPBX20H@Z", CallingConvention = CallingConvention.Cdecl)]
             [SuppressUnmanagedCodeSecurity]
             [return: MarshalAs(UnmanagedType.I1)]
@@ -360,7 +360,7 @@ namespace DearImGui
             [SuppressUnmanagedCodeSecurity]
             internal static extern void CloseCurrentPopup();
 
-            // Call sites of ImGui.2.cs.
+            // Call sites of ImGui.Core.cs.
             [DllImport("imgui", EntryPoint = "?GetMouseClickedCount@ImGui@@YAHH@Z", CallingConvention = CallingConvention.Cdecl)]
             [SuppressUnmanagedCodeSecurity]
             internal static extern int GetMouseClickedCount(ImGuiMouseButton button);
@@ -491,7 +491,7 @@ namespace DearImGui
             [SuppressUnmanagedCodeSecurity]
             internal static extern int GetKeyIndex(ImGuiKey key);
 
-            // The fuller overloads behind the shorthands of ImGui.2.cs, and the context and frame calls.
+            // The fuller overloads behind the shorthands of ImGui.Core.cs, and the context and frame calls.
             [DllImport("imgui", EntryPoint = "?Begin@ImGui@@YA_NPBDPA_NH@Z", CallingConvention = CallingConvention.Cdecl)]
             [SuppressUnmanagedCodeSecurity]
             [return: MarshalAs(UnmanagedType.I1)]
@@ -615,7 +615,7 @@ namespace DearImGui
 
         private struct __Internal64
         {
-            // Call sites of ImGui.cs.
+            // Call sites of ImGui.Widgets.cs.
             [DllImport("imgui", EntryPoint = "?SliderScalar@ImGui@@YA_NPEBDHPEAXPEBX20H@Z", CallingConvention = CallingConvention.Cdecl)]
             [SuppressUnmanagedCodeSecurity]
             [return: MarshalAs(UnmanagedType.I1)]
@@ -965,7 +965,7 @@ namespace DearImGui
             [SuppressUnmanagedCodeSecurity]
             internal static extern void CloseCurrentPopup();
 
-            // Call sites of ImGui.2.cs.
+            // Call sites of ImGui.Core.cs.
             [DllImport("imgui", EntryPoint = "?GetMouseClickedCount@ImGui@@YAHH@Z", CallingConvention = CallingConvention.Cdecl)]
             [SuppressUnmanagedCodeSecurity]
             internal static extern int GetMouseClickedCount(ImGuiMouseButton button);
@@ -1096,7 +1096,7 @@ namespace DearImGui
             [SuppressUnmanagedCodeSecurity]
             internal static extern int GetKeyIndex(ImGuiKey key);
 
-            // The fuller overloads behind the shorthands of ImGui.2.cs, and the context and frame calls.
+            // The fuller overloads behind the shorthands of ImGui.Core.cs, and the context and frame calls.
             [DllImport("imgui", EntryPoint = "?Begin@ImGui@@YA_NPEBDPEA_NH@Z", CallingConvention = CallingConvention.Cdecl)]
             [SuppressUnmanagedCodeSecurity]
             [return: MarshalAs(UnmanagedType.I1)]
