@@ -811,7 +811,7 @@ namespace DearImGui
             : this()
         {
             ___OwnerName_OwnsNativeMemory = false;
-            var __shared_data = shared_data is null ? (global::System.IntPtr)0 : shared_data.__Instance;
+            var __shared_data = shared_data is null ? global::System.IntPtr.Zero : shared_data.__Instance;
             fixed (__Internal* __instancePtr = &__instance) {
                 // Process bitness decides both the export names and the calling convention. The
                 // check is repeated on every call, but its answer never changes within a process.
@@ -917,7 +917,7 @@ namespace DearImGui
             }
         }
 
-        public void AddLine(System.Numerics.Vector2 p1, System.Numerics.Vector2 p2, uint col, float thickness = (float)1)
+        public void AddLine(System.Numerics.Vector2 p1, System.Numerics.Vector2 p2, uint col, float thickness = 1.0f)
         {
             var __arg0 = new System.IntPtr(&p1);
             var __arg1 = new System.IntPtr(&p2);
@@ -933,7 +933,7 @@ namespace DearImGui
         /// rounding 0 gives square corners, and flags can limit which corners are rounded.
         /// thickness comes last so the remaining arguments keep their native order.
         /// </summary>
-        public void AddRect(System.Numerics.Vector2 p_min, System.Numerics.Vector2 p_max, uint col, float rounding = (float)0, DearImGui.ImDrawFlags flags = DearImGui.ImDrawFlags.None, float thickness = (float)1)
+        public void AddRect(System.Numerics.Vector2 p_min, System.Numerics.Vector2 p_max, uint col, float rounding = 0.0f, DearImGui.ImDrawFlags flags = DearImGui.ImDrawFlags.None, float thickness = 1.0f)
         {
             var __arg0 = new System.IntPtr(&p_min);
             var __arg1 = new System.IntPtr(&p_max);
@@ -948,7 +948,7 @@ namespace DearImGui
         /// <summary>
         /// The filled form of AddRect; it has no thickness argument.
         /// </summary>
-        public void AddRectFilled(System.Numerics.Vector2 p_min, System.Numerics.Vector2 p_max, uint col, float rounding = (float)0, DearImGui.ImDrawFlags flags = DearImGui.ImDrawFlags.None)
+        public void AddRectFilled(System.Numerics.Vector2 p_min, System.Numerics.Vector2 p_max, uint col, float rounding = 0.0f, DearImGui.ImDrawFlags flags = DearImGui.ImDrawFlags.None)
         {
             var __arg0 = new System.IntPtr(&p_min);
             var __arg1 = new System.IntPtr(&p_max);
@@ -979,7 +979,7 @@ namespace DearImGui
         /// <summary>
         /// The points are joined in the order p1, p2, p3, p4 and then back to p1.
         /// </summary>
-        public void AddQuad(System.Numerics.Vector2 p1, System.Numerics.Vector2 p2, System.Numerics.Vector2 p3, System.Numerics.Vector2 p4, uint col, float thickness = (float)1)
+        public void AddQuad(System.Numerics.Vector2 p1, System.Numerics.Vector2 p2, System.Numerics.Vector2 p3, System.Numerics.Vector2 p4, uint col, float thickness = 1.0f)
         {
             var __arg0 = new System.IntPtr(&p1);
             var __arg1 = new System.IntPtr(&p2);
@@ -1011,7 +1011,7 @@ namespace DearImGui
             }
         }
 
-        public void AddTriangle(System.Numerics.Vector2 p1, System.Numerics.Vector2 p2, System.Numerics.Vector2 p3, uint col, float thickness = (float)1)
+        public void AddTriangle(System.Numerics.Vector2 p1, System.Numerics.Vector2 p2, System.Numerics.Vector2 p3, uint col, float thickness = 1.0f)
         {
             var __arg0 = new System.IntPtr(&p1);
             var __arg1 = new System.IntPtr(&p2);
@@ -1042,7 +1042,7 @@ namespace DearImGui
         /// CalcCircleAutoSegmentCount does. A positive value fixes the count, so 6 draws a hexagon
         /// outline.
         /// </summary>
-        public void AddCircle(System.Numerics.Vector2 center, float radius, uint col, int num_segments = (int)0, float thickness = (float)1)
+        public void AddCircle(System.Numerics.Vector2 center, float radius, uint col, int num_segments = 0, float thickness = 1.0f)
         {
             var __arg0 = new System.IntPtr(&center);
             fixed (__Internal* __instancePtr = &__instance) {
@@ -1056,7 +1056,7 @@ namespace DearImGui
         /// <summary>
         /// Follows the same num_segments rule as AddCircle.
         /// </summary>
-        public void AddCircleFilled(System.Numerics.Vector2 center, float radius, uint col, int num_segments = (int)0)
+        public void AddCircleFilled(System.Numerics.Vector2 center, float radius, uint col, int num_segments = 0)
         {
             var __arg0 = new System.IntPtr(&center);
             fixed (__Internal* __instancePtr = &__instance) {
@@ -1071,7 +1071,7 @@ namespace DearImGui
         /// Unlike AddCircle, num_segments has no default because it is the number of sides, so 3
         /// gives a triangle.
         /// </summary>
-        public void AddNgon(System.Numerics.Vector2 center, float radius, uint col, int num_segments, float thickness = (float)1)
+        public void AddNgon(System.Numerics.Vector2 center, float radius, uint col, int num_segments, float thickness = 1.0f)
         {
             var __arg0 = new System.IntPtr(&center);
             fixed (__Internal* __instancePtr = &__instance) {
@@ -1114,7 +1114,7 @@ namespace DearImGui
         /// local copy, packed like the clip stack as (min.x, min.y, max.x, max.y); when not, a null
         /// pointer, so the text is clipped to the current clip rect only.
         /// </summary>
-        public void AddText(DearImGui.ImFont font, float font_size, System.Numerics.Vector2 pos, uint col, string text_begin, string text_end = null, float wrap_width = (float)0, System.Numerics.Vector4? cpu_fine_clip_rect = null)
+        public void AddText(DearImGui.ImFont font, float font_size, System.Numerics.Vector2 pos, uint col, string text_begin, string text_end = null, float wrap_width = 0.0f, System.Numerics.Vector4? cpu_fine_clip_rect = null)
         {
             var __arg0 = ReferenceEquals(font, null) ? global::System.IntPtr.Zero : font.__Instance;
             var __arg2 = new System.IntPtr(&pos);
@@ -1164,7 +1164,7 @@ namespace DearImGui
         /// p1 is the start and p4 the end point, while p2 and p3 pull the curve. num_segments 0
         /// lets the native side choose the count.
         /// </summary>
-        public void AddBezierCubic(System.Numerics.Vector2 p1, System.Numerics.Vector2 p2, System.Numerics.Vector2 p3, System.Numerics.Vector2 p4, uint col, float thickness, int num_segments = (int)0)
+        public void AddBezierCubic(System.Numerics.Vector2 p1, System.Numerics.Vector2 p2, System.Numerics.Vector2 p3, System.Numerics.Vector2 p4, uint col, float thickness, int num_segments = 0)
         {
             var __arg0 = new System.IntPtr(&p1);
             var __arg1 = new System.IntPtr(&p2);
@@ -1178,7 +1178,7 @@ namespace DearImGui
             }
         }
 
-        public void AddBezierQuadratic(System.Numerics.Vector2 p1, System.Numerics.Vector2 p2, System.Numerics.Vector2 p3, uint col, float thickness, int num_segments = (int)0)
+        public void AddBezierQuadratic(System.Numerics.Vector2 p1, System.Numerics.Vector2 p2, System.Numerics.Vector2 p3, uint col, float thickness, int num_segments = 0)
         {
             var __arg0 = new System.IntPtr(&p1);
             var __arg1 = new System.IntPtr(&p2);
@@ -1195,7 +1195,7 @@ namespace DearImGui
         /// col defaults to all bits set, the same value the shorter overloads pass as
         /// uint.MaxValue.
         /// </summary>
-        public void AddImage(IntPtr user_texture_id, System.Numerics.Vector2 p_min, System.Numerics.Vector2 p_max, System.Numerics.Vector2 uv_min, System.Numerics.Vector2 uv_max, uint col = (uint)4294967295)
+        public void AddImage(IntPtr user_texture_id, System.Numerics.Vector2 p_min, System.Numerics.Vector2 p_max, System.Numerics.Vector2 uv_min, System.Numerics.Vector2 uv_max, uint col = uint.MaxValue)
         {
             var __arg1 = new System.IntPtr(&p_min);
             var __arg2 = new System.IntPtr(&p_max);
@@ -1213,7 +1213,7 @@ namespace DearImGui
         /// uv1 to uv4 are the texture coordinates for p1 to p4 in the same order. The overloads
         /// below fill any missing ones from (0,0), (1,0), (1,1) and (0,1).
         /// </summary>
-        public void AddImageQuad(IntPtr user_texture_id, System.Numerics.Vector2 p1, System.Numerics.Vector2 p2, System.Numerics.Vector2 p3, System.Numerics.Vector2 p4, System.Numerics.Vector2 uv1, System.Numerics.Vector2 uv2, System.Numerics.Vector2 uv3, System.Numerics.Vector2 uv4, uint col = (uint)4294967295)
+        public void AddImageQuad(IntPtr user_texture_id, System.Numerics.Vector2 p1, System.Numerics.Vector2 p2, System.Numerics.Vector2 p3, System.Numerics.Vector2 p4, System.Numerics.Vector2 uv1, System.Numerics.Vector2 uv2, System.Numerics.Vector2 uv3, System.Numerics.Vector2 uv4, uint col = uint.MaxValue)
         {
             var __arg1 = new System.IntPtr(&p1);
             var __arg2 = new System.IntPtr(&p2);
@@ -1309,7 +1309,7 @@ namespace DearImGui
         /// Draws the collected points as a polyline and empties the path. flags decides whether the
         /// last point joins back to the first.
         /// </summary>
-        public void PathStroke(uint col, DearImGui.ImDrawFlags flags = DearImGui.ImDrawFlags.None, float thickness = (float)1)
+        public void PathStroke(uint col, DearImGui.ImDrawFlags flags = DearImGui.ImDrawFlags.None, float thickness = 1.0f)
         {
             fixed (__Internal* __instancePtr = &__instance) {
                 if (global::System.Environment.Is64BitProcess)
@@ -1323,7 +1323,7 @@ namespace DearImGui
         /// Angles are in radians, so a_min 0 and a_max π/2 append a quarter arc. num_segments 0
         /// lets the native side derive the count from the radius.
         /// </summary>
-        public void PathArcTo(System.Numerics.Vector2 center, float radius, float a_min, float a_max, int num_segments = (int)0)
+        public void PathArcTo(System.Numerics.Vector2 center, float radius, float a_min, float a_max, int num_segments = 0)
         {
             var __arg0 = new System.IntPtr(&center);
             fixed (__Internal* __instancePtr = &__instance) {
@@ -1349,7 +1349,7 @@ namespace DearImGui
         /// The curve starts at the last path point, which is why there is no p1. An empty path
         /// needs a PathLineTo first. p2 and p3 are control points and p4 is the end point.
         /// </summary>
-        public void PathBezierCubicCurveTo(System.Numerics.Vector2 p2, System.Numerics.Vector2 p3, System.Numerics.Vector2 p4, int num_segments = (int)0)
+        public void PathBezierCubicCurveTo(System.Numerics.Vector2 p2, System.Numerics.Vector2 p3, System.Numerics.Vector2 p4, int num_segments = 0)
         {
             var __arg0 = new System.IntPtr(&p2);
             var __arg1 = new System.IntPtr(&p3);
@@ -1366,7 +1366,7 @@ namespace DearImGui
         /// p2 is the control point and p3 the end point. As with the cubic form, the start is the
         /// last path point.
         /// </summary>
-        public void PathBezierQuadraticCurveTo(System.Numerics.Vector2 p2, System.Numerics.Vector2 p3, int num_segments = (int)0)
+        public void PathBezierQuadraticCurveTo(System.Numerics.Vector2 p2, System.Numerics.Vector2 p3, int num_segments = 0)
         {
             var __arg0 = new System.IntPtr(&p2);
             var __arg1 = new System.IntPtr(&p3);
@@ -1382,7 +1382,7 @@ namespace DearImGui
         /// Appends the outline of a rectangle, with rounded corners when rounding is above 0, for a
         /// later fill or stroke.
         /// </summary>
-        public void PathRect(System.Numerics.Vector2 rect_min, System.Numerics.Vector2 rect_max, float rounding = (float)0, DearImGui.ImDrawFlags flags = DearImGui.ImDrawFlags.None)
+        public void PathRect(System.Numerics.Vector2 rect_min, System.Numerics.Vector2 rect_max, float rounding = 0.0f, DearImGui.ImDrawFlags flags = DearImGui.ImDrawFlags.None)
         {
             var __arg0 = new System.IntPtr(&rect_min);
             var __arg1 = new System.IntPtr(&rect_max);

@@ -139,9 +139,9 @@ namespace DearImGui
             // The process bitness picks the entry point set whose calling convention and symbol
             // decoration match the loaded native library.
             if (Environment.Is64BitProcess)
-                ImFont.__Internal64.cctor((IntPtr) ret, new IntPtr(&native));
+                ImFont.__Internal64.cctor(ret, new IntPtr(&native));
             else
-                ImFont.__Internal32.cctor((IntPtr) ret, new IntPtr(&native));
+                ImFont.__Internal32.cctor(ret, new IntPtr(&native));
             return ret.ToPointer();
         }
 

@@ -13,7 +13,7 @@ namespace DearImGui
         }
         public void SetTexID(IntPtr id)
         {
-            TexID = (IntPtr) id;
+            TexID = id;
         }
 
         public ImVector<IntPtr> Fonts => new ImVector<IntPtr>(System.Runtime.CompilerServices.Unsafe.As<ImVector.__Internal, ImVector<IntPtr>.__Internal>(ref ((__Internal*) __Instance)->Fonts));

@@ -64,7 +64,7 @@ namespace DearImGui
             // buf_size is passed through as given. Native code edits the caller's memory in place,
             // so that memory must stay pinned for the whole call.
             var __arg1 = (sbyte*) buf;
-            var __arg2 = (nuint)(buf_size);
+            var __arg2 = buf_size;
             // A null callback becomes a zero function pointer. The pointer does not keep the
             // delegate alive, so the caller must hold a reference to callback for as long as
             // native code may invoke it.
@@ -76,7 +76,7 @@ namespace DearImGui
         public static bool InputTextMultiline(string label, char* buf, nuint buf_size, Vector2 size, ImGuiInputTextFlags flags = ImGuiInputTextFlags.None, ImGuiInputTextCallback callback = null, IntPtr user_data = default(IntPtr))
         {
             var __arg1 = (sbyte*) buf;
-            var __arg2 = (nuint)(buf_size);
+            var __arg2 = buf_size;
             // The address points at this method's copy of size and is valid only during the native
             // call.
             var __arg3 = new IntPtr(Unsafe.AsPointer(ref size));
@@ -88,13 +88,13 @@ namespace DearImGui
         public static bool InputTextWithHint(string label, string hint, char* buf, nuint buf_size, ImGuiInputTextFlags flags = ImGuiInputTextFlags.None, ImGuiInputTextCallback callback = null, IntPtr user_data = default(IntPtr))
         {
             var __arg2 = (sbyte*) buf;
-            var __arg3 = (nuint)(buf_size);
+            var __arg3 = buf_size;
             var __arg5 = callback == null ? IntPtr.Zero : Marshal.GetFunctionPointerForDelegate(callback);
             var __ret = Environment.Is64BitProcess ? __Internal64.InputTextWithHint(label, hint, __arg2, __arg3, flags, __arg5, user_data) : __Internal32.InputTextWithHint(label, hint, __arg2, __arg3, flags, __arg5, user_data);
             return __ret;
         }
 
-        public static bool InputFloat(string label, ref float v, float step = (float)(0), float step_fast = (float)(0), string format = "%.3f", ImGuiInputTextFlags flags = ImGuiInputTextFlags.None)
+        public static bool InputFloat(string label, ref float v, float step = 0.0f, float step_fast = 0.0f, string format = "%.3f", ImGuiInputTextFlags flags = ImGuiInputTextFlags.None)
         {
             fixed (float* __arg1 = &v)
             {
@@ -139,7 +139,7 @@ namespace DearImGui
             }
         }
 
-        public static bool InputInt(string label, ref int v, int step = (int)(1), int step_fast = (int)(100), ImGuiInputTextFlags flags = ImGuiInputTextFlags.None)
+        public static bool InputInt(string label, ref int v, int step = 1, int step_fast = 100, ImGuiInputTextFlags flags = ImGuiInputTextFlags.None)
         {
             fixed (int* __arg1 = &v)
             {
@@ -181,7 +181,7 @@ namespace DearImGui
             }
         }
 
-        public static bool InputDouble(string label, ref double v, double step = (double)(0), double step_fast = (double)(0), string format = "%.6f", ImGuiInputTextFlags flags = ImGuiInputTextFlags.None)
+        public static bool InputDouble(string label, ref double v, double step = 0.0, double step_fast = 0.0, string format = "%.6f", ImGuiInputTextFlags flags = ImGuiInputTextFlags.None)
         {
             fixed (double* __arg1 = &v)
             {
@@ -606,7 +606,7 @@ namespace DearImGui
         /// EndMenu must be called only when this returned true. A disabled menu is drawn but cannot
         /// open.
         /// </summary>
-        public static bool BeginMenu(string label, bool enabled = (bool)(true))
+        public static bool BeginMenu(string label, bool enabled = true)
         {
             var __ret = Environment.Is64BitProcess ? __Internal64.BeginMenu(label, enabled) : __Internal32.BeginMenu(label, enabled);
             return __ret;

@@ -41,7 +41,7 @@ namespace DearImGui
             // Reuses a wrapper that is still alive, so repeated lookups of a recorded address give
             // the same object.
             if (__TryGetNativeToManagedMapping(native, out var managed))
-                return (ImGuiIO) managed;
+                return managed;
             var result = __CreateInstance(native, skipVTables);
             if (saveInstance)
                 __RecordNativeToManagedMapping(native, result);

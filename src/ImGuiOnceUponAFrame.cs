@@ -83,7 +83,7 @@ namespace DearImGui
             if (native == global::System.IntPtr.Zero)
                 return null;
             if (__TryGetNativeToManagedMapping(native, out var managed))
-                return (ImGuiOnceUponAFrame) managed;
+                return managed;
             var result = __CreateInstance(native, skipVTables);
             if (saveInstance)
             {

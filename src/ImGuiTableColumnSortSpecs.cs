@@ -79,7 +79,7 @@ namespace DearImGui
             if (native == global::System.IntPtr.Zero)
                 return null;
             if (__TryGetNativeToManagedMapping(native, out var managed))
-                return (ImGuiTableColumnSortSpecs) managed;
+                return managed;
             var result = __CreateInstance(native, skipVTables);
             if (saveInstance)
             {

@@ -72,7 +72,7 @@ namespace DearImGui
             if (native == global::System.IntPtr.Zero)
                 return null;
             if (__TryGetNativeToManagedMapping(native, out var managed))
-                return (ImGuiTableSortSpecs) managed;
+                return managed;
             var result = __CreateInstance(native, skipVTables);
             if (saveInstance)
             {
