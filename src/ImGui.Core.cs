@@ -514,10 +514,10 @@ namespace DearImGui
         }
 
         /// <summary>
-        /// 3.4028235E+38f equals float.MaxValue. The same default appears in all four Plot
-        /// overloads here, so keep them in step if one changes.
+        /// scale_min and scale_max default to float.MaxValue in all four Plot overloads here, so
+        /// keep them in step if one changes.
         /// </summary>
-        public static void PlotLines(string label, ref float values, int values_count, int values_offset = 0, string overlay_text = null, float scale_min = 3.4028235E+38f, float scale_max = 3.4028235E+38f)
+        public static void PlotLines(string label, ref float values, int values_count, int values_offset = 0, string overlay_text = null, float scale_min = float.MaxValue, float scale_max = float.MaxValue)
         {
             var graph_size = new Vector2(0);
             // With sizeof(float) = 4, element i is read at byte offset i * 4 from values. values
@@ -527,7 +527,7 @@ namespace DearImGui
             PlotLines(label, ref values, values_count, values_offset, overlay_text, scale_min, scale_max, graph_size, stride);
         }
 
-        public static void PlotLines(string label, ImValuesGetterHandler values_getter, IntPtr data, int values_count, int values_offset = 0, string overlay_text = null, float scale_min = 3.4028235E+38f, float scale_max = 3.4028235E+38f)
+        public static void PlotLines(string label, ImValuesGetterHandler values_getter, IntPtr data, int values_count, int values_offset = 0, string overlay_text = null, float scale_min = float.MaxValue, float scale_max = float.MaxValue)
         {
             var graph_size = new Vector2(0);
             // The getter variant takes no stride, because values come from values_getter rather
@@ -535,14 +535,14 @@ namespace DearImGui
             PlotLines(label, values_getter, data, values_count, values_offset, overlay_text, scale_min, scale_max, graph_size);
         }
 
-        public static void PlotHistogram(string label, ref float values, int values_count, int values_offset = 0, string overlay_text = null, float scale_min = 3.4028235E+38f, float scale_max = 3.4028235E+38f)
+        public static void PlotHistogram(string label, ref float values, int values_count, int values_offset = 0, string overlay_text = null, float scale_min = float.MaxValue, float scale_max = float.MaxValue)
         {
             var graph_size = new Vector2(0);
             var stride = sizeof(float);
             PlotHistogram(label, ref values, values_count, values_offset, overlay_text, scale_min, scale_max, graph_size, stride);
         }
 
-        public static void PlotHistogram(string label, ImValuesGetterHandler values_getter, IntPtr data, int values_count, int values_offset = 0, string overlay_text = null, float scale_min = 3.4028235E+38f, float scale_max = 3.4028235E+38f)
+        public static void PlotHistogram(string label, ImValuesGetterHandler values_getter, IntPtr data, int values_count, int values_offset = 0, string overlay_text = null, float scale_min = float.MaxValue, float scale_max = float.MaxValue)
         {
             var graph_size = new Vector2(0);
             PlotHistogram(label, values_getter, data, values_count, values_offset, overlay_text, scale_min, scale_max, graph_size);

@@ -476,12 +476,12 @@ namespace DearImGui
         }
 
         /// <summary>
-        /// values is the first of values_count floats, read stride bytes apart. The default stride
-        /// of 4 is sizeof(float), so a plain float array is read element by element. With stride 8
+        /// values is the first of values_count floats, read stride bytes apart. The default stride,
+        /// sizeof(float), reads a plain float array element by element. With stride 8
         /// and values_count 10, every other float is taken, and the backing storage must hold 19
         /// floats.
         /// </summary>
-        public static void PlotLines(string label, ref float values, int values_count, int values_offset, string overlay_text, float scale_min, float scale_max, Vector2 graph_size, int stride = (int)(4))
+        public static void PlotLines(string label, ref float values, int values_count, int values_offset, string overlay_text, float scale_min, float scale_max, Vector2 graph_size, int stride = sizeof(float))
         {
             // Fixing a ref to an array element pins the whole array, so every value read past the
             // first also stays in place for the call.
@@ -509,7 +509,7 @@ namespace DearImGui
                 __Internal32.PlotLines(label, __arg1, data, values_count, values_offset, overlay_text, scale_min, scale_max, __arg7);
         }
 
-        public static void PlotHistogram(string label, ref float values, int values_count, int values_offset, string overlay_text, float scale_min, float scale_max, Vector2 graph_size, int stride = (int)(4))
+        public static void PlotHistogram(string label, ref float values, int values_count, int values_offset, string overlay_text, float scale_min, float scale_max, Vector2 graph_size, int stride = sizeof(float))
         {
             fixed (float* __arg1 = &values)
             {
