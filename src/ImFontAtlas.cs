@@ -51,7 +51,7 @@ namespace DearImGui
 
             internal global::DearImGui.ImVector.__Internal ConfigData;
 
-            internal global::DearImGui.ImFontAtlas.__Internal._texUvLines TexUvLines;
+            internal global::DearImGui.ImFontAtlas.__Internal.TexUvLinesBuffer TexUvLines;
 
             internal global::System.IntPtr FontBuilderIO;
 
@@ -67,7 +67,7 @@ namespace DearImGui
             /// </summary>
             [StructLayout(LayoutKind.Sequential, Size = 1024)]
             [global::System.Runtime.CompilerServices.UnsafeValueType]
-            public struct _texUvLines
+            public struct TexUvLinesBuffer
             {
                 public byte FixedElementField;
             }

@@ -268,9 +268,9 @@ namespace DearImGui
             // Wraps the native pointer in a managed ImGuiPlatformIO. The arguments passed to
             // __GetOrCreateInstance are the same as in FindViewportByID and
             // FindViewportByPlatformHandle.
-            var ___ret = global::DearImGui.ImGuiPlatformIO.__GetOrCreateInstance(__ret, false, false);
+            var __result0 = global::DearImGui.ImGuiPlatformIO.__GetOrCreateInstance(__ret, false, false);
 
-            return ___ret;
+            return __result0;
         }
 
         public static void UpdatePlatformWindows()
@@ -302,17 +302,17 @@ namespace DearImGui
             var __ret = global::System.Environment.Is64BitProcess ? __Internal64.FindViewportByID(id) : __Internal32.FindViewportByID(id);
             // Wraps the native viewport pointer in a managed object. The arguments passed are the
             // same as in FindViewportByPlatformHandle below.
-            var ___ret = global::DearImGui.ImGuiViewport.__GetOrCreateInstance(__ret, false, false);
+            var __result0 = global::DearImGui.ImGuiViewport.__GetOrCreateInstance(__ret, false, false);
 
-            return ___ret;
+            return __result0;
         }
 
         public static global::DearImGui.ImGuiViewport FindViewportByPlatformHandle(System.IntPtr platform_handle)
         {
             var __ret = global::System.Environment.Is64BitProcess ? __Internal64.FindViewportByPlatformHandle(platform_handle) : __Internal32.FindViewportByPlatformHandle(platform_handle);
-            var ___ret = global::DearImGui.ImGuiViewport.__GetOrCreateInstance(__ret, false, false);
+            var __result0 = global::DearImGui.ImGuiViewport.__GetOrCreateInstance(__ret, false, false);
 
-            return ___ret;
+            return __result0;
         }
 
         #endregion
@@ -369,17 +369,17 @@ namespace DearImGui
             // A zero size is passed through, so the size that results is decided by the full
             // overload.
             var size = new global::System.Numerics.Vector2(0);
-            var child_flags = false;
+            var border = false;
             var window_flags = global::DearImGui.ImGuiWindowFlags.None;
-            return BeginChild(str_id, size, child_flags, window_flags);
+            return BeginChild(str_id, size, border, window_flags);
         }
 
         public static bool BeginChild(uint id)
         {
             var size = new global::System.Numerics.Vector2(0);
-            var child_flags = false;
+            var border = false;
             var window_flags = global::DearImGui.ImGuiWindowFlags.None;
-            return BeginChild(id, size, child_flags, window_flags);
+            return BeginChild(id, size, border, window_flags);
         }
 
         public static void SetNextWindowPos(global::System.Numerics.Vector2 pos, global::DearImGui.ImGuiCond cond = global::DearImGui.ImGuiCond.None)
@@ -834,9 +834,9 @@ namespace DearImGui
         public static global::DearImGui.ImGuiIO GetIO()
         {
             var __ret = global::System.Environment.Is64BitProcess ? __Internal64.GetIO() : __Internal32.GetIO();
-            var ___ret = global::DearImGui.ImGuiIO.__GetOrCreateInstance(__ret, false, false);
+            var __result0 = global::DearImGui.ImGuiIO.__GetOrCreateInstance(__ret, false, false);
 
-            return ___ret;
+            return __result0;
         }
 
         public static void NewFrame()
@@ -858,9 +858,9 @@ namespace DearImGui
         public static global::DearImGui.ImDrawListSharedData GetDrawListSharedData()
         {
             var __ret = global::System.Environment.Is64BitProcess ? __Internal64.GetDrawListSharedData() : __Internal32.GetDrawListSharedData();
-            var ___ret = global::DearImGui.ImDrawListSharedData.__GetOrCreateInstance(__ret, false, false);
+            var __result0 = global::DearImGui.ImDrawListSharedData.__GetOrCreateInstance(__ret, false, false);
 
-            return ___ret;
+            return __result0;
         }
 
         #endregion
@@ -872,10 +872,8 @@ namespace DearImGui
         public static string SaveIniSettingsToMemory()
         {
             // The starting value of zero is overwritten through the pointer during the call.
-            var out_ini_size = (nuint)(0U);
-            var ___ret = SaveIniSettingsToMemory(ref out_ini_size);
-
-            return ___ret;
+            nuint out_ini_size = 0;
+            return SaveIniSettingsToMemory(ref out_ini_size);
         }
 
         internal static IntPtr _EmptyString_ImGuiTextBuffer__2PADA { get; }

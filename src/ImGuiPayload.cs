@@ -21,11 +21,11 @@ namespace DearImGui
 
             [StructLayout(LayoutKind.Sequential, Size = 33)]
             [global::System.Runtime.CompilerServices.UnsafeValueType]
-            public struct _DataType_e__FixedBuffer
+            public struct DataTypeBuffer
             {
                 public sbyte FixedElementField;
             }
-            internal ImGuiPayload.__Internal._DataType_e__FixedBuffer DataType;
+            internal ImGuiPayload.__Internal.DataTypeBuffer DataType;
 
             internal byte Preview;
 
