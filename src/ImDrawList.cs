@@ -720,8 +720,7 @@ namespace DearImGui
                 // __Instance hands back a copy of the field block, so the vector header is read
                 // from a snapshot taken at this moment.
                 var clipRectStack = __Instance._ClipRectStack;
-                var stack = new ImVector<System.Numerics.Vector4>(System.Runtime.CompilerServices.Unsafe.As<ImVector.__Internal, ImVector<System.Numerics.Vector4>.__Internal>(ref clipRectStack));
-                return stack;
+                return new ImVector<System.Numerics.Vector4>(System.Runtime.CompilerServices.Unsafe.As<ImVector.__Internal, ImVector<System.Numerics.Vector4>.__Internal>(ref clipRectStack));
             }
         }
 

@@ -266,8 +266,7 @@ namespace DearImGui
                 ImFont.__Internal32.CalcTextSizeA(__Instance, new IntPtr(&__ret), size, max_width, wrap_width, text_begin, text_end, remainingArg);
             // The native call returns the size through a hidden return buffer, filled here in
             // place.
-            Vector2 __ret0 = __ret;
-            return __ret0;
+            return __ret;
         }
 
         /// <summary>

@@ -146,7 +146,7 @@ namespace DearImGui
             __Instance = Marshal.AllocHGlobal(sizeof(global::DearImGui.ImGuiIO.__Internal));
             __ownsNativeInstance = true;
             __RecordNativeToManagedMapping(__Instance, this);
-            var __arg0 = ReferenceEquals(_0, null) ? global::System.IntPtr.Zero : _0.__Instance;
+            var __arg0 = _0.__Instance;
             // Passes _0's native address as the source. The new block receives the result.
             if (global::System.Environment.Is64BitProcess)
                 global::DearImGui.ImGuiIO.__Internal64.ctor((__Instance), __arg0);
