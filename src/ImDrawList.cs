@@ -1191,8 +1191,7 @@ namespace DearImGui
         }
 
         /// <summary>
-        /// col defaults to all bits set, the same value the shorter overloads pass as
-        /// uint.MaxValue.
+        /// col defaults to all bits set (uint.MaxValue), the value the shorter overloads pass.
         /// </summary>
         public void AddImage(IntPtr user_texture_id, System.Numerics.Vector2 p_min, System.Numerics.Vector2 p_max, System.Numerics.Vector2 uv_min, System.Numerics.Vector2 uv_max, uint col = uint.MaxValue)
         {

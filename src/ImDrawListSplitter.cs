@@ -152,8 +152,8 @@ namespace DearImGui
         }
 
         /// <summary>
-        /// Unlike the other wrappers, this runs the native copy constructor instead of copying
-        /// bytes. &amp;native is the address of this method's by-value parameter and is valid only
+        /// Runs the native copy constructor instead of copying bytes, as ImFont and ImFontAtlas
+        /// do. &amp;native is the address of this method's by-value parameter and is valid only
         /// for the duration of the call.
         /// </summary>
         private static void* __CopyValue(ImDrawListSplitter.__Internal native)

@@ -20,7 +20,7 @@ namespace DearImGui
         public Vector2 Pos;
 
         /// <summary>
-        /// Texture Cooordinates
+        /// Texture Coordinates
         /// </summary>
         public Vector2 Uv;
 

@@ -639,7 +639,7 @@ namespace DearImGui
         }
 
         /// <summary>
-        /// Every BeginTooltip needs a matching EndTooltip, whatever the result.
+        /// Every BeginTooltip needs a matching EndTooltip.
         /// </summary>
         public static void BeginTooltip()
         {

@@ -26,7 +26,7 @@ namespace DearImGui
 
         /// <summary>
         /// Copy constructor: the native copy constructor fills fresh memory from the source
-        /// instance, so the two wrappers never share a buffer.
+        /// instance. The copy's Buf still points at the source's text.
         /// </summary>
         public ImGuiInputTextCallbackData(DearImGui.ImGuiInputTextCallbackData _0)
         {

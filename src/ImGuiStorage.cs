@@ -234,8 +234,9 @@ namespace DearImGui
         public unsafe class ImGuiStoragePair : IDisposable
         {
             /// <summary>
-            /// key sits at offset 0 and the value union after it, aligned as a pointer: offset 4 and
-            /// size 8 in a 32-bit process, offset 8 and size 16 in a 64-bit one, as natively.
+            /// key sits at offset 0 and the value union after it, aligned as a pointer: at offset 4
+            /// (a pair of 8 bytes) in a 32-bit process, at offset 8 (16 bytes) in a 64-bit one, as
+            /// natively.
             /// </summary>
             [StructLayoutAttribute(LayoutKind.Sequential)]
             internal struct __Internal

@@ -226,7 +226,8 @@ namespace DearImGui
             }
 
             /// <summary>
-            /// Passes the ownership flag so that only owning wrappers ask for native teardown.
+            /// Frees what this wrapper owns (its block and its own copies of b and e) if Dispose was
+            /// never called.
             /// </summary>
             ~ImGuiTextRange()
             {
@@ -572,8 +573,8 @@ namespace DearImGui
         }
 
         /// <summary>
-        /// Runs the native Build on the current instance. The summary describes this as splitting
-        /// the typed terms in InputBuf into Filters.
+        /// Runs the native Build on the current instance, splitting the typed terms in InputBuf
+        /// into Filters.
         /// </summary>
         public void Build()
         {

@@ -1,4 +1,4 @@
-// Clipboard, ini settings, allocators, viewports and platform IO.
+// Clipboard, ini settings, allocators and viewports.
 using System;
 using System.IO;
 using System.Numerics;
