@@ -4,7 +4,6 @@
 #include <cstddef>
 #include <cstdint>
 #include <cstring>
-#include <new>
 
 // Exports a function or variable under its MSVC-decorated name (the Makefile restores the '@').
 #define IMGUI_EXPORT(decorated) __asm__("\"" decorated "\"") __attribute__((visibility("default")))
