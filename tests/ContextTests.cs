@@ -30,7 +30,7 @@ namespace ImGuiBindings.Tests
         [Fact]
         public void LayoutCheck()
         {
-            bool Check(string version, int io) => ImGui.DebugCheckVersionAndDataLayout(version, (nuint) io, (nuint) sizeof(ImGuiStyle.__Internal), (nuint) sizeof(System.Numerics.Vector2), (nuint) sizeof(System.Numerics.Vector4), (nuint) sizeof(ImDrawVert), sizeof(ushort));
+            bool Check(string version, int ioSize) => ImGui.DebugCheckVersionAndDataLayout(version, (nuint) ioSize, (nuint) sizeof(ImGuiStyle.__Internal), (nuint) sizeof(System.Numerics.Vector2), (nuint) sizeof(System.Numerics.Vector4), (nuint) sizeof(ImDrawVert), sizeof(ushort));
             Assert.True(Check("1.88", sizeof(ImGuiIO.__Internal)));
             Assert.False(Check("1.88", sizeof(ImGuiIO.__Internal) + 8));
             Assert.False(Check("1.89", sizeof(ImGuiIO.__Internal)));

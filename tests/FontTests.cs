@@ -205,11 +205,11 @@ namespace ImGuiBindings.Tests
             atlas.Build();
             var rect = atlas.GetCustomRectByIndex(regular);
             var r = (ImFontAtlasCustomRect.__Internal*) rect.__Instance;
-            var tex = (ImFontAtlas.__Internal*) atlas.__Instance;
+            var native = (ImFontAtlas.__Internal*) atlas.__Instance;
             Vector2 min = default, max = default;
             atlas.CalcCustomRectUV(rect, ref min, ref max);
-            Assert.Equal(new Vector2(r->X / (float) tex->TexWidth, r->Y / (float) tex->TexHeight), min);
-            Assert.Equal(new Vector2((r->X + 10) / (float) tex->TexWidth, (r->Y + 5) / (float) tex->TexHeight), max);
+            Assert.Equal(new Vector2(r->X / (float) native->TexWidth, r->Y / (float) native->TexHeight), min);
+            Assert.Equal(new Vector2((r->X + 10) / (float) native->TexWidth, (r->Y + 5) / (float) native->TexHeight), max);
             atlas.CalcCustomRectUV(atlas.GetCustomRectByIndex(glyph), ref min, ref max);
             var star = Glyph(font, '\u2605');
             Assert.Equal((14f, 1f, 13f, min.X, max.Y), (star.AdvanceX, star.X0, star.Y1 - star.Y0, star.U0, star.V1));
@@ -218,7 +218,7 @@ namespace ImGuiBindings.Tests
             Span<Vector2> border = stackalloc Vector2[2], fill = stackalloc Vector2[2];
             Assert.True(atlas.GetMouseCursorTexData(ImGuiMouseCursor.Arrow, ref offset, ref size, border, fill));
             Assert.True(size.X > 0 && size.Y > 0);
-            Assert.Equal(size.X / tex->TexWidth, border[1].X - border[0].X, 5);
+            Assert.Equal(size.X / native->TexWidth, border[1].X - border[0].X, 5);
             Assert.Equal(border[0].X, fill[0].X);
             Assert.True(fill[0].Y > border[0].Y);
             Assert.False(atlas.GetMouseCursorTexData(ImGuiMouseCursor.COUNT, ref offset, ref size, border, fill));
@@ -259,8 +259,8 @@ namespace ImGuiBindings.Tests
         private static byte[] StbCompress(byte[] data)
         {
             var o = new List<byte>();
-            void Be(long v, int n) { for (var i = n - 1; i >= 0; i--) o.Add((byte) (v >> (8 * i))); }
-            Be(0x57BC0000, 4); Be(0, 4); Be(data.Length, 4); Be(0x4000, 4);
+            void BigEndian(long v, int n) { for (var i = n - 1; i >= 0; i--) o.Add((byte) (v >> (8 * i))); }
+            BigEndian(0x57BC0000, 4); BigEndian(0, 4); BigEndian(data.Length, 4); BigEndian(0x4000, 4);
             var last = new Dictionary<int, int>();
             int start = 0, pos = 0;
             void Literals(int end)
@@ -268,7 +268,7 @@ namespace ImGuiBindings.Tests
                 for (int n; start < end; start += n)
                 {
                     n = Math.Min(end - start, 0x800);
-                    if (n <= 32) o.Add((byte) (0x20 + n - 1)); else Be(0x0800 + n - 1, 2);
+                    if (n <= 32) o.Add((byte) (0x20 + n - 1)); else BigEndian(0x0800 + n - 1, 2);
                     for (var i = 0; i < n; i++) o.Add(data[start + i]);
                 }
             }
@@ -282,13 +282,13 @@ namespace ImGuiBindings.Tests
                 if (len < 4) { pos++; continue; }
                 Literals(pos);
                 if (dist <= 256 && len <= 128) { o.Add((byte) (0x80 + len - 1)); o.Add((byte) (dist - 1)); }
-                else { Be(0x4000 + dist - 1, 2); o.Add((byte) (len - 1)); }
+                else { BigEndian(0x4000 + dist - 1, 2); o.Add((byte) (len - 1)); }
                 start = pos += len;
             }
             Literals(data.Length);
             uint s1 = 1, s2 = 0;
             foreach (var b in data) { s1 = (s1 + b) % 65521; s2 = (s2 + s1) % 65521; }
-            o.Add(0x05); o.Add(0xFA); Be(s2 << 16 | s1, 4);
+            o.Add(0x05); o.Add(0xFA); BigEndian(s2 << 16 | s1, 4);
             return o.ToArray();
         }
 
