@@ -17,10 +17,6 @@ namespace DearImGui
             return __ret;
         }
 
-        #endregion
-
-        #region Input Utilities
-
         public static bool IsMouseHoveringRect(global::System.Numerics.Vector2 r_min, global::System.Numerics.Vector2 r_max, bool clip= true)
         {
             // r_min and r_max are by-value copies on this method's stack, so their addresses need

@@ -6,7 +6,7 @@
 
 typedef ImGuiContext::InputEvent InputEvent;
 enum { Ev_MousePos, Ev_MouseButton, Ev_MouseWheel, Ev_MouseViewport, Ev_Key, Ev_Text, Ev_Focus };
-enum { Key_ModCtrl = 641 - ImGuiKey_NamedKey_BEGIN, ImGuiWindowFlags_NoSavedSettings = 1 << 8 };
+enum { KeyIndex_ModCtrl = 641 - ImGuiKey_NamedKey_BEGIN, ImGuiWindowFlags_NoSavedSettings = 1 << 8 };
 static const unsigned CodepointInvalid = 0xFFFD; // ImWchar is 16-bit: what it cannot hold becomes U+FFFD
 
 static bool is_named_key(ImGuiKey key) { return key >= ImGuiKey_NamedKey_BEGIN && key < ImGuiKey_NamedKey_BEGIN + ImGuiKey_NamedKey_COUNT; }
@@ -190,10 +190,10 @@ static void update_keys(ImGuiIO& io)
         key.DownDurationPrev = key.DownDuration;
         key.DownDuration = !key.Down ? -1.0f : key.DownDuration < 0.0f ? 0.0f : key.DownDuration + io.DeltaTime;
     }
-    io.KeyCtrl = io.KeysData[Key_ModCtrl].Down;
-    io.KeyShift = io.KeysData[Key_ModCtrl + 1].Down;
-    io.KeyAlt = io.KeysData[Key_ModCtrl + 2].Down;
-    io.KeySuper = io.KeysData[Key_ModCtrl + 3].Down;
+    io.KeyCtrl = io.KeysData[KeyIndex_ModCtrl].Down;
+    io.KeyShift = io.KeysData[KeyIndex_ModCtrl + 1].Down;
+    io.KeyAlt = io.KeysData[KeyIndex_ModCtrl + 2].Down;
+    io.KeySuper = io.KeysData[KeyIndex_ModCtrl + 3].Down;
     io.KeyMods = io.KeyCtrl | io.KeyShift << 1 | io.KeyAlt << 2 | io.KeySuper << 3;
 }
 
